@@ -1,0 +1,28 @@
+using System;
+using SELREVIO.version_1_0.util;
+using System.Xml.Serialization;
+using System.Collections;
+
+namespace SELREVIO.version_1_0.relay.settings.network
+{
+  [Serializable]
+  [ThisXmlRoot("id2")]
+  public class id2_t
+  {
+    [XmlText]
+    public uint text;
+    /// <summary>
+    /// A null raw value gives null. Any other value goes through TryUInt32 to become the uint text.
+    /// </summary>
+    public static id2_t Create(Timer timer, IAccessor accessor, Hashtable config)
+    {
+      if (config == null) { config = accessor.GetConfig(timer.remain); }
+      object text = config["network.DGCP.group_ids.id2"];
+      if (text != null)
+        return new id2_t
+        {
+          text = text.TryUInt32(),
+        }; return null;
+    }
+  }
+}

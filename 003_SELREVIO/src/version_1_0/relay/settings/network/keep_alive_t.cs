@@ -1,0 +1,29 @@
+using System;
+using SELREVIO.version_1_0.util;
+using System.Xml.Serialization;
+using System.Collections;
+
+namespace SELREVIO.version_1_0.relay.settings.network
+{
+  [Serializable]
+  [ThisXmlRoot("keep_alive")]
+  public class keep_alive_t
+  {
+    [ThisXmlAttribute]
+    public string enabled;
+    /// <summary>
+    /// Returns null when the key is missing. Otherwise the stored value's ToString form becomes the
+    /// enabled attribute.
+    /// </summary>
+    public static keep_alive_t Create(Timer timer, IAccessor accessor, Hashtable config)
+    {
+      if (config == null) { config = accessor.GetConfig(timer.remain); }
+      object enabled = config["network.RTSP.keep_alive.enabled"];
+      if (enabled != null)
+        return new keep_alive_t
+        {
+          enabled = enabled.ToString(),
+        }; return null;
+    }
+  }
+}

@@ -1,0 +1,27 @@
+using System;
+using SELREVIO.version_1_0.util;
+using System.Xml.Serialization;
+using System.Collections;
+
+namespace SELREVIO.version_1_0.relay.settings.network
+{
+  [Serializable]
+  [ThisXmlRoot("menu")]
+  public class menu_t : drive_read_write_t
+  {
+    /// <summary>
+    /// A missing key yields null. Otherwise the stored value is echoed through ToString without
+    /// checking it.
+    /// </summary>
+    public static menu_t Create(Timer timer, IAccessor accessor, Hashtable config)
+    {
+      if (config == null) { config = accessor.GetConfig(timer.remain); }
+      object text = config["network.Windows_file_sharing.storage_drives.menu"];
+      if (text != null)
+        return new menu_t
+        {
+          text = text.ToString(),
+        }; return null;
+    }
+  }
+}

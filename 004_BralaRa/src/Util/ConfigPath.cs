@@ -1,0 +1,14 @@
+using System.IO;
+using System.Reflection;
+
+namespace BralaRa.Util
+{
+    public static class ConfigPath
+    {
+        /// <summary>
+        /// The service config is expected beside the running executable. For example,
+        /// "C:\App\X.exe" gives "C:\App\SolsaVik.exe.config".
+        /// </summary>
+        public static string Path { get { return System.IO.Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + @"\SolsaVik.exe.config"; } }
+    }
+}
