@@ -3,7 +3,6 @@ using System.Collections;
 using System.ServiceModel;
 using SELREVIO.version_1_1.util;
 using relay = SELREVIO.version_1_1.relay;
-using uae = SELREVIO.version_1_1.uae;
 
 namespace SELREVIO {
 namespace version_1_1 {

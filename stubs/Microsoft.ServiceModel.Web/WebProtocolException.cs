@@ -2,8 +2,11 @@
 // only the constructors the project calls. It is a WebFaultException<string>, so any
 // WebServiceHost answers with its status code and its detail as the body.
 using System;
+using System.IO;
 using System.Net;
 using System.ServiceModel.Web;
+using System.Xml;
+using System.Xml.Serialization;
 
 namespace Microsoft.ServiceModel.Web
 {
@@ -21,6 +24,26 @@ namespace Microsoft.ServiceModel.Web
         {
             this.statusDescription = statusDescription;
             this.InnerCause = innerException;
+        }
+
+        // A detail object other than a string is sent as its XML.
+        public WebProtocolException(HttpStatusCode statusCode, string statusDescription, object detail, Exception innerException)
+            : this(statusCode, statusDescription, detail as string ?? ToXml(detail), innerException)
+        {
+            IsXml = detail != null && !(detail is string);
+        }
+
+        public bool IsXml { get; private set; }
+
+        private static string ToXml(object detail)
+        {
+            if (detail == null) return null;
+            using (StringWriter text = new StringWriter())
+            {
+                using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings() { OmitXmlDeclaration = true }))
+                    new XmlSerializer(detail.GetType()).Serialize(writer, detail);
+                return text.ToString();
+            }
         }
 
         public string StatusDescription { get { return statusDescription ?? Detail; } }

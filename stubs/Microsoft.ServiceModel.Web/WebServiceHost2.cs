@@ -53,7 +53,7 @@ namespace Microsoft.ServiceModel.Web
                 HttpResponseMessageProperty response = new HttpResponseMessageProperty();
                 response.StatusCode = e.StatusCode;
                 response.StatusDescription = e.StatusDescription;
-                response.Headers[HttpResponseHeader.ContentType] = "text/plain; charset=utf-8";
+                response.Headers[HttpResponseHeader.ContentType] = e.IsXml ? "application/xml; charset=utf-8" : "text/plain; charset=utf-8";
                 fault.Properties[HttpResponseMessageProperty.Name] = response;
             }
         }

@@ -27,6 +27,19 @@ namespace SELREVIO.ipc
 		public static bool Prepare()
 		{
 			try {
+				// Mono has neither security descriptors for IPC channels nor Advapi32; the secured
+				// channel stays in a method of its own, which Mono then never compiles.
+				if (Type.GetType("Mono.Runtime") != null)
+					System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel( new System.Runtime.Remoting.Channels.Ipc.IpcServerChannel( portName ), false );
+				else
+					RegisterSecuredChannel();
+			}
+			catch (Exception ex) {
+				log4net.LogManager.GetLogger( "ipc.Logger" ).Error( "An exception occurred while preparing IPC server channel. : " + ex.Message.ToLogStr() );
+				return false;
+			}
+
+			void RegisterSecuredChannel() {
 				DiscretionaryAcl dacl = new DiscretionaryAcl(false, false, 1);
 				AddAccessControlList(dacl, new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, null), AccessControlType.Allow);
 				AddAccessControlList(dacl, new SecurityIdentifier(WellKnownSidType.LocalSystemSid, null), AccessControlType.Allow);
@@ -44,10 +57,6 @@ namespace SELREVIO.ipc
 				System.Collections.Hashtable options = new System.Collections.Hashtable();
 				options[ "portName" ] = portName;
 				System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel( new System.Runtime.Remoting.Channels.Ipc.IpcServerChannel(options, null, sd ), false );
-			}
-			catch (Exception ex) {
-				log4net.LogManager.GetLogger( "ipc.Logger" ).Error( "An exception occurred while preparing IPC server channel. : " + ex.Message.ToLogStr() );
-				return false;
 			}
 			
 			logger            = IpcObjectSingleton<Logger           >.CreateInstance();

@@ -443,8 +443,8 @@ namespace SELREVIO.version_1_0
 	{
 	    try
 	    {
-		// Gated by RegistryDCM.Has() rather than IsClient, unlike the transfer and redirect logs.
-		if (!RegistryDCM.Has())
+		// Gated by RegistryDCM.Has("") rather than IsClient, unlike the transfer and redirect logs.
+		if (!RegistryDCM.Has(""))
 		    return null;
 
 		// The target "archived", in any letter case, returns a zip of the archived Client logs
@@ -703,8 +703,8 @@ namespace SELREVIO.version_1_0
 	{
 	    try
 	    {
-		// The log folder endpoints are gated by RegistryDCM.Has(), not IsClient.
-		if (!RegistryDCM.Has())
+		// The log folder endpoints are gated by RegistryDCM.Has(""), not IsClient.
+		if (!RegistryDCM.Has(""))
 		    return null;
 
 		return status.dcm_log_folder_t.Create(RequestPath, Expanded(int.MaxValue));
@@ -725,7 +725,7 @@ namespace SELREVIO.version_1_0
 	{
 	    try
 	    {
-		if (!RegistryDCM.Has())
+		if (!RegistryDCM.Has(""))
 		    return null;
 
 		return status.dcm_log_folder_t.Create(RequestPath, 0).size;
@@ -747,7 +747,7 @@ namespace SELREVIO.version_1_0
 	{
 	    try
 	    {
-		if (!RegistryDCM.Has())
+		if (!RegistryDCM.Has(""))
 		    return null;
 
 		return status.dcm_log_folder_t.Create(RequestPath, 0).used;
@@ -768,7 +768,7 @@ namespace SELREVIO.version_1_0
 	{
 	    try
 	    {
-		if (!RegistryDCM.Has())
+		if (!RegistryDCM.Has(""))
 		    return null;
 
 		return status.dcm_log_folder_t.Create(RequestPath, 0).free;
@@ -790,7 +790,7 @@ namespace SELREVIO.version_1_0
 	{
 	    try
 	    {
-		if (!RegistryDCM.Has())
+		if (!RegistryDCM.Has(""))
 		    return null;
 
 		return status.dcm_log_folder_t.Create(RequestPath, Expanded(int.MaxValue-1) + 1).files;
@@ -808,7 +808,7 @@ namespace SELREVIO.version_1_0
 	{
 	    try
 	    {
-		if (!RegistryDCM.Has())
+		if (!RegistryDCM.Has(""))
 		    return null;
 
 		var folder = status.dcm_log_folder_t.GetFolder();
@@ -833,7 +833,7 @@ namespace SELREVIO.version_1_0
 	{
 	    try
 	    {
-		if (!RegistryDCM.Has())
+		if (!RegistryDCM.Has(""))
 		    return;
 
 		var folder = status.dcm_log_folder_t.GetFolder();

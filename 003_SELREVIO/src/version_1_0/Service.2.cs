@@ -5,24 +5,11 @@ using System.ServiceModel.Activation;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Dispatcher;
 using Microsoft.ServiceModel.Web;
-using SELREVIO.version_1_0.route;
 using SELREVIO.version_1_0.relay;
-using SELREVIO.version_1_0.common;
-using SELREVIO.version_1_0.conf;
-using SELREVIO.version_1_0.data;
-using SELREVIO.version_1_0.data.sqlite;
-using SELREVIO.version_1_0.dataType;
-using SELREVIO.version_1_0.library;
-using SELREVIO.version_1_0.participant;
-using SELREVIO.version_1_0.schedule;
-using SELREVIO.version_1_0.sps;
-using SELREVIO.version_1_0.sps.channel;
-using SELREVIO.version_1_0.sps.media;
 using SELREVIO.version_1_0.util;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.ServiceModel.Web;
-using SELREVIO.version_1_0.working;
 
 
 namespace SELREVIO.version_1_0

@@ -31,8 +31,8 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain )
-                  , resource: null
-                  , relative: "network.IPv4.default_gateway"
+                  , config: null
+                  , key: "network.IPv4.default_gateway"
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -59,7 +59,7 @@ namespace SELREVIO.version_1_0
             {
                 util.Timer timer = new util.Timer( RelayTimeout );
                 // This call and the wireless DNS servers read use the same DNS_servers_t type and
-                // pass the same kind of arguments. Neither gives a relative path, so minimum_mode
+                // pass the same kind of arguments. Neither gives a relative path, so wired
                 // is the only argument that differs: true here, false for the wireless read.
                 // Flipping it would make the two reads request the same mode.
                 return relay.settings.network.DNS_servers_t.Create
@@ -68,8 +68,8 @@ namespace SELREVIO.version_1_0
                     Expanded( int.MaxValue ),
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null,
-                    minimum_mode: true
+                    config: null,
+                    wired: true
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -93,8 +93,8 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null,
-                    relative: "network.DNS_servers.preferred_server"
+                    config: null,
+                    key: "network.DNS_servers.preferred_server"
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -118,8 +118,8 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null,
-                    relative: "network.DNS_servers.alternate_server"
+                    config: null,
+                    key: "network.DNS_servers.alternate_server"
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -143,8 +143,8 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null,
-                    relative: "network.DNS_servers.domain_name"
+                    config: null,
+                    key: "network.DNS_servers.domain_name"
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -171,7 +171,7 @@ namespace SELREVIO.version_1_0
                     Expanded( int.MaxValue ),
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -196,8 +196,8 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null,
-                    relative: "network.NTP_server.host_name"
+                    config: null,
+                    key: "network.NTP_server.host_name"
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -221,7 +221,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -248,7 +248,7 @@ namespace SELREVIO.version_1_0
                     Expanded( int.MaxValue ),
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -266,7 +266,7 @@ namespace SELREVIO.version_1_0
             try
             {
                 util.Timer timer = new util.Timer( RelayTimeout );
-                // Unlike the top-level DNS servers read, this container read passes minimum_mode
+                // Unlike the top-level DNS servers read, this container read passes wired
                 // as false.
                 return relay.settings.network.IPv4_t.Create
                 (
@@ -274,8 +274,8 @@ namespace SELREVIO.version_1_0
                     Expanded( int.MaxValue ),
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null,
-                    minimum_mode: false
+                    config: null,
+                    wired: false
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -299,8 +299,8 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null,
-                    relative: "network.wireless_network.IPv4.IP_address"
+                    config: null,
+                    key: "network.wireless_network.IPv4.IP_address"
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -324,8 +324,8 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null,
-                    relative: "network.wireless_network.IPv4.subnet_mask"
+                    config: null,
+                    key: "network.wireless_network.IPv4.subnet_mask"
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -350,8 +350,8 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null,
-                    relative: "network.wireless_network.IPv4.default_gateway"
+                    config: null,
+                    key: "network.wireless_network.IPv4.default_gateway"
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -369,7 +369,7 @@ namespace SELREVIO.version_1_0
             try
             {
                 util.Timer timer = new util.Timer( RelayTimeout );
-                // minimum_mode is false here and true in the top-level DNS servers read, which is
+                // wired is false here and true in the top-level DNS servers read, which is
                 // the only argument that tells these two DNS_servers_t reads apart.
                 return relay.settings.network.DNS_servers_t.Create
                 (
@@ -377,8 +377,8 @@ namespace SELREVIO.version_1_0
                     Expanded( int.MaxValue ),
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null,
-                    minimum_mode: false
+                    config: null,
+                    wired: false
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -402,8 +402,8 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null,
-                    relative: "network.wireless_network.DNS_servers.preferred_server"
+                    config: null,
+                    key: "network.wireless_network.DNS_servers.preferred_server"
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -427,8 +427,8 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null,
-                    relative: "network.wireless_network.DNS_servers.alternate_server"
+                    config: null,
+                    key: "network.wireless_network.DNS_servers.alternate_server"
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -452,8 +452,8 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null,
-                    relative: "network.wireless_network.DNS_servers.domain_name"
+                    config: null,
+                    key: "network.wireless_network.DNS_servers.domain_name"
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -475,7 +475,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -499,7 +499,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -521,7 +521,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -543,7 +543,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -565,7 +565,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -588,7 +588,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -612,8 +612,8 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null,
-                    relative: "network.host_name"
+                    config: null,
+                    key: "network.host_name"
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -637,8 +637,8 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null,
-                    relative: "network.host_description"
+                    config: null,
+                    key: "network.host_description"
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -660,7 +660,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -687,7 +687,7 @@ namespace SELREVIO.version_1_0
                     Expanded( int.MaxValue ),
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -711,7 +711,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -733,7 +733,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -755,7 +755,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -777,7 +777,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -799,7 +799,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -821,7 +821,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -843,7 +843,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -867,7 +867,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -889,7 +889,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -915,7 +915,7 @@ namespace SELREVIO.version_1_0
                     Expanded( int.MaxValue ),
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -937,7 +937,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -959,7 +959,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -985,7 +985,7 @@ namespace SELREVIO.version_1_0
                     Expanded( int.MaxValue ),
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -1007,7 +1007,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -1033,7 +1033,7 @@ namespace SELREVIO.version_1_0
                     Expanded( int.MaxValue ),
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -1057,8 +1057,8 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null,
-                    relative: "network.Windows_file_sharing.user"
+                    config: null,
+                    key: "network.Windows_file_sharing.user"
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -1080,7 +1080,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -1106,7 +1106,7 @@ namespace SELREVIO.version_1_0
                     Expanded( int.MaxValue ),
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -1130,7 +1130,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -1152,7 +1152,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -1174,7 +1174,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )
@@ -1196,7 +1196,7 @@ namespace SELREVIO.version_1_0
                 (
                     timer,
                     CreateAccessor( timer.remain ),
-                    resource: null
+                    config: null
                 );
             }
             catch ( Microsoft.ServiceModel.Web.WebProtocolException )

@@ -1,4 +1,3 @@
-using SELREVIO.version_1_0.content;
 using SELREVIO.version_1_0.util;
 using Microsoft.ServiceModel.Web;
 using System;

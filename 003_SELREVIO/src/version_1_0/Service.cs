@@ -242,7 +242,7 @@ namespace SELREVIO.version_1_0
 				return (txt.ToStream(Encoding.UTF8));
 			}
 			catch(WebProtocolException) { throw; }
-			catch(DcmcmsHttpRelayException e)
+			catch(version_1_1.util.DcmcmsHttpRelayException e)
 			{
 				throw CreateWebProtocolException(e.StatusCode, e);
 			}
@@ -281,7 +281,7 @@ namespace SELREVIO.version_1_0
 				}
 			}
 			catch(WebProtocolException) { throw; }
-			catch(DcmcmsHttpRelayException e)
+			catch(version_1_1.util.DcmcmsHttpRelayException e)
 			{
 				throw CreateWebProtocolException(e.StatusCode, e);
 			}

@@ -9,6 +9,7 @@ using SELREVIO.version_1_0.relay.settings.playback;
 using SELREVIO.version_1_0.relay.settings.serial;
 using SELREVIO.version_1_0.relay.settings.system;
 using SELREVIO.version_1_0.relay.settings;
+using mode_t = SELREVIO.version_1_0.relay.settings.playback.mode_t;
 
 namespace SELREVIO.version_1_0
 {

@@ -624,8 +624,8 @@ namespace SELREVIO.version_1_0
 		}
 
 		/// <summary>
-		/// Channel 43 has only the whole-channel read here. Like the other whole reads, it takes no
-		/// key string, because ch_43_t itself names the channel.
+		/// Channels 43 to 59 have the same shape. Like the other whole reads, each takes no key
+		/// string, because its ch_N_t names the channel.
 		/// </summary>
 		public relay.settings.channel.ch_43_t Get_RelaySettingsChannelContentsCh_43()
 		{
@@ -633,6 +633,556 @@ namespace SELREVIO.version_1_0
 			{
 				var	timer	= new Timer(RelayTimeout);
 				return relay.settings.channel.ch_43_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.title_t Get_RelaySettingsChannelContentsCh_43Title()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.title_t.Create(timer, CreateAccessor(timer.remain), null, "ch_43");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_43URL()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.URL_t.Create(timer, CreateAccessor(timer.remain), null, "ch_43");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.ch_44_t Get_RelaySettingsChannelContentsCh_44()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.ch_44_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.title_t Get_RelaySettingsChannelContentsCh_44Title()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.title_t.Create(timer, CreateAccessor(timer.remain), null, "ch_44");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_44URL()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.URL_t.Create(timer, CreateAccessor(timer.remain), null, "ch_44");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.ch_45_t Get_RelaySettingsChannelContentsCh_45()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.ch_45_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.title_t Get_RelaySettingsChannelContentsCh_45Title()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.title_t.Create(timer, CreateAccessor(timer.remain), null, "ch_45");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_45URL()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.URL_t.Create(timer, CreateAccessor(timer.remain), null, "ch_45");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.ch_46_t Get_RelaySettingsChannelContentsCh_46()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.ch_46_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.title_t Get_RelaySettingsChannelContentsCh_46Title()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.title_t.Create(timer, CreateAccessor(timer.remain), null, "ch_46");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_46URL()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.URL_t.Create(timer, CreateAccessor(timer.remain), null, "ch_46");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.ch_47_t Get_RelaySettingsChannelContentsCh_47()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.ch_47_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.title_t Get_RelaySettingsChannelContentsCh_47Title()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.title_t.Create(timer, CreateAccessor(timer.remain), null, "ch_47");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_47URL()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.URL_t.Create(timer, CreateAccessor(timer.remain), null, "ch_47");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.ch_48_t Get_RelaySettingsChannelContentsCh_48()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.ch_48_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.title_t Get_RelaySettingsChannelContentsCh_48Title()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.title_t.Create(timer, CreateAccessor(timer.remain), null, "ch_48");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_48URL()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.URL_t.Create(timer, CreateAccessor(timer.remain), null, "ch_48");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.ch_49_t Get_RelaySettingsChannelContentsCh_49()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.ch_49_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.title_t Get_RelaySettingsChannelContentsCh_49Title()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.title_t.Create(timer, CreateAccessor(timer.remain), null, "ch_49");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_49URL()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.URL_t.Create(timer, CreateAccessor(timer.remain), null, "ch_49");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.ch_50_t Get_RelaySettingsChannelContentsCh_50()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.ch_50_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.title_t Get_RelaySettingsChannelContentsCh_50Title()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.title_t.Create(timer, CreateAccessor(timer.remain), null, "ch_50");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_50URL()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.URL_t.Create(timer, CreateAccessor(timer.remain), null, "ch_50");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.ch_51_t Get_RelaySettingsChannelContentsCh_51()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.ch_51_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.title_t Get_RelaySettingsChannelContentsCh_51Title()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.title_t.Create(timer, CreateAccessor(timer.remain), null, "ch_51");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_51URL()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.URL_t.Create(timer, CreateAccessor(timer.remain), null, "ch_51");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.ch_52_t Get_RelaySettingsChannelContentsCh_52()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.ch_52_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.title_t Get_RelaySettingsChannelContentsCh_52Title()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.title_t.Create(timer, CreateAccessor(timer.remain), null, "ch_52");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_52URL()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.URL_t.Create(timer, CreateAccessor(timer.remain), null, "ch_52");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.ch_53_t Get_RelaySettingsChannelContentsCh_53()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.ch_53_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.title_t Get_RelaySettingsChannelContentsCh_53Title()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.title_t.Create(timer, CreateAccessor(timer.remain), null, "ch_53");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_53URL()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.URL_t.Create(timer, CreateAccessor(timer.remain), null, "ch_53");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.ch_54_t Get_RelaySettingsChannelContentsCh_54()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.ch_54_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.title_t Get_RelaySettingsChannelContentsCh_54Title()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.title_t.Create(timer, CreateAccessor(timer.remain), null, "ch_54");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_54URL()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.URL_t.Create(timer, CreateAccessor(timer.remain), null, "ch_54");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.ch_55_t Get_RelaySettingsChannelContentsCh_55()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.ch_55_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.title_t Get_RelaySettingsChannelContentsCh_55Title()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.title_t.Create(timer, CreateAccessor(timer.remain), null, "ch_55");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_55URL()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.URL_t.Create(timer, CreateAccessor(timer.remain), null, "ch_55");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.ch_56_t Get_RelaySettingsChannelContentsCh_56()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.ch_56_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.title_t Get_RelaySettingsChannelContentsCh_56Title()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.title_t.Create(timer, CreateAccessor(timer.remain), null, "ch_56");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_56URL()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.URL_t.Create(timer, CreateAccessor(timer.remain), null, "ch_56");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.ch_57_t Get_RelaySettingsChannelContentsCh_57()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.ch_57_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.title_t Get_RelaySettingsChannelContentsCh_57Title()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.title_t.Create(timer, CreateAccessor(timer.remain), null, "ch_57");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_57URL()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.URL_t.Create(timer, CreateAccessor(timer.remain), null, "ch_57");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.ch_58_t Get_RelaySettingsChannelContentsCh_58()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.ch_58_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.title_t Get_RelaySettingsChannelContentsCh_58Title()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.title_t.Create(timer, CreateAccessor(timer.remain), null, "ch_58");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_58URL()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.URL_t.Create(timer, CreateAccessor(timer.remain), null, "ch_58");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.ch_59_t Get_RelaySettingsChannelContentsCh_59()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.ch_59_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.title_t Get_RelaySettingsChannelContentsCh_59Title()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.title_t.Create(timer, CreateAccessor(timer.remain), null, "ch_59");
+			}
+			catch (WebProtocolException) { throw; }
+			catch (Exception exception) { throw CreateInternalServerError(exception); }
+		}
+
+		public relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_59URL()
+		{
+			try
+			{
+				var	timer	= new Timer(RelayTimeout);
+				return relay.settings.channel.URL_t.Create(timer, CreateAccessor(timer.remain), null, "ch_59");
 			}
 			catch (WebProtocolException) { throw; }
 			catch (Exception exception) { throw CreateInternalServerError(exception); }

@@ -8,9 +8,6 @@ using System.ServiceModel.Activation;
 using Microsoft.ServiceModel.Web;
 using SELREVIO.version_1_1.util;
 using SELREVIO.version_1_1.relay;
-using SELREVIO.version_1_1.playlist;
-using SELREVIO.version_1_1.content;
-using SELREVIO.version_1_1.distributor;
 using SELREVIO.version_1_1.storage;
 namespace SELREVIO.version_1_1 {
 	public partial class Service : WebOperationHelper, IService {

@@ -7,8 +7,6 @@ using System.Data.SQLite;
 
 using SELREVIO.version_1_1.util;
 using SELREVIO.version_1_1.relay;
-using SELREVIO.version_1_1.relay.ws;
-using SELREVIO.version_1_1.relay.settings.all;
 using SELREVIO.version_1_1.relay.settings.channel;
 
 namespace SELREVIO.version_1_1

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Collections;
 using System.Collections.Concurrent;
-using SELREVIO.relay;
 using SELREVIO.version_1_1.util;
 using SELREVIO.version_1_1.relay.settings.channel;
 using SELREVIO.version_1_1.relay.settings.menu;

@@ -7,14 +7,7 @@ using System.Xml.Serialization;
 using System.DirectoryServices.AccountManagement;
 using System.Security.Principal;
 using System.Data.SQLite;
-using SELREVIO.version_1_1.event_log;
 using SELREVIO.version_1_1.util;
-using SELREVIO.version_1_1.tv_table;
-using SELREVIO.version_1_1.remote;
-using SELREVIO.version_1_1.ftp;
-using SELREVIO.version_1_1.media;
-using SELREVIO.version_1_1.weather;
-using SELREVIO.version_1_1.file;
 
 namespace SELREVIO.version_1_1
 {

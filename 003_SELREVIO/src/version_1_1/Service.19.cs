@@ -8,7 +8,6 @@ using System.Collections;
 using System.IO;
 
 using SELREVIO.version_1_1.util;
-using SELREVIO.version_1_1.pp;
 
 namespace SELREVIO.version_1_1
 {

@@ -7,19 +7,10 @@ using System.ServiceModel.Web;
 using System.Data.SQLite;
 using SELREVIO.version_1_1.relay;
 using SELREVIO.version_1_1.relay.settings;
-using SELREVIO.version_1_1.relay.settings.source;
-using SELREVIO.version_1_1.relay.settings.source.signal_providing;
 using SELREVIO.version_1_1.relay.settings.distribution;
-using SELREVIO.version_1_1.relay.settings.interaction;
 using SELREVIO.version_1_1.relay.settings.encoding;
 using SELREVIO.version_1_1.relay.settings.input;
-using SELREVIO.version_1_1.relay.settings.output;
-using SELREVIO.version_1_1.relay.settings.transcoding;
 using SELREVIO.version_1_1.relay.status;
-using SELREVIO.version_1_1.relay.status.proc_amp;
-using SELREVIO.version_1_1.relay.settings.input.sdi;
-using SELREVIO.version_1_1.relay.status.proc_amp.sdi;
-using SELREVIO.version_1_1.relay.status.interaction;
 using SELREVIO.version_1_1.util;
 
 namespace SELREVIO.version_1_1

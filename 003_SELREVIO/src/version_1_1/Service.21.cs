@@ -6,9 +6,7 @@ using System.ServiceModel.Activation;
 
 
 using SELREVIO.version_1_1.util;
-using SELREVIO.version_1_1.auth;
 using SELREVIO.version_1_1.control;
-using SELREVIO.version_1_1.immersion_monitor;
 
 
 namespace SELREVIO.version_1_1

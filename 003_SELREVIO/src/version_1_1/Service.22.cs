@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Text;
-using SELREVIO.version_1_1.component.application;
 using SELREVIO.version_1_1.relay.status;
 using SELREVIO.version_1_1.util;
 using System.ServiceModel;
@@ -69,7 +68,7 @@ namespace SELREVIO.version_1_1
                 // transferring_file is a container, but its file, size and transferred_size
                 // children pass an explicit accessor path and a null instead of RequestPath and
                 // Expanded().
-                return transferring_file_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ) );
+                return transferring_file_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -134,7 +133,7 @@ namespace SELREVIO.version_1_1
                 // Container routes pass RequestPath and Expanded() along with the timeout and
                 // accessor. Leaf routes such as CPU_load take only the last two. So only container
                 // results can vary with the request's path and Expanded().
-                return playback_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ) );
+                return playback_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -149,7 +148,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return main_window_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ) );
+                return main_window_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -164,7 +163,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return ticker_1_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ) );
+                return ticker_1_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -179,7 +178,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return ticker_2_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ) );
+                return ticker_2_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -194,7 +193,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return image_1_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ) );
+                return image_1_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -209,7 +208,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return html_1_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ) );
+                return html_1_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -224,7 +223,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return clock_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ) );
+                return clock_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -239,7 +238,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return status_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ) );
+                return status_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -256,7 +255,7 @@ namespace SELREVIO.version_1_1
                 var timeout = new TimeKeeper( RelayTimeout );
                 // This is a leaf value: no path string or Expanded() is passed, so every request
                 // to this route makes the same call.
-                return CPU_load_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return CPU_load_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -271,7 +270,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return disk_load_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return disk_load_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -286,7 +285,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return memory_load_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return memory_load_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -301,7 +300,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return free_memory_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return free_memory_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -316,7 +315,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return allocated_memory_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return allocated_memory_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -331,7 +330,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return total_phys_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return total_phys_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -346,7 +345,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return avail_phys_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return avail_phys_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -361,7 +360,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return uptime_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return uptime_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -376,7 +375,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return FAN1_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return FAN1_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -391,7 +390,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return FAN2_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return FAN2_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -406,7 +405,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return temperature_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return temperature_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -423,7 +422,7 @@ namespace SELREVIO.version_1_1
                 var timeout = new TimeKeeper( RelayTimeout );
                 // remote_serial is built as a container, while its sender_peer and recipient_peer
                 // children below are leaves built without path or Expanded().
-                return remote_serial_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ) );
+                return remote_serial_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -438,7 +437,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return sender_peer_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return sender_peer_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -453,7 +452,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return recipient_peer_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return recipient_peer_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -468,7 +467,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return video_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ) );
+                return video_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -483,7 +482,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return HDMI_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ) );
+                return HDMI_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -516,7 +515,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return composite_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ) );
+                return composite_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -546,7 +545,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return component_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ) );
+                return component_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -576,7 +575,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return encoding_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return encoding_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -591,7 +590,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return media_transmission_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return media_transmission_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -606,7 +605,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return media_transmission1_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return media_transmission1_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -621,7 +620,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return transmitted_packets_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return transmitted_packets_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -636,7 +635,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return transmitted_packets1_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return transmitted_packets1_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -651,7 +650,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return HTTP_live0_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return HTTP_live0_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -666,7 +665,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return HTTP_live1_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return HTTP_live1_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -681,7 +680,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return DCMCMC_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return DCMCMC_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -698,7 +697,7 @@ namespace SELREVIO.version_1_1
                 var timeout = new TimeKeeper( RelayTimeout );
                 // UPS is built as a container. Its AC_input, battery_running_time and
                 // remaining_battery_power routes are leaves read on their own.
-                return UPS_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ) );
+                return UPS_t.Create( this.RequestPath, this.Expanded(), timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -713,7 +712,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return AC_input_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return AC_input_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -728,7 +727,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return battery_running_time_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return battery_running_time_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -743,7 +742,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return remaining_battery_power_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return remaining_battery_power_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {
@@ -759,7 +758,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 var timeout = new TimeKeeper( RelayTimeout );
-                return browser_t.Create( timeout, this.CreateAccessor( timeout.remain ) );
+                return browser_t.Create( timeout, this.CreateAccessor( timeout.remain ), null );
             }
             catch (Exception ex)
             {

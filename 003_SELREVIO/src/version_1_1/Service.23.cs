@@ -12,24 +12,12 @@ using System.ServiceProcess;
 using System.DirectoryServices.AccountManagement;
 
 using SELREVIO.version_1_1.util;
-using SELREVIO.version_1_1.database;
-using SELREVIO.version_1_1.service;
 using SELREVIO.version_1_1.relay;
-using SELREVIO.version_1_1.coreinfo;
-using SELREVIO.version_1_1.soap.MEC168D1N;
 using SELREVIO.version_1_1.settings;
-using SELREVIO.version_1_1.relayinfo;
 
-using status = SELREVIO.version_1_1.relay.status;
 
 namespace SELREVIO.version_1_1
 {
-    [ServiceBehavior
-    (
-        InstanceContextMode = InstanceContextMode.PerSession,
-        ConcurrencyMode = ConcurrencyMode.Multiple
-    )]
-    [AspNetCompatibilityRequirements(RequirementsMode=AspNetCompatibilityRequirementsMode.Allowed)]
     public partial class Service : WebOperationHelper,
                                    IService
     {
@@ -340,14 +328,14 @@ namespace SELREVIO.version_1_1
         /// as the last argument. The leaf reads below instead pass a fixed path literal and no
         /// expansion.
         /// </summary>
-        public status.storage_drives_t Get_RelayStatusStorageDrives()
+        public relay.status.storage_drives_t Get_RelayStatusStorageDrives()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
                 // The accessor is created from remain before Create runs, and the TimeKeeper
                 // itself is passed on, so Create can read remain again for its own steps.
-                return status.storage_drives_t.Create(RequestPath, Expanded(Int32.MaxValue), timeKeeper, CreateAccessor(timeKeeper.remain), null);
+                return relay.status.storage_drives_t.Create(RequestPath, Expanded(Int32.MaxValue), timeKeeper, CreateAccessor(timeKeeper.remain), null);
             }
             catch (Exception ex)
             {
@@ -359,12 +347,12 @@ namespace SELREVIO.version_1_1
         /// The default drive is read through its own type, default_t, as USB1, USB2, internal_HDD
         /// and SD are through theirs. All of them take the same arguments.
         /// </summary>
-        public status.default_t Get_RelayStatusStorageDrivesDefault()
+        public relay.status.default_t Get_RelayStatusStorageDrivesDefault()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.default_t.Create(RequestPath, Expanded(Int32.MaxValue), timeKeeper, CreateAccessor(timeKeeper.remain), null);
+                return relay.status.default_t.Create(RequestPath, Expanded(Int32.MaxValue), timeKeeper, CreateAccessor(timeKeeper.remain), null);
             }
             catch (Exception ex)
             {
@@ -372,14 +360,14 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.file_system_t Get_RelayStatusStorageDrivesDefaultFileSystem()
+        public relay.status.file_system_t Get_RelayStatusStorageDrivesDefaultFileSystem()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
                 // This literal is passed in place of RequestPath. Keep it in step with the drive
                 // and field this method serves, since nothing here derives it from the request.
-                return status.file_system_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/default/file_system");
+                return relay.status.file_system_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/default/file_system");
             }
             catch (Exception ex)
             {
@@ -387,12 +375,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.access_mode_t Get_RelayStatusStorageDrivesDefaultAccessMode()
+        public relay.status.access_mode_t Get_RelayStatusStorageDrivesDefaultAccessMode()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.access_mode_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/default/access_mode");
+                return relay.status.access_mode_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/default/access_mode");
             }
             catch (Exception ex)
             {
@@ -400,12 +388,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.size_t Get_RelayStatusStorageDrivesDefaultSize()
+        public relay.status.size_t Get_RelayStatusStorageDrivesDefaultSize()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.size_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/default/size");
+                return relay.status.size_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/default/size");
             }
             catch (Exception ex)
             {
@@ -413,12 +401,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.used_t Get_RelayStatusStorageDrivesDefaultUsed()
+        public relay.status.used_t Get_RelayStatusStorageDrivesDefaultUsed()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.used_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/default/used");
+                return relay.status.used_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/default/used");
             }
             catch (Exception ex)
             {
@@ -426,12 +414,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.free_t Get_RelayStatusStorageDrivesDefaultFree()
+        public relay.status.free_t Get_RelayStatusStorageDrivesDefaultFree()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.free_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/default/free");
+                return relay.status.free_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/default/free");
             }
             catch (Exception ex)
             {
@@ -439,7 +427,7 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.storage_drives.internal_HDD.files.files_t Get_RelayStatusStorageDrivesDefaultFiles()
+        public relay.status.storage_drives.internal_HDD.files.files_t Get_RelayStatusStorageDrivesDefaultFiles()
         {
             try
             {
@@ -447,7 +435,7 @@ namespace SELREVIO.version_1_1
                 // The drive is picked by this string, not by the return type. Every drive uses the
                 // internal_HDD files type, so "default" here must match the drive segment of the
                 // default paths above.
-                return status.storage_drives.internal_HDD.files.files_t.Create(RequestPath, Expanded(Int32.MaxValue), timeKeeper, CreateAccessor(timeKeeper.remain), "default");
+                return relay.status.storage_drives.internal_HDD.files.files_t.Create(RequestPath, Expanded(Int32.MaxValue), timeKeeper, CreateAccessor(timeKeeper.remain), "default");
             }
             catch (Exception ex)
             {
@@ -455,12 +443,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.USB1_t Get_RelayStatusStorageDrivesUSB1()
+        public relay.status.USB1_t Get_RelayStatusStorageDrivesUSB1()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.USB1_t.Create(RequestPath, Expanded(Int32.MaxValue), timeKeeper, CreateAccessor(timeKeeper.remain), null);
+                return relay.status.USB1_t.Create(RequestPath, Expanded(Int32.MaxValue), timeKeeper, CreateAccessor(timeKeeper.remain), null);
             }
             catch (Exception ex)
             {
@@ -468,14 +456,14 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.file_system_t Get_RelayStatusStorageDrivesUSB1FileSystem()
+        public relay.status.file_system_t Get_RelayStatusStorageDrivesUSB1FileSystem()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
                 // Like every leaf read, this path has to name both the drive, here USB1, and the
                 // field this method serves.
-                return status.file_system_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/USB1/file_system");
+                return relay.status.file_system_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/USB1/file_system");
             }
             catch (Exception ex)
             {
@@ -483,12 +471,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.access_mode_t Get_RelayStatusStorageDrivesUSB1AccessMode()
+        public relay.status.access_mode_t Get_RelayStatusStorageDrivesUSB1AccessMode()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.access_mode_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/USB1/access_mode");
+                return relay.status.access_mode_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/USB1/access_mode");
             }
             catch (Exception ex)
             {
@@ -496,12 +484,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.size_t Get_RelayStatusStorageDrivesUSB1Size()
+        public relay.status.size_t Get_RelayStatusStorageDrivesUSB1Size()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.size_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/USB1/size");
+                return relay.status.size_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/USB1/size");
             }
             catch (Exception ex)
             {
@@ -509,12 +497,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.used_t Get_RelayStatusStorageDrivesUSB1Used()
+        public relay.status.used_t Get_RelayStatusStorageDrivesUSB1Used()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.used_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/USB1/used");
+                return relay.status.used_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/USB1/used");
             }
             catch (Exception ex)
             {
@@ -522,12 +510,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.free_t Get_RelayStatusStorageDrivesUSB1Free()
+        public relay.status.free_t Get_RelayStatusStorageDrivesUSB1Free()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.free_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/USB1/free");
+                return relay.status.free_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/USB1/free");
             }
             catch (Exception ex)
             {
@@ -535,14 +523,14 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.storage_drives.internal_HDD.files.files_t Get_RelayStatusStorageDrivesUSB1Files()
+        public relay.status.storage_drives.internal_HDD.files.files_t Get_RelayStatusStorageDrivesUSB1Files()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
                 // This uses the same files type as the other drives. "USB1" selects the drive and
                 // must match the USB1 paths above.
-                return status.storage_drives.internal_HDD.files.files_t.Create(RequestPath, Expanded(Int32.MaxValue), timeKeeper, CreateAccessor(timeKeeper.remain), "USB1");
+                return relay.status.storage_drives.internal_HDD.files.files_t.Create(RequestPath, Expanded(Int32.MaxValue), timeKeeper, CreateAccessor(timeKeeper.remain), "USB1");
             }
             catch (Exception ex)
             {
@@ -550,12 +538,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.USB2_t Get_RelayStatusStorageDrivesUSB2()
+        public relay.status.USB2_t Get_RelayStatusStorageDrivesUSB2()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.USB2_t.Create(RequestPath, Expanded(Int32.MaxValue), timeKeeper, CreateAccessor(timeKeeper.remain), null);
+                return relay.status.USB2_t.Create(RequestPath, Expanded(Int32.MaxValue), timeKeeper, CreateAccessor(timeKeeper.remain), null);
             }
             catch (Exception ex)
             {
@@ -563,12 +551,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.file_system_t Get_RelayStatusStorageDrivesUSB2FileSystem()
+        public relay.status.file_system_t Get_RelayStatusStorageDrivesUSB2FileSystem()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.file_system_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/USB2/file_system");
+                return relay.status.file_system_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/USB2/file_system");
             }
             catch (Exception ex)
             {
@@ -576,12 +564,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.access_mode_t Get_RelayStatusStorageDrivesUSB2AccessMode()
+        public relay.status.access_mode_t Get_RelayStatusStorageDrivesUSB2AccessMode()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.access_mode_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/USB2/access_mode");
+                return relay.status.access_mode_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/USB2/access_mode");
             }
             catch (Exception ex)
             {
@@ -589,12 +577,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.size_t Get_RelayStatusStorageDrivesUSB2Size()
+        public relay.status.size_t Get_RelayStatusStorageDrivesUSB2Size()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.size_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/USB2/size");
+                return relay.status.size_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/USB2/size");
             }
             catch (Exception ex)
             {
@@ -602,12 +590,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.used_t Get_RelayStatusStorageDrivesUSB2Used()
+        public relay.status.used_t Get_RelayStatusStorageDrivesUSB2Used()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.used_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/USB2/used");
+                return relay.status.used_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/USB2/used");
             }
             catch (Exception ex)
             {
@@ -615,12 +603,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.free_t Get_RelayStatusStorageDrivesUSB2Free()
+        public relay.status.free_t Get_RelayStatusStorageDrivesUSB2Free()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.free_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/USB2/free");
+                return relay.status.free_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/USB2/free");
             }
             catch (Exception ex)
             {
@@ -628,14 +616,14 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.storage_drives.internal_HDD.files.files_t Get_RelayStatusStorageDrivesUSB2Files()
+        public relay.status.storage_drives.internal_HDD.files.files_t Get_RelayStatusStorageDrivesUSB2Files()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
                 // "USB2" selects the drive and must stay equal to the segment used by the USB2
                 // leaf reads.
-                return status.storage_drives.internal_HDD.files.files_t.Create(RequestPath, Expanded(Int32.MaxValue), timeKeeper, CreateAccessor(timeKeeper.remain), "USB2");
+                return relay.status.storage_drives.internal_HDD.files.files_t.Create(RequestPath, Expanded(Int32.MaxValue), timeKeeper, CreateAccessor(timeKeeper.remain), "USB2");
             }
             catch (Exception ex)
             {
@@ -643,12 +631,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.internal_HDD_t Get_RelayStatusStorageDrivesInternalHDD()
+        public relay.status.internal_HDD_t Get_RelayStatusStorageDrivesInternalHDD()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.internal_HDD_t.Create(RequestPath, Expanded(Int32.MaxValue), timeKeeper, CreateAccessor(timeKeeper.remain), null);
+                return relay.status.internal_HDD_t.Create(RequestPath, Expanded(Int32.MaxValue), timeKeeper, CreateAccessor(timeKeeper.remain), null);
             }
             catch (Exception ex)
             {
@@ -656,13 +644,13 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.file_system_t Get_RelayStatusStorageDrivesInternalHDDFileSystem()
+        public relay.status.file_system_t Get_RelayStatusStorageDrivesInternalHDDFileSystem()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
                 // The path segment is internal_HDD, matching the files read for this drive.
-                return status.file_system_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/internal_HDD/file_system");
+                return relay.status.file_system_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/internal_HDD/file_system");
             }
             catch (Exception ex)
             {
@@ -670,12 +658,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.access_mode_t Get_RelayStatusStorageDrivesInternalHDDAccessMode()
+        public relay.status.access_mode_t Get_RelayStatusStorageDrivesInternalHDDAccessMode()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.access_mode_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/internal_HDD/access_mode");
+                return relay.status.access_mode_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/internal_HDD/access_mode");
             }
             catch (Exception ex)
             {
@@ -683,12 +671,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.size_t Get_RelayStatusStorageDrivesInternalHDDSize()
+        public relay.status.size_t Get_RelayStatusStorageDrivesInternalHDDSize()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.size_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/internal_HDD/size");
+                return relay.status.size_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/internal_HDD/size");
             }
             catch (Exception ex)
             {
@@ -696,12 +684,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.used_t Get_RelayStatusStorageDrivesInternalHDDUsed()
+        public relay.status.used_t Get_RelayStatusStorageDrivesInternalHDDUsed()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.used_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/internal_HDD/used");
+                return relay.status.used_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/internal_HDD/used");
             }
             catch (Exception ex)
             {
@@ -709,12 +697,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.free_t Get_RelayStatusStorageDrivesInternalHDDFree()
+        public relay.status.free_t Get_RelayStatusStorageDrivesInternalHDDFree()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.free_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/internal_HDD/free");
+                return relay.status.free_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/internal_HDD/free");
             }
             catch (Exception ex)
             {
@@ -722,14 +710,14 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.storage_drives.internal_HDD.files.files_t Get_RelayStatusStorageDrivesInternalHDDFiles()
+        public relay.status.storage_drives.internal_HDD.files.files_t Get_RelayStatusStorageDrivesInternalHDDFiles()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
                 // "internal_HDD" matches the path segment used by the internal_HDD leaf reads, not
                 // the InternalHDD spelling in the method name.
-                return status.storage_drives.internal_HDD.files.files_t.Create(RequestPath, Expanded(Int32.MaxValue), timeKeeper, CreateAccessor(timeKeeper.remain), "internal_HDD");
+                return relay.status.storage_drives.internal_HDD.files.files_t.Create(RequestPath, Expanded(Int32.MaxValue), timeKeeper, CreateAccessor(timeKeeper.remain), "internal_HDD");
             }
             catch (Exception ex)
             {
@@ -737,12 +725,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.SD_t Get_RelayStatusStorageDrivesSD()
+        public relay.status.SD_t Get_RelayStatusStorageDrivesSD()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.SD_t.Create(RequestPath, Expanded(Int32.MaxValue), timeKeeper, CreateAccessor(timeKeeper.remain), null);
+                return relay.status.SD_t.Create(RequestPath, Expanded(Int32.MaxValue), timeKeeper, CreateAccessor(timeKeeper.remain), null);
             }
             catch (Exception ex)
             {
@@ -750,13 +738,13 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.file_system_t Get_RelayStatusStorageDrivesSDFileSystem()
+        public relay.status.file_system_t Get_RelayStatusStorageDrivesSDFileSystem()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
                 // The SD leaf paths use the segment SD. Keep it identical across the SD reads.
-                return status.file_system_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/SD/file_system");
+                return relay.status.file_system_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/SD/file_system");
             }
             catch (Exception ex)
             {
@@ -764,12 +752,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.access_mode_t Get_RelayStatusStorageDrivesSDAccessMode()
+        public relay.status.access_mode_t Get_RelayStatusStorageDrivesSDAccessMode()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.access_mode_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/SD/access_mode");
+                return relay.status.access_mode_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/SD/access_mode");
             }
             catch (Exception ex)
             {
@@ -777,12 +765,12 @@ namespace SELREVIO.version_1_1
             }
         }
 
-        public status.size_t Get_RelayStatusStorageDrivesSDSize()
+        public relay.status.size_t Get_RelayStatusStorageDrivesSDSize()
         {
             try
             {
                 TimeKeeper timeKeeper = new TimeKeeper(RelayTimeout);
-                return status.size_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/SD/size");
+                return relay.status.size_t.Create(timeKeeper, CreateAccessor(timeKeeper.remain), null, "/status/storage_drives/SD/size");
             }
             catch (Exception ex)
             {

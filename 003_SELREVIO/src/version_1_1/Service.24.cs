@@ -15,12 +15,7 @@ namespace SELREVIO.version_1_1
     /// AspNetCompatibility is only Allowed, so the service runs whether or not the host turns it
     /// on.
     /// </summary>
-    [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
-    [ServiceBehavior(
-        ConcurrencyMode = ConcurrencyMode.Multiple,
-        InstanceContextMode = InstanceContextMode.PerSession
-    )]
-    public class Service : WebOperationHelper, IService
+    public partial class Service : WebOperationHelper, IService
     {
         #region /relay/status/storage_drives/SD/used
 

@@ -9,6 +9,8 @@ using SELREVIO.version_1_1.settings;
 using SELREVIO.version_1_1.status;
 using SELREVIO.version_1_1.storage;
 using SELREVIO.version_1_1.util;
+using files_t = SELREVIO.version_1_1.status.files_t;
+using status_t = SELREVIO.version_1_1.status.status_t;
 
 namespace SELREVIO.version_1_1
 {
@@ -520,9 +522,9 @@ namespace SELREVIO.version_1_1
 		}
 		/// <summary>
 		/// Case-insensitive. "true" means unlimited depth and "false" means 0. Anything else is
-		/// parsed as an integer, falling back to def.
+		/// parsed as an integer, falling back to def (unlimited when not given).
 		/// </summary>
-		protected int Expanded(int def)
+		protected int Expanded(int def = int.MaxValue)
 		{
 			var expanded = Query("expanded");
 			if (expanded.CompareNoCase("true") == 0)

@@ -5,7 +5,6 @@ using System.ServiceModel.Activation;
 
 using SELREVIO.version_1_1.relay;
 using SELREVIO.version_1_1.util;
-using settings = SELREVIO.version_1_1.relay.settings;
 
 namespace SELREVIO.version_1_1
 {
@@ -16,7 +15,7 @@ namespace SELREVIO.version_1_1
 		/// Writes the whole vi_720x576_50i group in one call. Config takes no prefix here, and the
 		/// path ends in "/" because it names the group, not a single value.
 		/// </summary>
-		public void Put_RelaySettingsEncodingVI_720x576_50i(settings.encoding.vi_720x576_50i_t vi_720x576_50i)
+		public void Put_RelaySettingsEncodingVI_720x576_50i(relay.settings.encoding.vi_720x576_50i_t vi_720x576_50i)
 		{
 			try
 			{
@@ -53,7 +52,7 @@ namespace SELREVIO.version_1_1
 			}
 	    }
 
-		public settings.encoding.encoding_format_t Get_RelaySettingsEncodingVI_720x576_50iEncodingFormat()
+		public relay.settings.encoding.encoding_format_t Get_RelaySettingsEncodingVI_720x576_50iEncodingFormat()
 		{
 			try
 			{
@@ -63,7 +62,7 @@ namespace SELREVIO.version_1_1
                 // The TimeKeeper itself is handed to Create, not t.remain, so the time left is
                 // measured inside Create rather than fixed at this point. The null argument and
                 // the parent prefix are passed the same way by every leaf read under this mode.
-                return settings.encoding.encoding_format_t.Create(t, mcl, null, "/settings/encoding/vi_720x576_50i/");
+                return relay.settings.encoding.encoding_format_t.Create(t, mcl, null, "/settings/encoding/vi_720x576_50i/");
 			}
 			catch (Exception ex)
 			{
@@ -71,7 +70,7 @@ namespace SELREVIO.version_1_1
 			}
 		}
 
-		public void Put_RelaySettingsEncodingVI_720x576_50iEncodingFormat(settings.encoding.encoding_format_t encoding_format)
+		public void Put_RelaySettingsEncodingVI_720x576_50iEncodingFormat(relay.settings.encoding.encoding_format_t encoding_format)
 		{
 			try
 			{
@@ -96,14 +95,14 @@ namespace SELREVIO.version_1_1
 			}
 	    }
 
-		public settings.encoding.video_bitrate_t Get_RelaySettingsEncodingVI_720x576_50iVideoBitrate()
+		public relay.settings.encoding.video_bitrate_t Get_RelaySettingsEncodingVI_720x576_50iVideoBitrate()
 		{
 			try
 			{
 				TimeKeeper t = new TimeKeeper(RelayTimeout);
 
 				IAccessor mcl = CreateAccessor(t.remain);
-                return settings.encoding.video_bitrate_t.Create(t, mcl, null, "/settings/encoding/vi_720x576_50i/");
+                return relay.settings.encoding.video_bitrate_t.Create(t, mcl, null, "/settings/encoding/vi_720x576_50i/");
 			}
 			catch (Exception ex)
 			{
@@ -111,7 +110,7 @@ namespace SELREVIO.version_1_1
 			}
 		}
 
-		public void Put_RelaySettingsEncodingVI_720x576_50iVideoBitrate(settings.encoding.video_bitrate_t video_bitrate)
+		public void Put_RelaySettingsEncodingVI_720x576_50iVideoBitrate(relay.settings.encoding.video_bitrate_t video_bitrate)
 		{
 			try
 			{
@@ -135,14 +134,14 @@ namespace SELREVIO.version_1_1
 			}
 	    }
 
-		public settings.encoding.video_aspect_ratio_t Get_RelaySettingsEncodingVI_720x576_50iVideoAspectRatio()
+		public relay.settings.encoding.video_aspect_ratio_t Get_RelaySettingsEncodingVI_720x576_50iVideoAspectRatio()
 		{
 			try
 			{
 				TimeKeeper t = new TimeKeeper(RelayTimeout);
 
 				IAccessor mcl = CreateAccessor(t.remain);
-                return settings.encoding.video_aspect_ratio_t.Create(t, mcl, null, "/settings/encoding/vi_720x576_50i/");
+                return relay.settings.encoding.video_aspect_ratio_t.Create(t, mcl, null, "/settings/encoding/vi_720x576_50i/");
 			}
 			catch (Exception ex)
 			{
@@ -150,7 +149,7 @@ namespace SELREVIO.version_1_1
 			}
 		}
 
-		public void Put_RelaySettingsEncodingVI_720x576_50iVideoAspectRatio(settings.encoding.video_aspect_ratio_t video_aspect_ratio)
+		public void Put_RelaySettingsEncodingVI_720x576_50iVideoAspectRatio(relay.settings.encoding.video_aspect_ratio_t video_aspect_ratio)
 		{
 			try
 			{
@@ -172,14 +171,14 @@ namespace SELREVIO.version_1_1
 			}
 	    }
 
-		public settings.encoding.audio_format_t Get_RelaySettingsEncodingVI_720x576_50iAudioFormat()
+		public relay.settings.encoding.audio_format_t Get_RelaySettingsEncodingVI_720x576_50iAudioFormat()
 		{
 			try
 			{
 				TimeKeeper t = new TimeKeeper(RelayTimeout);
 
 				IAccessor mcl = CreateAccessor(t.remain);
-                return settings.encoding.audio_format_t.Create(t, mcl, null, "/settings/encoding/vi_720x576_50i/");
+                return relay.settings.encoding.audio_format_t.Create(t, mcl, null, "/settings/encoding/vi_720x576_50i/");
 			}
 			catch (Exception ex)
 			{
@@ -187,7 +186,7 @@ namespace SELREVIO.version_1_1
 			}
 		}
 
-		public void Put_RelaySettingsEncodingVI_720x576_50iAudioFormat(settings.encoding.audio_format_t audio_format)
+		public void Put_RelaySettingsEncodingVI_720x576_50iAudioFormat(relay.settings.encoding.audio_format_t audio_format)
 		{
 			try
 			{
@@ -209,14 +208,14 @@ namespace SELREVIO.version_1_1
 			}
 	    }
 
-		public settings.encoding.audio_channels_t Get_RelaySettingsEncodingVI_720x576_50iAudioChannels()
+		public relay.settings.encoding.audio_channels_t Get_RelaySettingsEncodingVI_720x576_50iAudioChannels()
 		{
 			try
 			{
 				TimeKeeper t = new TimeKeeper(RelayTimeout);
 
 				IAccessor mcl = CreateAccessor(t.remain);
-                return settings.encoding.audio_channels_t.Create(t, mcl, null, "/settings/encoding/vi_720x576_50i/");
+                return relay.settings.encoding.audio_channels_t.Create(t, mcl, null, "/settings/encoding/vi_720x576_50i/");
 			}
 			catch (Exception ex)
 			{
@@ -228,7 +227,7 @@ namespace SELREVIO.version_1_1
 		/// Uses the encoding-side audio_channels_t, scoped to the vi_720x576_50i profile by the
 		/// prefix. The input-side setting has its own type and path further down.
 		/// </summary>
-		public void Put_RelaySettingsEncodingVI_720x576_50iAudioChannels(settings.encoding.audio_channels_t audio_channels)
+		public void Put_RelaySettingsEncodingVI_720x576_50iAudioChannels(relay.settings.encoding.audio_channels_t audio_channels)
 		{
 			try
 			{
@@ -250,14 +249,14 @@ namespace SELREVIO.version_1_1
 			}
 	    }
 
-		public settings.encoding.audio_bitrate_t Get_RelaySettingsEncodingVI_720x576_50iAudioBitrate()
+		public relay.settings.encoding.audio_bitrate_t Get_RelaySettingsEncodingVI_720x576_50iAudioBitrate()
 		{
 			try
 			{
 				TimeKeeper t = new TimeKeeper(RelayTimeout);
 
 				IAccessor mcl = CreateAccessor(t.remain);
-                return settings.encoding.audio_bitrate_t.Create(t, mcl, null, "/settings/encoding/vi_720x576_50i/");
+                return relay.settings.encoding.audio_bitrate_t.Create(t, mcl, null, "/settings/encoding/vi_720x576_50i/");
 			}
 			catch (Exception ex)
 			{
@@ -265,7 +264,7 @@ namespace SELREVIO.version_1_1
 			}
 		}
 
-		public void Put_RelaySettingsEncodingVI_720x576_50iAudioBitrate(settings.encoding.audio_bitrate_t audio_bitrate)
+		public void Put_RelaySettingsEncodingVI_720x576_50iAudioBitrate(relay.settings.encoding.audio_bitrate_t audio_bitrate)
 		{
 			try
 			{
@@ -289,7 +288,7 @@ namespace SELREVIO.version_1_1
 
 		#endregion
 		#region  /settings/encoding/TS_packet_type/
-		public settings.encoding.TS_packet_type_t Get_RelaySettingsTSPacketType()
+		public relay.settings.encoding.TS_packet_type_t Get_RelaySettingsTSPacketType()
 		{
 			try
 			{
@@ -298,7 +297,7 @@ namespace SELREVIO.version_1_1
 				IAccessor mcl = CreateAccessor(t.remain);
                 // This type is created without a prefix argument, so its location is not chosen
                 // here. The Put below still names "/settings/encoding/TS_packet_type" explicitly.
-                return settings.encoding.TS_packet_type_t.Create(t, mcl, null);
+                return relay.settings.encoding.TS_packet_type_t.Create(t, mcl, null);
 			}
 			catch (Exception ex)
 			{
@@ -306,7 +305,7 @@ namespace SELREVIO.version_1_1
 			}
 		}
 
-		public void Put_RelaySettingsTSPacketType(settings.encoding.TS_packet_type_t TS_packet_type)
+		public void Put_RelaySettingsTSPacketType(relay.settings.encoding.TS_packet_type_t TS_packet_type)
 		{
 			try
 			{
@@ -333,14 +332,14 @@ namespace SELREVIO.version_1_1
 		/// <summary>
 		/// Leaf read of closed_GOP with no prefix, matching the fixed path used by the Put below.
 		/// </summary>
-		public settings.encoding.closed_GOP_t Get_RelaySettingsClosedGOP()
+		public relay.settings.encoding.closed_GOP_t Get_RelaySettingsClosedGOP()
 		{
 			try
 			{
 				TimeKeeper t = new TimeKeeper(RelayTimeout);
 
 				IAccessor mcl = CreateAccessor(t.remain);
-                return settings.encoding.closed_GOP_t.Create(t, mcl, null);
+                return relay.settings.encoding.closed_GOP_t.Create(t, mcl, null);
 			}
 			catch (Exception ex)
 			{
@@ -348,7 +347,7 @@ namespace SELREVIO.version_1_1
 			}
 		}
 
-		public void Put_RelaySettingsClosedGOP(settings.encoding.closed_GOP_t closed_GOP)
+		public void Put_RelaySettingsClosedGOP(relay.settings.encoding.closed_GOP_t closed_GOP)
 		{
 			try
 			{
@@ -376,14 +375,14 @@ namespace SELREVIO.version_1_1
 		/// Leaf read of add_null_packets. The TimeKeeper is passed whole, as for the other encoding
 		/// leaves.
 		/// </summary>
-		public settings.encoding.add_null_packets_t Get_RelaySettingsAddNullPackets()
+		public relay.settings.encoding.add_null_packets_t Get_RelaySettingsAddNullPackets()
 		{
 			try
 			{
 				TimeKeeper t = new TimeKeeper(RelayTimeout);
 
 				IAccessor mcl = CreateAccessor(t.remain);
-                return settings.encoding.add_null_packets_t.Create(t, mcl, null);
+                return relay.settings.encoding.add_null_packets_t.Create(t, mcl, null);
 			}
 			catch (Exception ex)
 			{
@@ -391,7 +390,7 @@ namespace SELREVIO.version_1_1
 			}
 		}
 
-		public void Put_RelaySettingsAddNullPackets(settings.encoding.add_null_packets_t add_null_packets)
+		public void Put_RelaySettingsAddNullPackets(relay.settings.encoding.add_null_packets_t add_null_packets)
 		{
 			try
 			{
@@ -415,7 +414,7 @@ namespace SELREVIO.version_1_1
 
 		#endregion
 		#region  /settings/HTTP_live0/...
-		public settings.HTTP_live.HTTP_live0_t Get_RelaySettingsHTTPLive0()
+		public relay.settings.HTTP_live.HTTP_live0_t Get_RelaySettingsHTTPLive0()
 		{
 			try
 			{
@@ -426,7 +425,7 @@ namespace SELREVIO.version_1_1
                 // which leaf reads never receive. Section types use these, not a prefix, to decide
                 // what to return. The same call shape is used for HTTP_live1, input, OSD and
                 // clock.
-                return settings.HTTP_live.HTTP_live0_t.Create(RequestPath, Expanded(Int32.MaxValue), t, mcl, null);
+                return relay.settings.HTTP_live.HTTP_live0_t.Create(RequestPath, Expanded(Int32.MaxValue), t, mcl, null);
 			}
 			catch (Exception ex)
 			{
@@ -434,7 +433,7 @@ namespace SELREVIO.version_1_1
 			}
 		}
 
-		public void Put_RelaySettingsHTTPLive0(settings.HTTP_live.HTTP_live0_t HTTP_live0)
+		public void Put_RelaySettingsHTTPLive0(relay.settings.HTTP_live.HTTP_live0_t HTTP_live0)
 		{
 			try
 			{
@@ -458,14 +457,14 @@ namespace SELREVIO.version_1_1
 			}
 	    }
 
-		public settings.HTTP_live.URL_t Get_RelaySettingsHTTPLive0URL()
+		public relay.settings.HTTP_live.URL_t Get_RelaySettingsHTTPLive0URL()
 		{
 			try
 			{
 				TimeKeeper t = new TimeKeeper(RelayTimeout);
 
 				IAccessor mcl = CreateAccessor(t.remain);
-                return settings.HTTP_live.URL_t.Create(t, mcl, null, "/settings/HTTP_live0/");
+                return relay.settings.HTTP_live.URL_t.Create(t, mcl, null, "/settings/HTTP_live0/");
 			}
 			catch (Exception ex)
 			{
@@ -473,7 +472,7 @@ namespace SELREVIO.version_1_1
 			}
 		}
 
-		public void Put_RelaySettingsHTTPLive0URL(settings.HTTP_live.URL_t URL)
+		public void Put_RelaySettingsHTTPLive0URL(relay.settings.HTTP_live.URL_t URL)
 		{
 			try
 			{
@@ -500,14 +499,14 @@ namespace SELREVIO.version_1_1
 
 		#endregion
 		#region  /settings/HTTP_live1/...
-		public settings.HTTP_live.HTTP_live1_t Get_RelaySettingsHTTPLive1()
+		public relay.settings.HTTP_live.HTTP_live1_t Get_RelaySettingsHTTPLive1()
 		{
 			try
 			{
 				TimeKeeper t = new TimeKeeper(RelayTimeout);
 
 				IAccessor mcl = CreateAccessor(t.remain);
-                return settings.HTTP_live.HTTP_live1_t.Create(RequestPath, Expanded(Int32.MaxValue), t, mcl, null);
+                return relay.settings.HTTP_live.HTTP_live1_t.Create(RequestPath, Expanded(Int32.MaxValue), t, mcl, null);
 			}
 			catch (Exception ex)
 			{
@@ -515,7 +514,7 @@ namespace SELREVIO.version_1_1
 			}
 		}
 
-		public void Put_RelaySettingsHTTPLive1(settings.HTTP_live.HTTP_live1_t HTTP_live1)
+		public void Put_RelaySettingsHTTPLive1(relay.settings.HTTP_live.HTTP_live1_t HTTP_live1)
 		{
 			try
 			{
@@ -537,7 +536,7 @@ namespace SELREVIO.version_1_1
 			}
 	    }
 
-		public settings.HTTP_live.URL_t Get_RelaySettingsHTTPLive1URL()
+		public relay.settings.HTTP_live.URL_t Get_RelaySettingsHTTPLive1URL()
 		{
 			try
 			{
@@ -546,7 +545,7 @@ namespace SELREVIO.version_1_1
 				IAccessor mcl = CreateAccessor(t.remain);
                 // The prefix chooses HTTP_live1. The returned type is the same one used for
                 // HTTP_live0.
-                return settings.HTTP_live.URL_t.Create(t, mcl, null, "/settings/HTTP_live1/");
+                return relay.settings.HTTP_live.URL_t.Create(t, mcl, null, "/settings/HTTP_live1/");
 			}
 			catch (Exception ex)
 			{
@@ -554,7 +553,7 @@ namespace SELREVIO.version_1_1
 			}
 		}
 
-		public void Put_RelaySettingsHTTPLive1URL(settings.HTTP_live.URL_t URL)
+		public void Put_RelaySettingsHTTPLive1URL(relay.settings.HTTP_live.URL_t URL)
 		{
 			try
 			{
@@ -585,14 +584,14 @@ namespace SELREVIO.version_1_1
 		/// video_frame_during_no_signal and NTSC_setup_level, which also have their own leaf
 		/// endpoints below.
 		/// </summary>
-		public settings.input.input_t Get_RelaySettingsInput()
+		public relay.settings.input.input_t Get_RelaySettingsInput()
 		{
 			try
 			{
 				TimeKeeper t = new TimeKeeper(RelayTimeout);
 
 				IAccessor mcl = CreateAccessor(t.remain);
-                return settings.input.input_t.Create(RequestPath, Expanded(Int32.MaxValue), t, mcl, null);
+                return relay.settings.input.input_t.Create(RequestPath, Expanded(Int32.MaxValue), t, mcl, null);
 			}
 			catch (Exception ex)
 			{
@@ -604,7 +603,7 @@ namespace SELREVIO.version_1_1
 		/// Writes the input section as one table to "/settings/input/". Whether values left out of
 		/// the body are kept is not decided here.
 		/// </summary>
-		public void Put_RelaySettingsInput(settings.input.input_t input)
+		public void Put_RelaySettingsInput(relay.settings.input.input_t input)
 		{
 			try
 			{
@@ -628,7 +627,7 @@ namespace SELREVIO.version_1_1
 
 		#endregion
 		#region  /settings/input/video_port/
-		public settings.input.video_port_t Get_RelaySettingsInputVideoPort()
+		public relay.settings.input.video_port_t Get_RelaySettingsInputVideoPort()
 		{
 			try
 			{
@@ -637,7 +636,7 @@ namespace SELREVIO.version_1_1
 				IAccessor mcl = CreateAccessor(t.remain);
                 // Leaf read of the input video port. No prefix is given, so the type fixes its own
                 // location.
-                return settings.input.video_port_t.Create(t, mcl, null);
+                return relay.settings.input.video_port_t.Create(t, mcl, null);
 			}
 			catch (Exception ex)
 			{
@@ -645,7 +644,7 @@ namespace SELREVIO.version_1_1
 			}
 		}
 
-		public void Put_RelaySettingsInputVideoPort(settings.input.video_port_t video_port)
+		public void Put_RelaySettingsInputVideoPort(relay.settings.input.video_port_t video_port)
 		{
 			try
 			{
@@ -674,14 +673,14 @@ namespace SELREVIO.version_1_1
 		/// settings.encoding.audio_channels_t used for the encoding profile above. The two are not
 		/// interchangeable in these signatures.
 		/// </summary>
-		public settings.input.audio_channels_t Get_RelaySettingsInputAudioChannels()
+		public relay.settings.input.audio_channels_t Get_RelaySettingsInputAudioChannels()
 		{
 			try
 			{
 				TimeKeeper t = new TimeKeeper(RelayTimeout);
 
 				IAccessor mcl = CreateAccessor(t.remain);
-                return settings.input.audio_channels_t.Create(t, mcl, null);
+                return relay.settings.input.audio_channels_t.Create(t, mcl, null);
 			}
 			catch (Exception ex)
 			{
@@ -689,7 +688,7 @@ namespace SELREVIO.version_1_1
 			}
 		}
 
-		public void Put_RelaySettingsInputAudioChannels(settings.input.audio_channels_t audio_channels)
+		public void Put_RelaySettingsInputAudioChannels(relay.settings.input.audio_channels_t audio_channels)
 		{
 			try
 			{
@@ -717,14 +716,14 @@ namespace SELREVIO.version_1_1
 		/// Leaf read without a prefix. Its write below targets
 		/// "/settings/input/video_frame_during_no_signal".
 		/// </summary>
-		public settings.input.video_frame_during_no_signal_t Get_RelaySettingsInputVideoFrameDuringNoSignal()
+		public relay.settings.input.video_frame_during_no_signal_t Get_RelaySettingsInputVideoFrameDuringNoSignal()
 		{
 			try
 			{
 				TimeKeeper t = new TimeKeeper(RelayTimeout);
 
 				IAccessor mcl = CreateAccessor(t.remain);
-                return settings.input.video_frame_during_no_signal_t.Create(t, mcl, null);
+                return relay.settings.input.video_frame_during_no_signal_t.Create(t, mcl, null);
 			}
 			catch (Exception ex)
 			{
@@ -732,7 +731,7 @@ namespace SELREVIO.version_1_1
 			}
 		}
 
-		public void Put_RelaySettingsInputVideoFrameDuringNoSignal(settings.input.video_frame_during_no_signal_t video_frame_during_no_signal)
+		public void Put_RelaySettingsInputVideoFrameDuringNoSignal(relay.settings.input.video_frame_during_no_signal_t video_frame_during_no_signal)
 		{
 			try
 			{
@@ -759,14 +758,14 @@ namespace SELREVIO.version_1_1
 		/// <summary>
 		/// Leaf read without a prefix. Its write below targets "/settings/input/NTSC_setup_level".
 		/// </summary>
-		public settings.input.NTSC_setup_level_t Get_RelaySettingsInputNTSCSetupLevel()
+		public relay.settings.input.NTSC_setup_level_t Get_RelaySettingsInputNTSCSetupLevel()
 		{
 			try
 			{
 				TimeKeeper t = new TimeKeeper(RelayTimeout);
 
 				IAccessor mcl = CreateAccessor(t.remain);
-                return settings.input.NTSC_setup_level_t.Create(t, mcl, null);
+                return relay.settings.input.NTSC_setup_level_t.Create(t, mcl, null);
 			}
 			catch (Exception ex)
 			{
@@ -774,7 +773,7 @@ namespace SELREVIO.version_1_1
 			}
 		}
 
-		public void Put_RelaySettingsInputNTSCSetupLevel(settings.input.NTSC_setup_level_t NTSC_setup_level)
+		public void Put_RelaySettingsInputNTSCSetupLevel(relay.settings.input.NTSC_setup_level_t NTSC_setup_level)
 		{
 			try
 			{
@@ -802,14 +801,14 @@ namespace SELREVIO.version_1_1
 		/// Reads the whole OSD section, the clock included, through the same expanded section form
 		/// as the other group reads.
 		/// </summary>
-		public settings.OSD.OSD_t Get_RelaySettingsOSD()
+		public relay.settings.OSD.OSD_t Get_RelaySettingsOSD()
 		{
 			try
 			{
 				TimeKeeper t = new TimeKeeper(RelayTimeout);
 
 				IAccessor mcl = CreateAccessor(t.remain);
-                return settings.OSD.OSD_t.Create(RequestPath, Expanded(Int32.MaxValue), t, mcl, null);
+                return relay.settings.OSD.OSD_t.Create(RequestPath, Expanded(Int32.MaxValue), t, mcl, null);
 			}
 			catch (Exception ex)
 			{
@@ -817,7 +816,7 @@ namespace SELREVIO.version_1_1
 			}
 		}
 
-		public void Put_RelaySettingsOSD(settings.OSD.OSD_t OSD)
+		public void Put_RelaySettingsOSD(relay.settings.OSD.OSD_t OSD)
 		{
 			try
 			{
@@ -845,14 +844,14 @@ namespace SELREVIO.version_1_1
 		/// The clock subsection has its own section-style read with RequestPath and Expanded, not
 		/// the prefix form used by leaf reads.
 		/// </summary>
-		public settings.OSD.clock_t Get_RelaySettingsClock()
+		public relay.settings.OSD.clock_t Get_RelaySettingsClock()
 		{
 			try
 			{
 				TimeKeeper t = new TimeKeeper(RelayTimeout);
 
 				IAccessor mcl = CreateAccessor(t.remain);
-                return settings.OSD.clock_t.Create(RequestPath, Expanded(Int32.MaxValue), t, mcl, null);
+                return relay.settings.OSD.clock_t.Create(RequestPath, Expanded(Int32.MaxValue), t, mcl, null);
 			}
 			catch (Exception ex)
 			{
@@ -864,7 +863,7 @@ namespace SELREVIO.version_1_1
 		/// Clock writes go to "/settings/OSD/clock/" with the trailing slash, as for the other
 		/// group writes. The date_format leaf below uses the slashless form.
 		/// </summary>
-		public void Put_RelaySettingsClock(settings.OSD.clock_t clock)
+		public void Put_RelaySettingsClock(relay.settings.OSD.clock_t clock)
 		{
 			try
 			{
@@ -891,14 +890,14 @@ namespace SELREVIO.version_1_1
 		/// <summary>
 		/// A leaf read without a prefix; the type supplies its own location.
 		/// </summary>
-		public settings.OSD.date_format_t Get_RelaySettingsClockDateFormat()
+		public relay.settings.OSD.date_format_t Get_RelaySettingsClockDateFormat()
 		{
 			try
 			{
 				TimeKeeper t = new TimeKeeper(RelayTimeout);
 
 				IAccessor mcl = CreateAccessor(t.remain);
-                return settings.OSD.date_format_t.Create(t, mcl, null);
+                return relay.settings.OSD.date_format_t.Create(t, mcl, null);
 			}
 			catch (Exception ex)
 			{
@@ -906,7 +905,7 @@ namespace SELREVIO.version_1_1
 			}
 		}
 
-		public void Put_RelaySettingsClockDateFormat(settings.OSD.date_format_t date_format)
+		public void Put_RelaySettingsClockDateFormat(relay.settings.OSD.date_format_t date_format)
 		{
 			try
 			{
@@ -933,14 +932,14 @@ namespace SELREVIO.version_1_1
 		/// <summary>
 		/// A leaf read without a prefix, like date_format above.
 		/// </summary>
-		public settings.OSD.time_format_t Get_RelaySettingsClockTimeFormat()
+		public relay.settings.OSD.time_format_t Get_RelaySettingsClockTimeFormat()
 		{
 			try
 			{
 				TimeKeeper t = new TimeKeeper(RelayTimeout);
 
 				IAccessor mcl = CreateAccessor(t.remain);
-                return settings.OSD.time_format_t.Create(t, mcl, null);
+                return relay.settings.OSD.time_format_t.Create(t, mcl, null);
 			}
 			catch (Exception ex)
 			{

@@ -6,7 +6,6 @@ using System.ServiceModel;
 using System.ServiceModel.Activation;
 using System.ServiceModel.Web;
 using SELREVIO;
-using SELREVIO.com.velrotor;
 using SELREVIO.version_1_1.util;
 using Ionic.Zip;
 using log4net;

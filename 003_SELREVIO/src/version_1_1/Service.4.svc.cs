@@ -13,8 +13,8 @@ using log4net;
 using SELREVIO.version_1_1.relay;
 using SELREVIO.version_1_1.relay.settings;
 using SELREVIO.version_1_1.relay.settings.system;
-using SELREVIO.version_1_1.relay.settings.system.output.player;
 using SELREVIO.version_1_1.util;
+using internal_HDD_t = SELREVIO.version_1_1.relay.settings.system.internal_HDD_t;
 using Microsoft.ServiceModel.Web;
 
 namespace SELREVIO.version_1_1

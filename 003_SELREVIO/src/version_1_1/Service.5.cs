@@ -15,6 +15,10 @@ using SELREVIO.version_1_1.control.svs.loop_rec;
 using SELREVIO.version_1_1.control.svs.loop_rec.contents;
 using SELREVIO.version_1_1.control.svs.loop_rec.source_contents;
 using SELREVIO.version_1_1.control.monitoring;
+using content_t = SELREVIO.version_1_1.control.svs.loop_rec.contents.content_t;
+using files_t = SELREVIO.version_1_1.control.monitoring.files_t;
+using title_t = SELREVIO.version_1_1.control.monitoring.title_t;
+using interval_t = SELREVIO.version_1_1.control.monitoring.interval_t;
 
 
 namespace SELREVIO.version_1_1
@@ -24,9 +28,7 @@ namespace SELREVIO.version_1_1
     /// session can run on it at once. The operations keep no per-call state in fields; shared data
     /// goes through the IPC singletons.
     /// </summary>
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerSession, ConcurrencyMode = ConcurrencyMode.Multiple)]
-    [System.ServiceModel.Activation.AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
-    public class Service : WebOperationHelper, IService
+    public partial class Service : WebOperationHelper, IService
     {
         #region IService
 

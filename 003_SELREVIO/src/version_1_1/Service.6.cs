@@ -282,7 +282,7 @@ namespace SELREVIO.version_1_1
 				// hits can refresh status alone.
 				if(result == null)
 				{
-					result = relay.relay_t.Create(RequestPath, Expanded(0), RelayHost, timer, CreateAccessor(timer.remain));
+					result = relay.relay_t.Create(RequestPath, Expanded(0), RelayHost, timer, CreateAccessor(timer.remain), null);
 					Cache<relay.relay_t>.Register(RelayHost, result, CacheRelay.GetSeconds());
 					Cache<relay.status.status_t>.Register(RelayHost, result.status, CacheStatus.GetSeconds());
 				}
@@ -292,7 +292,7 @@ namespace SELREVIO.version_1_1
 					{
 						// The relay is cached but its status has expired, so only the status is
 						// fetched from the device.
-						status = relay.status.status_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain));
+						status = relay.status.status_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
 						Cache<relay.status.status_t>.Register(RelayHost, status, CacheStatus.GetSeconds());
 					}
 					// This writes onto the cached relay instance itself, so other requests that
@@ -318,7 +318,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.date_and_time_t.Create(timer, CreateAccessor(timer.remain));
+				return relay.date_and_time_t.Create(timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -331,7 +331,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.computer_name_t.Create(timer, CreateAccessor(timer.remain));
+				return relay.computer_name_t.Create(timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -344,7 +344,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.device_name_t.Create(timer, CreateAccessor(timer.remain));
+				return relay.device_name_t.Create(timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -357,7 +357,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.firmware_version_t.Create(timer, CreateAccessor(timer.remain));
+				return relay.firmware_version_t.Create(timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -370,7 +370,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.Dolby_Digital_t.Create(timer, CreateAccessor(timer.remain));
+				return relay.Dolby_Digital_t.Create(timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -417,7 +417,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.information_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain));
+				return relay.information_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -430,7 +430,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.hwinfo_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain));
+				return relay.hwinfo_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -443,7 +443,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.series_t.Create(timer, CreateAccessor(timer.remain));
+				return relay.series_t.Create(timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -456,7 +456,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.product_t.Create(timer, CreateAccessor(timer.remain));
+				return relay.product_t.Create(timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -469,7 +469,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.official_name_t.Create(timer, CreateAccessor(timer.remain));
+				return relay.official_name_t.Create(timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -482,7 +482,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-                return relay.wired_network_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain));
+                return relay.wired_network_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
             }
             catch (Exception ex)
             {
@@ -510,7 +510,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-                return relay.wireless_network_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain));
+                return relay.wireless_network_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
             }
             catch (Exception ex)
             {
@@ -536,7 +536,7 @@ namespace SELREVIO.version_1_1
             try
             {
                 util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-                return relay.SDI_t.Create(timer, CreateAccessor(timer.remain));
+                return relay.SDI_t.Create(timer, CreateAccessor(timer.remain), null);
             }
             catch (Exception ex)
             {
@@ -548,7 +548,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.internal_HDD_t.Create(timer, CreateAccessor(timer.remain));
+				return relay.internal_HDD_t.Create(timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -561,7 +561,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.fan_t.Create(timer, CreateAccessor(timer.remain));
+				return relay.fan_t.Create(timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -574,7 +574,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.control.control_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain));
+				return relay.control.control_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -602,7 +602,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.control.firmware_update_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain));
+				return relay.control.firmware_update_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -628,7 +628,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.control.version_check_t.Create(timer, CreateAccessor(timer.remain));
+				return relay.control.version_check_t.Create(timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -641,7 +641,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.control.URL_t.Create(timer, CreateAccessor(timer.remain));
+				return relay.control.URL_t.Create(timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -696,7 +696,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.control.HDMI_CEC_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain));
+				return relay.control.HDMI_CEC_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -709,7 +709,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.control.monitor_t.Create(timer, CreateAccessor(timer.remain));
+				return relay.control.monitor_t.Create(timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -734,7 +734,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.control.remote_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain));
+				return relay.control.remote_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -746,7 +746,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.control.key_t.Create(timer, CreateAccessor(timer.remain));
+				return relay.control.key_t.Create(timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -845,7 +845,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.control.storage_drives_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain));
+				return relay.control.storage_drives_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{
@@ -858,7 +858,7 @@ namespace SELREVIO.version_1_1
 			try
 			{
 				util.TimeKeeper timer = new util.TimeKeeper(RelayTimeout);
-				return relay.control.USB1_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain));
+				return relay.control.USB1_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
 			}
 			catch(Exception ex)
 			{

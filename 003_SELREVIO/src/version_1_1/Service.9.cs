@@ -1,13 +1,9 @@
 using System;
 using System.Collections;
 using U = SELREVIO.version_1_1.util;
-using W = SELREVIO.version_1_1.watch;
 using R = SELREVIO.version_1_1.relay;
 using RS = SELREVIO.version_1_1.relay.settings;
 using RSC = SELREVIO.version_1_1.relay.settings.channel;
-using RSR = SELREVIO.version_1_1.relay.settings.recordResource;
-using SRV = SELREVIO.version_1_1.server;
-using LGC = SELREVIO.version_1_1.logic;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 using System.ServiceModel.Activation;

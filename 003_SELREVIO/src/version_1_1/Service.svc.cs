@@ -6,7 +6,6 @@ using System.Runtime.Serialization.Json;
 using Microsoft.ServiceModel.Web;
 using System.ServiceModel.Activation;
 using SELREVIO.version_1_1.util;
-using SELREVIO.version_1_1.information;
 using SELREVIO.version_1_1.relay;
 namespace SELREVIO.version_1_1
 {

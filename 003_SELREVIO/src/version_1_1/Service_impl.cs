@@ -5,7 +5,6 @@ using System.IO;
 namespace SELREVIO.version_1_1
 {
     using util;
-    using logging;
 
     public partial class Service : WebOperationHelper, IService
     {
@@ -32,7 +31,7 @@ namespace SELREVIO.version_1_1
 
                 // Commit picks between applying and only trying. Both branches send the same table
                 // to the same path, so the accessor call is the only difference.
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_66/");
                 }
@@ -45,7 +44,7 @@ namespace SELREVIO.version_1_1
             {
                 // Every exception from Config, CreateAccessor or the accessor call leaves as a web
                 // fault built from it. Callers never get the raw exception type.
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -70,7 +69,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -92,7 +91,7 @@ namespace SELREVIO.version_1_1
 
                 IAccessor accessor = CreateAccessor(keeper.remain);
 
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_66/");
                 }
@@ -103,7 +102,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -127,7 +126,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -148,7 +147,7 @@ namespace SELREVIO.version_1_1
 
                 IAccessor accessor = CreateAccessor(keeper.remain);
 
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_66/");
                 }
@@ -159,7 +158,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -180,7 +179,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -199,7 +198,7 @@ namespace SELREVIO.version_1_1
 
                 // Both branches use one table and one path. Only the choice between applying and
                 // trying depends on Commit.
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_67/");
                 }
@@ -210,7 +209,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -234,7 +233,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -254,7 +253,7 @@ namespace SELREVIO.version_1_1
 
                 IAccessor accessor = CreateAccessor(keeper.remain);
 
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_67/");
                 }
@@ -265,7 +264,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -288,7 +287,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -308,7 +307,7 @@ namespace SELREVIO.version_1_1
 
                 IAccessor accessor = CreateAccessor(keeper.remain);
 
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_67/");
                 }
@@ -319,7 +318,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -338,7 +337,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -355,7 +354,7 @@ namespace SELREVIO.version_1_1
                 ch_68.Config(cfg);
                 IAccessor accessor = CreateAccessor(keeper.remain);
 
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_68/");
                 }
@@ -366,7 +365,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -389,7 +388,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -409,7 +408,7 @@ namespace SELREVIO.version_1_1
 
                 IAccessor accessor = CreateAccessor(keeper.remain);
 
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_68/");
                 }
@@ -420,7 +419,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -443,7 +442,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -462,7 +461,7 @@ namespace SELREVIO.version_1_1
 
                 IAccessor accessor = CreateAccessor(keeper.remain);
 
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_68/");
                 }
@@ -473,7 +472,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -491,7 +490,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -508,7 +507,7 @@ namespace SELREVIO.version_1_1
                 ch_69.Config(cfg);
                 IAccessor accessor = CreateAccessor(keeper.remain);
 
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_69/");
                 }
@@ -519,7 +518,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -542,7 +541,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -562,7 +561,7 @@ namespace SELREVIO.version_1_1
 
                 IAccessor accessor = CreateAccessor(keeper.remain);
 
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_69/");
                 }
@@ -573,7 +572,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -596,7 +595,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -615,7 +614,7 @@ namespace SELREVIO.version_1_1
 
                 IAccessor accessor = CreateAccessor(keeper.remain);
 
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_69/");
                 }
@@ -626,7 +625,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -644,7 +643,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -660,7 +659,7 @@ namespace SELREVIO.version_1_1
                 ch_70.Config(cfg);
                 IAccessor accessor = CreateAccessor(keeper.remain);
 
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_70/");
                 }
@@ -671,7 +670,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -694,7 +693,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -714,7 +713,7 @@ namespace SELREVIO.version_1_1
 
                 IAccessor accessor = CreateAccessor(keeper.remain);
 
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_70/");
                 }
@@ -725,7 +724,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -748,7 +747,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -767,7 +766,7 @@ namespace SELREVIO.version_1_1
 
                 IAccessor accessor = CreateAccessor(keeper.remain);
 
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_70/");
                 }
@@ -778,7 +777,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -796,7 +795,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -812,7 +811,7 @@ namespace SELREVIO.version_1_1
                 ch_71.Config(cfg);
                 IAccessor accessor = CreateAccessor(keeper.remain);
 
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_71/");
                 }
@@ -823,7 +822,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -846,7 +845,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -866,7 +865,7 @@ namespace SELREVIO.version_1_1
 
                 IAccessor accessor = CreateAccessor(keeper.remain);
 
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_71/");
                 }
@@ -877,7 +876,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -900,7 +899,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -919,7 +918,7 @@ namespace SELREVIO.version_1_1
 
                 IAccessor accessor = CreateAccessor(keeper.remain);
 
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_71/");
                 }
@@ -930,7 +929,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -948,7 +947,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -964,7 +963,7 @@ namespace SELREVIO.version_1_1
                 ch_72.Config(cfg);
                 IAccessor accessor = CreateAccessor(keeper.remain);
 
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_72/");
                 }
@@ -975,7 +974,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -998,7 +997,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -1018,7 +1017,7 @@ namespace SELREVIO.version_1_1
 
                 IAccessor accessor = CreateAccessor(keeper.remain);
 
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_72/");
                 }
@@ -1029,7 +1028,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -1052,7 +1051,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -1071,7 +1070,7 @@ namespace SELREVIO.version_1_1
 
                 IAccessor accessor = CreateAccessor(keeper.remain);
 
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_72/");
                 }
@@ -1082,7 +1081,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -1100,7 +1099,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -1116,7 +1115,7 @@ namespace SELREVIO.version_1_1
                 ch_73.Config(cfg);
                 IAccessor accessor = CreateAccessor(keeper.remain);
 
-                if (WebOperationHelper.Commit == true)
+                if (Commit == true)
                 {
                     accessor.SetConfig(keeper.remain, cfg, "/settings/channel/contents/ch_73/");
                 }
@@ -1127,7 +1126,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 
@@ -1151,7 +1150,7 @@ namespace SELREVIO.version_1_1
             }
             catch (Exception e)
             {
-                throw WebOperationHelper.CreateWebFaultException(e);
+                throw CreateWebFaultException(e);
             }
         }
 

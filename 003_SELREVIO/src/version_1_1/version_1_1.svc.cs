@@ -3,25 +3,12 @@ using System;
 using System.ServiceModel;
 using SELREVIO.version_1_1.util;
 using SELREVIO.version_1_1.relay;
-using SELREVIO.version_1_1.uplink;
-using SELREVIO.version_1_1.recorder;
-using SELREVIO.Properties;
 using System.Collections;
 using System.Net.Sockets;
 using System.IO;
 using System.ServiceProcess;
-using SELREVIO.version_1_1.recorder.record;
-using SELREVIO.version_1_1.recorder.settings.record;
 using SELREVIO.version_1_1.relay.status;
-using SELREVIO.version_1_1.uplink.status;
 using SELREVIO.version_1_1.relay.settings.playback;
-using SELREVIO.version_1_1.recorder.settings.record.video;
-using SELREVIO.version_1_1.recorder.settings.record.media_file;
-using SELREVIO.version_1_1.recorder.settings.record.datacast;
-using SELREVIO.version_1_1.recorder.settings.record.sub_video;
-using SELREVIO.version_1_1.recorder.status.record;
-using SELREVIO.version_1_1.uplink.settings;
-using SELREVIO.version_1_1.uplink.status.stat;
 using SELREVIO.version_1_1.relay.settings.serial;
 
 

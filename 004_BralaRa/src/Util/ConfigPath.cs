@@ -8,7 +8,8 @@ namespace BralaRa.Util
         /// <summary>
         /// The service config is expected beside the running executable. For example,
         /// "C:\App\X.exe" gives "C:\App\SolsaVik.exe.config".
+        /// The wizard's own exe is taken, not the entry assembly, which a test host lacks.
         /// </summary>
-        public static string Path { get { return System.IO.Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + @"\SolsaVik.exe.config"; } }
+        public static string Path { get { return System.IO.Path.GetDirectoryName(typeof(ConfigPath).Assembly.Location) + @"\SolsaVik.exe.config"; } }
     }
 }

@@ -135,8 +135,8 @@ namespace BralaRa.Util
         private string GetDstFile(string srcFile)
         {
             // Example: src "C:\A" and file "C:\A\x\y.dat" give rel "x\y.dat" and result
-            // "D:\B\x\y.dat".
-            var rel = srcFile.Substring(src.Length).TrimStart("\\".ToCharArray());
+            // "D:\B\x\y.dat". The platform separator is trimmed too ('/' under Mono).
+            var rel = srcFile.Substring(src.Length).TrimStart('\\', Path.DirectorySeparatorChar);
             return Path.Combine(dst, rel);
         }
 

@@ -1,4 +1,6 @@
-namespace MEDIAEDGE_API.version_1_1
+// This piece of SELREVIO.version_1_1.Service still names its types under the old root namespace.
+using MEDIAEDGE_API = SELREVIO;
+namespace SELREVIO.version_1_1
 {
 	using System;
 	using System.Collections;
@@ -33,7 +35,7 @@ namespace MEDIAEDGE_API.version_1_1
 					RequestPath,
 					Expanded(Int32.MaxValue),
 					tk,
-					CreateAccessor(tk.remain)
+					CreateAccessor(tk.remain), null
 				);
 			} 
 			catch (Exception ex) 
@@ -72,7 +74,7 @@ namespace MEDIAEDGE_API.version_1_1
 
 				return MEDIAEDGE_API.version_1_1.relay.settings.video.aspect_ratio_t.Create(
 					tk,
-					CreateAccessor(tk.remain)
+					CreateAccessor(tk.remain), null
 				);
 			} 
 			catch (Exception ex) 
@@ -102,7 +104,7 @@ namespace MEDIAEDGE_API.version_1_1
 
 				return MEDIAEDGE_API.version_1_1.relay.settings.video.aspect_conversion_t.Create(
 					tk,
-					CreateAccessor(tk.remain)
+					CreateAccessor(tk.remain), null
 				);
 			} 
 			catch (Exception ex) 
@@ -134,7 +136,7 @@ namespace MEDIAEDGE_API.version_1_1
 					RequestPath,
 					Expanded(Int32.MaxValue),
 					tk,
-					CreateAccessor(tk.remain)
+					CreateAccessor(tk.remain), null
 				);
 			} 
 			catch (Exception ex) 
@@ -208,7 +210,7 @@ namespace MEDIAEDGE_API.version_1_1
 
 				return MEDIAEDGE_API.version_1_1.relay.settings.video.RGB_range_t.Create(
 					tk,
-					CreateAccessor(tk.remain)
+					CreateAccessor(tk.remain), null
 				);
 			} 
 			catch (Exception ex) 
@@ -238,7 +240,7 @@ namespace MEDIAEDGE_API.version_1_1
 
 				return MEDIAEDGE_API.version_1_1.relay.settings.video.color_space_t.Create(
 					tk,
-					CreateAccessor(tk.remain)
+					CreateAccessor(tk.remain), null
 				);
 			} 
 			catch (Exception ex) 
@@ -270,7 +272,7 @@ namespace MEDIAEDGE_API.version_1_1
 					RequestPath,
 					Expanded(Int32.MaxValue),
 					tk,
-					CreateAccessor(tk.remain)
+					CreateAccessor(tk.remain), null
 				);
 			} 
 			catch (Exception ex) 
@@ -340,7 +342,7 @@ namespace MEDIAEDGE_API.version_1_1
 					RequestPath,
 					Expanded(Int32.MaxValue),
 					tk,
-					CreateAccessor(tk.remain)
+					CreateAccessor(tk.remain), null
 				);
 			} 
 			catch (Exception ex) 
@@ -410,7 +412,7 @@ namespace MEDIAEDGE_API.version_1_1
 					RequestPath,
 					Expanded(Int32.MaxValue),
 					tk,
-					CreateAccessor(tk.remain)
+					CreateAccessor(tk.remain), null
 				);
 			} 
 			catch (Exception ex) 
@@ -440,7 +442,7 @@ namespace MEDIAEDGE_API.version_1_1
 
 				return MEDIAEDGE_API.version_1_1.relay.settings.video.background_color_t.Create(
 					tk,
-					CreateAccessor(tk.remain)
+					CreateAccessor(tk.remain), null
 				);
 			} 
 			catch (Exception ex) 
@@ -470,7 +472,7 @@ namespace MEDIAEDGE_API.version_1_1
 
 				return MEDIAEDGE_API.version_1_1.relay.settings.video.background_image_t.Create(
 					tk,
-					CreateAccessor(tk.remain)
+					CreateAccessor(tk.remain), null
 				);
 			} 
 			catch (Exception ex) 
@@ -500,7 +502,7 @@ namespace MEDIAEDGE_API.version_1_1
 
 				return MEDIAEDGE_API.version_1_1.relay.settings.video.color_depth_t.Create(
 					tk,
-					CreateAccessor(tk.remain)
+					CreateAccessor(tk.remain), null
 				);
 			} 
 			catch (Exception ex) 
@@ -536,7 +538,7 @@ namespace MEDIAEDGE_API.version_1_1
 					RequestPath,
 					Expanded(Int32.MaxValue),
 					tk,
-					CreateAccessor(tk.remain)
+					CreateAccessor(tk.remain), null
 				);
 			} 
 			catch (Exception ex) 
@@ -550,7 +552,7 @@ namespace MEDIAEDGE_API.version_1_1
 
 				return MEDIAEDGE_API.version_1_1.relay.status.start_date_and_time_t.Create(
 					tk,
-					CreateAccessor(tk.remain)
+					CreateAccessor(tk.remain), null
 				);
 			} 
 			catch (Exception ex) 
@@ -581,7 +583,7 @@ namespace MEDIAEDGE_API.version_1_1
 
 				return MEDIAEDGE_API.version_1_1.relay.status.ending_date_and_time_t.Create(
 					tk,
-					CreateAccessor(tk.remain)
+					CreateAccessor(tk.remain), null
 				);
 			} 
 			catch (Exception ex) 
@@ -595,7 +597,7 @@ namespace MEDIAEDGE_API.version_1_1
 
 				return MEDIAEDGE_API.version_1_1.relay.status.expected_ending_date_and_time_t.Create(
 					tk,
-					CreateAccessor(tk.remain)
+					CreateAccessor(tk.remain), null
 				);
 			} 
 			catch (Exception ex) 
@@ -611,7 +613,7 @@ namespace MEDIAEDGE_API.version_1_1
 					RequestPath,
 					Expanded(Int32.MaxValue),
 					tk,
-					CreateAccessor(tk.remain)
+					CreateAccessor(tk.remain), null
 				);
 			} 
 			catch (Exception ex) 
@@ -686,7 +688,7 @@ namespace MEDIAEDGE_API.version_1_1
 					RequestPath,
 					Expanded(Int32.MaxValue),
 					tk,
-					CreateAccessor(tk.remain)
+					CreateAccessor(tk.remain), null
 				);
 			} 
 			catch (Exception ex) 
@@ -753,7 +755,7 @@ namespace MEDIAEDGE_API.version_1_1
 					RequestPath,
 					Expanded(Int32.MaxValue),
 					tk,
-					CreateAccessor(tk.remain)
+					CreateAccessor(tk.remain), null
 				);
 			} 
 			catch (Exception ex) 
@@ -824,7 +826,7 @@ namespace MEDIAEDGE_API.version_1_1
 					RequestPath,
 					Expanded(Int32.MaxValue),
 					tk,
-					CreateAccessor(tk.remain)
+					CreateAccessor(tk.remain), null
 				);
 			} 
 			catch (Exception ex) 

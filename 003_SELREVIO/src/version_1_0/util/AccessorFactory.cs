@@ -131,7 +131,7 @@ namespace SELREVIO.version_1_0.util
 
         private static Type GetTypeDcmcms(int timeout, string target, string user, string password)
         {
-            System.Collections.ArrayList result = Dcmcms.EnumerateRequest(timeout);
+            System.Collections.ArrayList result = version_1_1.util.Dcmcms.EnumerateRequest(timeout);
             if (result == null) return Type.Unknown;
 
             for (int i = 0, n = result.Count; i < n; i++)

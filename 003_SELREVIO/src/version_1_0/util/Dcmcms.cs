@@ -8,7 +8,7 @@ using System.Text;
 
 using SELREVIO.ipc;
 
-namespace SELREVIO.version_1_0.util
+namespace SELREVIO.version_1_1.util
 {
     [Serializable()]
     class DcmcmsException : System.Exception
@@ -193,11 +193,42 @@ namespace SELREVIO.version_1_0.util
 
         public static string HttpRelayRequest(int timeout, string id, string method, string location, string user, string pass, System.Collections.Hashtable headers, byte[] reqbody, System.Text.Encoding defenc)
         {
+            Hashtable response = HttpRelay(timeout, id, method, location, user, pass, headers, reqbody, defenc);
+            string responseBody = GetBodyString(response, defenc);
+
+            if (responseBody == null) throw new DcmcmsException("failed to stringify response body");
+            return responseBody;
+        }
+
+        /// <summary>
+        /// Same request; headers and body go out and come back holding the response's, and
+        /// encoding (the fallback charset) comes back as the response's.
+        /// </summary>
+        public static void HttpRelayRequest(int timeout, string id, string method, string location, string user, string pass, ref Hashtable headers, ref byte[] body, ref Encoding encoding)
+        {
+            Hashtable response = HttpRelay(timeout, id, method, location, user, pass, headers, body, encoding);
+            Encoding resEncoding = GetEncoding(response, encoding);
+            string responseBody = GetBodyString(response, resEncoding);
+
+            if (responseBody == null) throw new DcmcmsException("failed to read response body");
+            body = StringExtensions.CompareNoCase(response["body_encoding"] as string, "base64") == 0
+                ? Convert.FromBase64String((string)response["body"])
+                : resEncoding.GetBytes(responseBody);
+            encoding = resEncoding;
+            headers = response["headers"] as Hashtable ?? new Hashtable();
+        }
+
+        /// <summary>
+        /// Sends the request, follows redirects and returns the final response; a code other than
+        /// 200 throws DcmcmsHttpRelayException with the body as message.
+        /// </summary>
+        private static Hashtable HttpRelay(int timeout, string id, string method, string location, string user, string pass, Hashtable headers, byte[] reqbody, Encoding defenc)
+        {
             if (StringExtensions.IsNullOrEmpty(id)) throw new DcmcmsException("malformed request: missing target id");
             if (StringExtensions.IsNullOrEmpty(method)) throw new DcmcmsException("malformed request: missing method");
             if (StringExtensions.IsNullOrEmpty(location)) throw new DcmcmsException("malformed request: missing location");
 
-            Timer timer = new Timer(timeout);
+            TimeKeeper timer = new TimeKeeper(timeout);
             Hashtable request = new Hashtable();
             request["type"] = "http_relay";
             request["for"] = id;
@@ -249,8 +280,7 @@ namespace SELREVIO.version_1_0.util
                 throw new DcmcmsHttpRelayException(responseCode, responseBody);
             }
 
-            if (responseBody == null) throw new DcmcmsException("failed to stringify response body");
-            return responseBody;
+            return response;
         }
 
         protected static string GetBodyString(Hashtable response, Encoding defenc)

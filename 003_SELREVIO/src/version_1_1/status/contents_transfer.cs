@@ -466,7 +466,7 @@ namespace SELREVIO.version_1_1.status
     /// Lists files under folder, excluding skips, each with the sha1 value returned by GetFilesEx;
     /// paths are relative to folder.
     /// </summary>
-    public static files_t Create(string path, int expand, string folder, string[] skips)
+    public static files_t Create(string path, int expand, string folder, string[] skips = null)
     {
       if(0 > expand--) { return new files_t(){ href = path }; }
 

@@ -1640,7 +1640,7 @@ namespace SELREVIO.version_1_0.relay.status
             }
             if (status == null)
             {
-                status = accessor.GetStatus(timer.elapse);
+                status = accessor.GetStatus(timer.remain);
             }
             
             // Without a state key the decoder element is dropped, and its restart count and

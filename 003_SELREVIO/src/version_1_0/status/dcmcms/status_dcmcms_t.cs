@@ -82,7 +82,7 @@ namespace SELREVIO.version_1_0.status.dcmcms
 
 		public static dcmcms_t Create(string path, int expand, SELREVIO.version_1_0.util.Timer timer)
 		{
-			if (!SELREVIO.version_1_0.util.Dcmcms.Installed)
+			if (!SELREVIO.version_1_1.util.Dcmcms.Installed)
 				return null;
 
 			if (expand-- < 0)
@@ -107,14 +107,14 @@ namespace SELREVIO.version_1_0.status.dcmcms
 
 		public static clients_t Create(string path, int expand, SELREVIO.version_1_0.util.Timer timer)
 		{
-			if (!SELREVIO.version_1_0.util.Dcmcms.Installed)
+			if (!SELREVIO.version_1_1.util.Dcmcms.Installed)
 				return null;
 
 			if (expand-- < 0)
 				return new clients_t() { href = path };
 
 			var result = new clients_t();
-			var clients = version_1_0.util.Dcmcms.EnumerateRequest(timer.remain);
+			var clients = version_1_1.util.Dcmcms.EnumerateRequest(timer.remain);
 
 			if (clients == null)
 				return result;
@@ -150,7 +150,7 @@ namespace SELREVIO.version_1_0.status.dcmcms
 
 		public static client_t Create(int expand, SELREVIO.version_1_0.util.Timer timer, string id, Hashtable prop)
 		{
-			if (!SELREVIO.version_1_0.util.Dcmcms.Installed)
+			if (!SELREVIO.version_1_1.util.Dcmcms.Installed)
 				return null;
 
 			if (id.IsNullOrEmpty())
@@ -158,7 +158,7 @@ namespace SELREVIO.version_1_0.status.dcmcms
 
 			if (prop == null)
 			{
-				var clients = version_1_0.util.Dcmcms.EnumerateRequest(timer.remain);
+				var clients = version_1_1.util.Dcmcms.EnumerateRequest(timer.remain);
 
 				if (clients == null)
 					return null;

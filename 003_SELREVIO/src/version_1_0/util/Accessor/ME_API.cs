@@ -3,6 +3,8 @@ using System.Xml.Serialization;
 using System.IO;
 using System.Net;
 
+using HttpRequest = SELREVIO.version_1_1.util.HttpRequest;
+
 namespace SELREVIO.version_1_0.util.Accessor
 {
     class ME_API : Base

@@ -2,6 +2,8 @@ using System;
 using System.Collections;
 using System.Globalization;
 
+using HttpRequest = SELREVIO.version_1_1.util.HttpRequest;
+
 namespace SELREVIO.version_1_0.util.Accessor
 {
     /// <summary>

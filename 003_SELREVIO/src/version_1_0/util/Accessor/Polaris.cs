@@ -10,6 +10,8 @@ namespace SELREVIO.version_1_0.util.Accessor
     using System.Text;
     using System.Text.RegularExpressions;
 
+    using HttpRequest = SELREVIO.version_1_1.util.HttpRequest;
+
     /// <summary>
     /// Base for accessors of players driven through /pwconf.cgi. Derived classes supply the read
     /// paths, the text encoding, the parser and the converter, which are all null here. encoding,

@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 
+using RtspRequest = SELREVIO.version_1_1.util.RtspRequest;
+
 namespace SELREVIO.version_1_0.util.Accessor
 {
     abstract class SWTSeries : Base

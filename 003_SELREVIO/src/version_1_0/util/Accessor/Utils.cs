@@ -552,6 +552,38 @@ namespace SELREVIO.version_1_0.util.Accessor
     }
 
     /// <summary>
+    /// A rule whose reverse is a copy of itself that runs ApplyReverse, so the shared forward
+    /// instance in a static rule array is never switched.
+    /// </summary>
+    abstract class TwoWayRule : IRule
+    {
+        private bool reversed;
+
+        public virtual void Apply(Hashtable original, Hashtable derived)
+        {
+            if (reversed)
+                ApplyReverse(original, derived);
+            else
+                ApplyForward(original, derived);
+        }
+
+        public virtual IRule ReverseRule()
+        {
+            TwoWayRule rule = (TwoWayRule)MemberwiseClone();
+            rule.reversed = true;
+            return rule;
+        }
+
+        protected abstract void ApplyForward(Hashtable original, Hashtable derived);
+        protected abstract void ApplyReverse(Hashtable original, Hashtable derived);
+
+        protected static Exception CreateException(string name, string val)
+        {
+            return new AccessorException(AccessorException.Reason.InvalidValue, "The specified value \"" + val + "\" for the \"" + name + "\" is invalid.");
+        }
+    }
+
+    /// <summary>
     /// Each conversion builds a fresh table, so keys no rule handles are dropped. Reverse config
     /// rules are built once, here in the constructor.
     /// </summary>

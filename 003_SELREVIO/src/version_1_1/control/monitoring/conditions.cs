@@ -238,7 +238,7 @@ class
   /// </summary>
   public
   static
-  TimeSpan? FromStringEx(string str) {
+  TimeSpan? FromStringEx(this string str) {
     try {
       if (string.IsNullOrEmpty(str))
         return null;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using SELREVIO;
 using SELREVIO.ipc;
-using SELREVIO.utils;
 
 namespace SELREVIO.version_1_1.control.monitoring {
 	[Serializable]

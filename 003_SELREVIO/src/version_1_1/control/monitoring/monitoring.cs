@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using SELREVIO.node.contents;
 using SELREVIO.ipc;
 using System.Collections.Generic;
 using System.IO;
@@ -442,7 +441,7 @@ namespace SELREVIO.version_1_1.control.monitoring
                 enabled = IpcObjectSingleton<WatchesDB>.instance.mail_enabled,
                 title = title_t.Create(),
                 caption_of_status = caption_of_status_t.Create(path.AppendIf("caption_of_status/"), expand),
-                interval = interval_t.Create("msec", IpcObjectSingleton<WatchesDB>.instance.mail_interval.TryInt32()),
+                interval = interval_t.Create("msec", IpcObjectSingleton<WatchesDB>.instance.mail_interval.TryInt32(0)),
                 SMTP_server = SMTP_server_t.Create(path.AppendIf("SMTP_server/"), expand),
                 sender_address = sender_address_t.Create(),
                 recipients = recipients_t.Create(path.AppendIf("recipients/"), expand),
@@ -642,7 +641,7 @@ namespace SELREVIO.version_1_1.control.monitoring
         {
             // The stored port is text, parsed with TryInt32. Update writes the integer back as
             // text.
-            return new port_t { text = IpcObjectSingleton<WatchesDB>.instance.SMTP_port.TryInt32() };
+            return new port_t { text = IpcObjectSingleton<WatchesDB>.instance.SMTP_port.TryInt32(0) };
         }
         public void Update()
         {

@@ -1,7 +1,6 @@
 using System;
 using SELREVIO;
 using SELREVIO.ipc;
-using SELREVIO.utils;
 
 namespace SELREVIO.version_1_1.control.monitoring {
 	///	<summary>

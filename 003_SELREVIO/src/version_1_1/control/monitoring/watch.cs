@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using SELREVIO;
 using SELREVIO.ipc;
-using SELREVIO.utils;
+using UnitConvertExtension = SELREVIO.version_1_0.UnitConvertExtension;
 
 namespace SELREVIO.version_1_1.control.monitoring {
 	///	<summary>

@@ -635,7 +635,7 @@ namespace SELREVIO.version_1_1.relay.status
 				version_1_1.relay.status.size_t o = new version_1_1.relay.status.size_t()
 				{
 					unit = unit
-					, text = ConvertExtensions.TryDouble(raw)
+					, text = ConvertExtensions.TryDouble(raw, 0)
 				};
 
 				return o;
@@ -670,7 +670,7 @@ namespace SELREVIO.version_1_1.relay.status
 				version_1_1.relay.status.used_t o = new version_1_1.relay.status.used_t()
 				{
 					unit = unit
-					, text = ConvertExtensions.TryDouble(raw)
+					, text = ConvertExtensions.TryDouble(raw, 0)
 				};
 
 				return o;
@@ -703,7 +703,7 @@ namespace SELREVIO.version_1_1.relay.status
 				version_1_1.relay.status.free_t o = new version_1_1.relay.status.free_t()
 				{
 					unit = unit
-					, text = ConvertExtensions.TryDouble(raw)
+					, text = ConvertExtensions.TryDouble(raw, 0)
 				};
 
 				return o;
@@ -923,90 +923,7 @@ namespace SELREVIO.version_1_1.relay.status.storage_drives.internal_HDD.files
 
 namespace SELREVIO.version_1_1.relay.status.network
 {
-	#region Namespace
-
-	/// <summary>
-	/// set the namespace for the XmlRootAttribute's of the assembly
-	/// </summary>
-	public class ThisNamespace : SELREVIO.version_1_1.relay.status.ThisNamespace
-	{
-		private static ThisNamespace instance = new ThisNamespace();
-
-		/// <summary>
-		/// Namespace
-		/// </summary>
-		public static new string URI
-		{
-			get
-			{
-				return instance.URI_;
-			}
-		}
-
-		protected override string URI_
-		{
-			get
-			{
-				if (!base.URI_.IsNullOrEmpty()) { return base.URI_ + ".network"; }
-				return "";
-			}
-		}
-	}
-
-	/// <summary>
-	/// XmlRootAttribute of this assembly's XmlSerializer
-	/// </summary>
-	public class ThisXmlRootAttribute : System.Xml.Serialization.XmlRootAttribute
-	{
-		public ThisXmlRootAttribute()
-			: base()
-		{
-			this.Namespace = ThisNamespace.URI;
-			this.IsNullable = false;
-		}
-		public ThisXmlRootAttribute(string elementName)
-			: base(elementName)
-		{
-			this.Namespace = ThisNamespace.URI;
-			this.IsNullable = false;
-		}
-	}
-	/// <summary>
-	/// XmlElementAttribute of this assembly's XmlSerializer
-	/// </summary>
-	public class ThisXmlElementAttribute : System.Xml.Serialization.XmlElementAttribute
-	{
-		public ThisXmlElementAttribute()
-			: base()
-		{
-			this.Namespace = ThisNamespace.URI;
-			this.IsNullable = false;
-		}
-		public ThisXmlElementAttribute(string elementName)
-			: base(elementName)
-		{
-			this.Namespace = ThisNamespace.URI;
-			this.IsNullable = false;
-		}
-	}
-	/// <summary>
-	/// XmlAttributeAttribute of this assembly's XmlSerializer
-	/// </summary>
-	public class ThisXmlAttributeAttribute : System.Xml.Serialization.XmlAttributeAttribute
-	{
-		public ThisXmlAttributeAttribute()
-			: base()
-		{
-			this.Namespace = ThisNamespace.URI;
-		}
-		public ThisXmlAttributeAttribute(string attributeName)
-			: base(attributeName)
-		{
-			this.Namespace = ThisNamespace.URI;
-		}
-	}
-
-	#endregion //Namespace
+	// ThisNamespace and the ThisXml* attributes of this namespace are declared in network/network.cs.
 
 	#region network_t
 

@@ -314,7 +314,7 @@ namespace SELREVIO.version_1_1.relay.status
 				return new length_t
 				{
 					unit = value_unit,
-					text = value.TryDouble()
+					text = value.TryDouble(0)
 				};
 			}
 			return null;
@@ -342,7 +342,7 @@ namespace SELREVIO.version_1_1.relay.status
 				return new transferred_length_t
 				{
 					unit = value_unit,
-					text = value.TryDouble()
+					text = value.TryDouble(0)
 				};
 			}
 			return null;

@@ -5,7 +5,7 @@ using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
 using SELREVIO.version_1_1.util;
-using SELREVIO.version_1_1.operate;
+using static SELREVIO.version_1_0.UnitConvertExtension;
 
 namespace SELREVIO.version_1_1.relay.status
 {

@@ -5,6 +5,7 @@ using System.Xml.Serialization;
 using System.Collections;
 using SELREVIO.version_1_1.util;
 using SELREVIO.version_1_1.relay.status.network;
+using static SELREVIO.version_1_0.UnitConvertExtension;
 
 namespace SELREVIO.version_1_1.relay.status
 {
@@ -598,7 +599,7 @@ namespace SELREVIO.version_1_1.relay.status
                 s = status[xpath];
                 if(s != null) {
                     return new restart_count_t {
-                        text = s.TryInt32(),
+                        text = s.TryInt32(0),
                     };
                 }
             }
@@ -1201,7 +1202,7 @@ namespace SELREVIO.version_1_1.relay.status
                 if(s != null) {
                     return new CPU_load_t {
                         unit = unit,
-                        text = s.TryInt32(),
+                        text = s.TryInt32(0),
                     };
                 }
             }

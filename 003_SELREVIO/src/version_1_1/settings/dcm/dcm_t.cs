@@ -1,5 +1,11 @@
 using System;
 using System.Xml.Serialization;
+// DCM types that version_1_0 already holds.
+using committable_t = SELREVIO.version_1_0.settings.dcm.committable_t;
+using mmclient_t = SELREVIO.version_1_0.settings.dcm.mmclient_t;
+using mmplaylist_t = SELREVIO.version_1_0.settings.dcm.mmplaylist_t;
+using mmtarget_t = SELREVIO.version_1_0.settings.dcm.mmtarget_t;
+using proxy_t = SELREVIO.version_1_0.settings.dcm.proxy_t;
 namespace SELREVIO.version_1_1.settings.dcm {
 [Serializable]
 [ThisXmlRoot("dcm")]

@@ -1,5 +1,7 @@
 using System;
 using System.Xml.Serialization;
+// DCM types that version_1_0 already holds.
+using committable_t = SELREVIO.version_1_0.settings.dcm.committable_t;
 namespace SELREVIO.version_1_1.settings.dcm {
 [Serializable]
 [ThisXmlRoot("log")]

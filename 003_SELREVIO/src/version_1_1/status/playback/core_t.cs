@@ -8,6 +8,7 @@ using System.Data.SQLite;
 using System.Web.Script.Serialization;
 using System.Transactions;
 using System.Transactions.Configuration;
+using static SELREVIO.version_1_0.UnitConvertExtension;
 
 namespace SELREVIO.version_1_1.status.playback
 {

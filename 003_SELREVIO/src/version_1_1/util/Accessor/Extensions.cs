@@ -2,6 +2,7 @@ using System;
 using System.Net.Sockets;
 
 using XPath = System.String;
+using IRule = SELREVIO.version_1_0.util.Accessor.IRule;
 
 namespace SELREVIO.version_1_1.util.Accessor
 {

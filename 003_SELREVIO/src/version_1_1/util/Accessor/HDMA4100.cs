@@ -8,6 +8,7 @@ using System.Xml;
 using SELREVIO.ipc;
 
 using XPath = System.String;
+using IRule = SELREVIO.version_1_0.util.Accessor.IRule;
 
 namespace SELREVIO.version_1_1.util.Accessor
 {

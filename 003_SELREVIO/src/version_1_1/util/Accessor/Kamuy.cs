@@ -9,6 +9,7 @@ using Ionic.Zip;
 using log4net;
 
 using SELREVIO.ipc;
+using static SELREVIO.version_1_0.UnitConvertExtension;
 
 namespace SELREVIO.version_1_1.util.Accessor
 {

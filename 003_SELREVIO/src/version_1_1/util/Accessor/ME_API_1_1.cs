@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Net;
 using SELREVIO.ipc;
+using static SELREVIO.version_1_0.UnitConvertExtension;
 
 /*****************************************************************************/
 namespace SELREVIO.version_1_1.util.Accessor

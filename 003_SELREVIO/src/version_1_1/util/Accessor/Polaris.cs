@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
 using SELREVIO.util;
+using IRule = SELREVIO.version_1_0.util.Accessor.IRule;
 
 namespace SELREVIO.version_1_1.util.Accessor {
 
@@ -1977,7 +1978,7 @@ namespace SELREVIO.version_1_1.util.Accessor {
 			}
 		}
 		internal class Parser {
-			public Hashtable ParseStatus(string status) {
+			public virtual Hashtable ParseStatus(string status) {
 				Hashtable list = new Hashtable();
 				string[] lines = status.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
 				string key = "";

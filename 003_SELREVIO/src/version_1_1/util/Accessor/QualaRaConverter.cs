@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using IRule = SELREVIO.version_1_0.util.Accessor.IRule;
 
 namespace SELREVIO.version_1_1.util.Accessor {
 	internal class ArrayRule<T> : IRule {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System;
 using System.Text;
+using IRule = SELREVIO.version_1_0.util.Accessor.IRule;
 
 namespace SELREVIO.version_1_1.util.Accessor
 {

@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using System.Collections;
 
 using SELREVIO.version_1_0.util;
-using InformalCplusplus.Static;
 
 namespace SELREVIO.version_1_0.relay.settings.channel
 {

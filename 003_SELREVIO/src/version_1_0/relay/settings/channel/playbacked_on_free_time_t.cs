@@ -3,7 +3,6 @@ using System.Collections;
 using System.Xml.Serialization;
 
 using SELREVIO.version_1_0.util;
-using InformalCplusplus.Static;
 
 namespace SELREVIO.version_1_0.relay.settings.channel
 {

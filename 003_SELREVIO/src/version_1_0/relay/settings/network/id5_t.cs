@@ -22,7 +22,7 @@ namespace SELREVIO.version_1_0.relay.settings.network
       if (text != null)
         return new id5_t
         {
-          text = text.TryUInt32(),
+          text = text.TryUInt32(0),
         }; return null;
     }
   }

@@ -24,7 +24,7 @@ namespace SELREVIO.version_1_0.relay.settings.network
         return new packet_buffering_time_t
         {
           unit = unit,
-          text = text.TryInt32(),
+          text = text.TryInt32(0),
         }; return null;
     }
   }

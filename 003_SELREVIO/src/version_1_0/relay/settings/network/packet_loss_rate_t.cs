@@ -26,7 +26,7 @@ namespace SELREVIO.version_1_0.relay.settings.network
         return new packet_loss_rate_t
         {
           unit = unit,
-          text = packet_loss_rate.TryInt64(),
+          text = packet_loss_rate.TryInt64(0),
         };
       return null;
     }

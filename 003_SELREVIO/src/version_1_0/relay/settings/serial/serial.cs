@@ -905,7 +905,7 @@ namespace SELREVIO.version_1_0.relay.settings.serial
         return new playback_command_delay_t()
         {
           unit = unit,
-          text = value.TryInt32()
+          text = value.TryInt32(0)
         };
       }
 

@@ -534,7 +534,7 @@ namespace SELREVIO.version_1_0.relay.settings.video
       // The conversion runs before the null check. Its result is used only when the key is
       // present.
       value = config["video.OSD.background_color"];
-      uint rgb = value.TryUInt32();
+      uint rgb = value.TryUInt32(0);
       if (value != null)
       {
         // Each cast keeps the low 8 bits after the shift, and bits above 24 are dropped. For

@@ -9,25 +9,21 @@ namespace SELREVIO.version_1_1.relay.settings.channel
 	/// Settings of one relay channel. Both title and URL are read and written under
 	/// "/settings/channel/contents/ch_51/", the channel folder.
 	/// </summary>
-	public class ch_51_t
+	[System.Serializable]
+	[ThisXmlRoot("ch_51")]
+	public class ch_51_t : content_t
 	{
-		[DataMember]
-		public title_t title;
-		[DataMember]
-		public URL_t URL;
+		internal const string xpath = "/settings/channel/contents/ch_51/";
 
 		/// <summary>
-		/// Both fields are read through the same timeout, accessor and results, title first.
+		/// Same depth, stub and empty-entry rules as ch_72_t.
 		/// </summary>
-		public static ch_51_t Create(string requestPath, bool expand, TimeKeeper timeout, IAccessor accessor, IDictionary results)
+		public static ch_51_t Create(string requestPath, int expand, TimeKeeper timeout, IAccessor accessor, Hashtable results)
 		{
-			ch_51_t descendant = new ch_51_t();
-			descendant.title = title_t.Create(timeout, accessor, results, "/settings/channel/contents/ch_51/");
-			descendant.URL = URL_t.Create(timeout, accessor, results, "/settings/channel/contents/ch_51/");
-			return descendant;
+			return channel_content.Create<ch_51_t>(xpath, requestPath, expand, timeout, accessor, results);
 		}
 
-		public static ch_51_t Create(TimeKeeper timeout, IAccessor accessor, IDictionary results)
+		public static ch_51_t Create(TimeKeeper timeout, IAccessor accessor, Hashtable results)
 		{
 			ch_51_t descendant = new ch_51_t();
 			descendant.title = title_t.Create(timeout, accessor, results, "/settings/channel/contents/ch_51/");
@@ -36,13 +32,12 @@ namespace SELREVIO.version_1_1.relay.settings.channel
 		}
 
 		/// <summary>
-		/// A null title or URL throws NullReferenceException here. Title entries are added to
+		/// Null members are skipped, so their keys stay as they were. Title entries are added to
 		/// parameters before URL entries.
 		/// </summary>
-		public void Config(IDictionary parameters)
+		public void Config(Hashtable parameters)
 		{
-			title.Config(parameters, "/settings/channel/contents/ch_51/");
-			URL.Config(parameters, "/settings/channel/contents/ch_51/");
+			channel_content.Config(this, xpath, parameters);
 			return;
 		}
 	}

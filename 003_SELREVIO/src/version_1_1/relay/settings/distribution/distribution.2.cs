@@ -76,7 +76,7 @@ public class port_number_t
 	{
 		string path=parent_xpath+"port_number";
 		if(config==null){config=accessor.GetConfig(keeper.remain, path, 0);}
-		return (config[path]!=null)?new port_number_t(){text=config[path].TryInt32(),}:null;
+		return (config[path]!=null)?new port_number_t(){text=config[path].TryInt32(0),}:null;
 	}
 	public void Config(Hashtable config, string parent_xpath)
 	{
@@ -95,7 +95,7 @@ public class multicast_hop_limit_t
 	{
 		string path=parent_xpath+"multicast_hop_limit";
 		if(config==null){config=accessor.GetConfig(keeper.remain, path, 0);}
-		return (config[path]!=null)?new multicast_hop_limit_t(){text=config[path].TryInt32(),}:null;
+		return (config[path]!=null)?new multicast_hop_limit_t(){text=config[path].TryInt32(0),}:null;
 	}
 	public void Config(Hashtable config, string parent_xpath)
 	{
@@ -114,7 +114,7 @@ public class max_unicast_recipients_t
 	{
 		string path=parent_xpath+"max_unicast_recipients";
 		if(config==null){config=accessor.GetConfig(keeper.remain, path, 0);}
-		return (config[path]!=null)?new max_unicast_recipients_t(){text=config[path].TryInt32(),}:null;
+		return (config[path]!=null)?new max_unicast_recipients_t(){text=config[path].TryInt32(0),}:null;
 	}
 	public void Config(Hashtable config, string parent_xpath)
 	{
@@ -152,7 +152,7 @@ public class path_MTU_t
 	{
 		string path=parent_xpath+"path_MTU";
 		if(config==null){config=accessor.GetConfig(keeper.remain, path, 0);}
-		return (config[path]!=null)?new path_MTU_t(){text=config[path].TryInt32(),}:null;
+		return (config[path]!=null)?new path_MTU_t(){text=config[path].TryInt32(0),}:null;
 	}
 	public void Config(Hashtable config, string parent_xpath)
 	{
@@ -171,7 +171,7 @@ public class packet_count_t
 	{
 		string path=parent_xpath+"packet_count";
 		if(config==null){config=accessor.GetConfig(keeper.remain, path, 0);}
-		return (config[path]!=null)?new packet_count_t(){text=config[path].TryInt32(),}:null;
+		return (config[path]!=null)?new packet_count_t(){text=config[path].TryInt32(0),}:null;
 	}
 	public void Config(Hashtable config, string parent_xpath)
 	{
@@ -193,7 +193,7 @@ public class bandwidth_control_t
 		string path=parent_xpath+"bandwidth_control";
 		if(config==null){config=accessor.GetConfig(keeper.remain, path, 0);}
 		string unit = config[(path+"/@unit")].TryString("kbps");
-		return (config[path]!=null)?new bandwidth_control_t(){unit=unit,text=config[path].TryInt32(),}:null;
+		return (config[path]!=null)?new bandwidth_control_t(){unit=unit,text=config[path].TryInt32(0),}:null;
 	}
 	public void Config(Hashtable config, string parent_xpath)
 	{

@@ -595,7 +595,7 @@ namespace SELREVIO.version_1_1.relay.settings.encoding
 
 			if(element != null) {
 				// text is an int, so the table value goes through TryInt32 rather than ToString.
-				return new video_bitrate_t { unit = unit, text = element.TryInt32() };
+				return new video_bitrate_t { unit = unit, text = element.TryInt32(0) };
 			}
 
 			return null;
@@ -744,7 +744,7 @@ namespace SELREVIO.version_1_1.relay.settings.encoding
 			var unit = config[path + "/@unit"].TryString("kbps");
 
 			if(element != null) {
-				return new audio_bitrate_t { unit = unit, text = element.TryInt32() };
+				return new audio_bitrate_t { unit = unit, text = element.TryInt32(0) };
 			}
 
 			return null;

@@ -7,7 +7,6 @@ using System.Xml;
 using System.Xml.XPath;
 using System.Xml.Serialization;
 using SELREVIO.version_1_1.util;
-using SELREVIO.version_1_1.system;
 using SELREVIO.version_1_1.relay.settings.network;
 
 namespace SELREVIO.version_1_1.relay.settings.network {

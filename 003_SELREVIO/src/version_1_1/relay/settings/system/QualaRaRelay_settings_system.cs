@@ -5,7 +5,6 @@ using System.ServiceModel.Web;
 using System.IO;
 using System.Xml.XPath;
 using System.Xml.Serialization;
-using SELREVIO.version_1_1.system;
 using SELREVIO.version_1_1.util;
 
 namespace SELREVIO.version_1_1.relay.settings.system {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using SELREVIO.version_1_1.contents;
+using static SELREVIO.version_1_0.UnitConvertExtension;
 
 namespace SELREVIO.version_1_1.control.svs.loop_rec.contents
 {

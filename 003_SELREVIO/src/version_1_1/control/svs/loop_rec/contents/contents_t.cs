@@ -2,6 +2,7 @@ using System;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using SELREVIO.ipc;
+using static SELREVIO.version_1_0.UnitConvertExtension;
 
 namespace SELREVIO.version_1_1.control.svs.loop_rec.contents
 {
