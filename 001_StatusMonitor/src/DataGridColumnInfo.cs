@@ -9,6 +9,30 @@ namespace StatusMonitor
     /// </summary>
     public class DataGridColumnInfo : INotifyPropertyChanged
     {
+        public DataGridColumnInfo()
+        {
+        }
+
+        /// <summary>
+        /// A default column of MainWindow: shown or collapsed, its display name and description.
+        /// </summary>
+        public DataGridColumnInfo(bool isVisible, string displayName, string description)
+        {
+            _ColumnVisibility = isVisible ? Visibility.Visible : Visibility.Collapsed;
+            _DisplayName = displayName;
+            _Description = description;
+        }
+
+        /// <summary>
+        /// Description of the column.
+        /// </summary>
+        public string Description
+        {
+            get { return _Description; }
+            set { _Description = value; OnPropertyChanged("Description"); }
+        }
+        private string _Description;
+
         #region プロパティ
         /// <summary>
         /// 表示名

@@ -13,7 +13,6 @@ using System.Diagnostics;
 using System.Windows.Documents;
 
 using BelroLio.HttpAccessor;
-using BelroLio.RestAccessor;
 
 using StatusMonitor.Dialog;
 

@@ -1,10 +1,6 @@
 using BelroLio.HttpAccessor;
-using SELREVIO.version_1_1.common_response;
 using SELREVIO.version_1_1.control.monitoring;
-using SELREVIO.version_1_1.control.workspace;
-using SELREVIO.version_1_1.setup.system.workspace;
 using Microsoft.Win32;
-using StatusMonitor.CustomControl;
 using StatusMonitor.Util;
 using System;
 using System.Collections.Generic;
@@ -18,6 +14,7 @@ using System.Collections.ObjectModel;
 using System.Data;
 using System.Xml.Serialization;
 using SELREVIO.version_1_1.relay;
+using relay_t = SELREVIO.version_1_1.relay.relay_t;
 using System.Linq;
 using System.Diagnostics;
 using System.Net;

@@ -645,12 +645,12 @@ namespace StatusMonitor
 		// 以下 WindowCmd.xaml のコード
 		private void maximizeWindow_Executed(object sender, ExecutedRoutedEventArgs e)
 		{
-			Microsoft.Windows.Shell.SystemCommands.MaximizeWindow((System.Windows.Window)e.Parameter);
+			System.Windows.SystemCommands.MaximizeWindow((System.Windows.Window)e.Parameter);
 		}
 
 		private void minimizeWindow_Executed(object sender, ExecutedRoutedEventArgs e)
 		{
-			Microsoft.Windows.Shell.SystemCommands.MinimizeWindow((System.Windows.Window)e.Parameter);
+			System.Windows.SystemCommands.MinimizeWindow((System.Windows.Window)e.Parameter);
 		}
 
 		protected override void OnClosed(EventArgs e)

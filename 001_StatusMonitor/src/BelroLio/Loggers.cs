@@ -10,7 +10,8 @@ namespace BelroLio {
 
     /// <summary>
     /// The application's log4net logger. A log4net section in the exe's config file is used when
-    /// there is one; otherwise the log goes to ApplicationData\VELROTOR\{name}\{name}.log.
+    /// there is one; otherwise the log goes to ApplicationData\VELROTOR\{name}\Log\{name}.log (the folder
+    /// StatusMonitor's "get log" menu opens).
     /// </summary>
     public class Loggers {
         private static readonly object sync = new object();
@@ -45,7 +46,7 @@ namespace BelroLio {
                     return;
                 }
 
-                string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "VELROTOR", name);
+                string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "VELROTOR", name, "Log");
                 Directory.CreateDirectory(folder);
                 PatternLayout layout = new PatternLayout("%date [%thread] %-5level %logger - %message%newline");
                 layout.ActivateOptions();

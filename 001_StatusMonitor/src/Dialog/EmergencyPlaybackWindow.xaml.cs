@@ -8,10 +8,9 @@ using System.Windows.Documents;
 using System.IO;
 using StatusMonitor.Util;
 using StatusMonitor;
-using StatusMonitor.DoWorkCommon;
-using StatusMonitor.Download;
 using Microsoft.Win32;
 using BelroLio;
+using HttpAccessor = BelroLio.HttpAccessor;
 using StatusMonitor.Dialog;
 using SELREVIO.version_1_1.relay.settings.playback;
 

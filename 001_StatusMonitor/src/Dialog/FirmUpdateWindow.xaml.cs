@@ -371,15 +371,15 @@ namespace StatusMonitor.Dialog
             // action.
             expireDate = expireDate.AddDays(1);
 
-            SELREVIO.version_1_1.storage.file_t data = new StatusMonitor.SELREVIO.version_1_1.storage.file_t();
+            SELREVIO.version_1_1.storage.file_t data = new SELREVIO.version_1_1.storage.file_t();
 
             // ファイルの properties を作成
             data.properties = new SELREVIO.version_1_1.storage.properties_t();
-            data.properties.expiration = new SELREVIO.version_1_1.storage.expiration_t() { date_and_time = expireDate, action = StatusMonitor.SELREVIO.version_1_1.storage.expiration_t.action_t.@delete };
+            data.properties.expiration = new SELREVIO.version_1_1.storage.expiration_t() { date_and_time = expireDate, action = SELREVIO.version_1_1.storage.expiration_t.action_t.@delete };
 
             // The metadata change goes as a POST to the same storage path; SetExpireDate continues
             // the chain.
-            PostItemEx<StatusMonitor.SELREVIO.version_1_1.storage.file_t> putItem = new PostItemEx<StatusMonitor.SELREVIO.version_1_1.storage.file_t>();
+            PostItemEx<SELREVIO.version_1_1.storage.file_t> putItem = new PostItemEx<SELREVIO.version_1_1.storage.file_t>();
             ApiConnectInfo postConnectInfo = new ApiConnectInfo(this.connectInfo);
                 
             // Timeout 設定
@@ -701,9 +701,9 @@ namespace StatusMonitor.Dialog
             }
 
             byte[] data;
-            SELREVIO.version_1_1.relay.control.firmware_update_t firmUpdateData = new StatusMonitor.SELREVIO.version_1_1.relay.control.firmware_update_t();
+            SELREVIO.version_1_1.relay.control.firmware_update_t firmUpdateData = new SELREVIO.version_1_1.relay.control.firmware_update_t();
             firmUpdateData.state = "running";
-            firmUpdateData.URL = new StatusMonitor.SELREVIO.version_1_1.relay.control.URL_t();
+            firmUpdateData.URL = new SELREVIO.version_1_1.relay.control.URL_t();
             firmUpdateData.URL.text = url;
             firmUpdateData.version_check = new SELREVIO.version_1_1.relay.control.version_check_t();
             // This is the opposite of the box: ticking it disables the device-side version check,
@@ -711,7 +711,7 @@ namespace StatusMonitor.Dialog
             firmUpdateData.version_check.enabled = (isVersionCheck ? "false" : "true");
             App.logger.instance.Info("FirmwareUpdateWindow Button_OK_Click() create xml date");
             // Serialized once; every device receives the same bytes.
-            System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(StatusMonitor.SELREVIO.version_1_1.relay.control.firmware_update_t));
+            System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(SELREVIO.version_1_1.relay.control.firmware_update_t));
             using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
             {
                 ms.Position = 0;

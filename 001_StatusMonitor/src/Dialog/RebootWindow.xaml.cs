@@ -7,15 +7,12 @@ using System.Windows.Controls;
 using System.Windows.Input;
 
 using BelroLio;
-using BelroLio.ControlUtility;
 using BelroLio.HttpAccessor;
 
 using StatusMonitor.Util;
-using StatusMonitor.Model;
 using StatusMonitor.Properties;
 using System.Net;
 
-using DebugTool = BelroLio.DebugTool;
 
 namespace StatusMonitor.Dialog
 {

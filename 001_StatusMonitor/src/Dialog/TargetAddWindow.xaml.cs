@@ -3,7 +3,6 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.Net;
-using Xceed.Wpf.Toolkit.Core;
 
 using Util = StatusMonitor.Util;
 using StatusMonitor.Properties;

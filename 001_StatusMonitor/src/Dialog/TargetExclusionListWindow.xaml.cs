@@ -9,11 +9,9 @@ using System.Windows.Input;
 using BelroLio;
 
 using StatusMonitor.Util;
-using StatusMonitor.Model;
 using StatusMonitor.Properties;
 
 using Util = StatusMonitor.Util;
-using DebugTool = BelroLio.DebugTool;
 using BelroLio.HttpAccessor;
 using System.Net;
 

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using StatusMonitor.Util;
-using StatusMonitor.Model;
 using StatusMonitor.Properties;
 
 using BelroLio;

@@ -202,6 +202,14 @@ namespace StatusMonitor.Util
         }
 
         /// <summary>
+        /// Value of the key, or null when the section or key is absent.
+        /// </summary>
+        public string GetValue(string sectionName, string keyName)
+        {
+            return GetValue(sectionName, keyName, null);
+        }
+
+        /// <summary>
         /// 値を取得
         /// </summary>
         /// <param name="sectionName">セクション名</param>

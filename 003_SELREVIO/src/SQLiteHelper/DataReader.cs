@@ -15,7 +15,7 @@ namespace SELREVIO.SQLiteHelper
         {
             reader = reader_;
         }
-        public string GetString(string name, string defval)
+        public string GetString(string name, string defval = null)
         {
             object val = reader[name];
             try
@@ -31,7 +31,7 @@ namespace SELREVIO.SQLiteHelper
             return defval;
         }
 
-        public int? GetInt32(string name, int? defval)
+        public int? GetInt32(string name, int? defval = null)
         {
             object val = reader[name];
             try
@@ -49,7 +49,7 @@ namespace SELREVIO.SQLiteHelper
             return defval;
         }
 
-        public long? GetInt64(string name, long? defval)
+        public long? GetInt64(string name, long? defval = null)
         {
             object val = reader[name];
             try

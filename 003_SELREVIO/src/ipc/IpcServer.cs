@@ -28,9 +28,12 @@ namespace SELREVIO.ipc
 		{
 			try {
 				// Mono has neither security descriptors for IPC channels nor Advapi32; the secured
-				// channel stays in a method of its own, which Mono then never compiles.
-				if (Type.GetType("Mono.Runtime") != null)
+				// channel stays in a method of its own, which Mono then never compiles. Nor does Mono
+				// load a client channel on demand, which the service's own calls need.
+				if (Type.GetType("Mono.Runtime") != null) {
 					System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel( new System.Runtime.Remoting.Channels.Ipc.IpcServerChannel( portName ), false );
+					System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel( new System.Runtime.Remoting.Channels.Ipc.IpcClientChannel( new System.Collections.Hashtable { { "name", "ipc client" } }, null ), false );
+				}
 				else
 					RegisterSecuredChannel();
 			}

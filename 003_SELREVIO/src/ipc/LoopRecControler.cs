@@ -1065,6 +1065,8 @@ namespace SELREVIO.ipc
 									cmd.Add ("export_id", export.id, null, null, true);
 									cmd.Add ("file_path", export.exportedPaths [i], "", null, true);
 									cmd.Add ("date_time", export.exportedDateTimes [i], "", null, true);
+									if (cmd.Execute () != 1)
+										return false;
 								}
 							}
 						}

@@ -165,6 +165,7 @@ namespace SELREVIO.ipc
         }
 
         public readonly string collected_log_dir;
+        public readonly string operation_log_dir;
         private readonly WatchesDB.Watcher watcher;
         private readonly WatchesDB.LogDeleter logDeleter;
         private readonly WatchesDB.SyslogServer syslogServer;
@@ -176,6 +177,7 @@ namespace SELREVIO.ipc
 
         public WatchesDB()
         {
+            operation_log_dir = GetOperationLogDir();
             string db_path = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), @"..\App_Data\Watches.sqlite"));
             FileInfo db_fi = new FileInfo(db_path);
             bool is_new_db = (!db_fi.Exists || (db_fi.Length == 0));
@@ -317,6 +319,7 @@ namespace SELREVIO.ipc
                                                     "([name],[enabled],[caption],[description],[description_at_recovery],[detection_count],[condition_policy]) " +
                                                   "VALUES " +
                                                     "(@name,@enabled,@caption,@description,@description_at_recovery,@detection_count,@condition_policy);";
+                                cmd.Parameters.Clear();
                                 cmd.Parameters.Add("@name", System.Data.DbType.String).Value = "AccessException";
                                 cmd.Parameters.Add("@enabled", System.Data.DbType.String).Value = "true";
                                 cmd.Parameters.Add("@caption", System.Data.DbType.String).Value = "Access Exception";
@@ -325,6 +328,7 @@ namespace SELREVIO.ipc
                                 cmd.Parameters.Add("@detection_count", System.Data.DbType.Int32).Value = 3;
                                 cmd.Parameters.Add("@condition_policy", System.Data.DbType.String).Value = "all";
                                 cmd.ExecuteNonQuery();
+                                cmd.Parameters.Clear();
                                 cmd.Parameters.Add("@name", System.Data.DbType.String).Value = "StatusException";
                                 cmd.Parameters.Add("@enabled", System.Data.DbType.String).Value = "true";
                                 cmd.Parameters.Add("@caption", System.Data.DbType.String).Value = "Status Exception";
@@ -462,6 +466,14 @@ namespace SELREVIO.ipc
             }
             logger.Debug("'" + dir.ToLogStr() + "' has been set to the directory where to save collected logs.");
             return dir;
+        }
+
+        // The folder of the monitoring log's file appender; null when there is none.
+        private static string GetOperationLogDir()
+        {
+            log4net.Repository.Hierarchy.Logger l = LogManager.GetLogger(monitoringLoggerName).Logger as log4net.Repository.Hierarchy.Logger;
+            log4net.Appender.FileAppender appender = (l == null) ? null : l.GetAppender(monitoringAppenderName) as log4net.Appender.FileAppender;
+            return (appender == null || appender.File.IsNullOrEmpty()) ? null : Path.GetDirectoryName(appender.File);
         }
 
         private static string CreateLogDir(string parentDir, string address)

@@ -954,10 +954,10 @@ namespace SELREVIO.version_1_1
         /// The mmclient container is built with RequestPath and Expanded, like the other
         /// containers.
         /// </summary>
-        public settings.dcm.mmclient_t Get_SettingsDCMMMClient
+        public version_1_0.settings.dcm.mmclient_t Get_SettingsDCMMMClient
         () {
             try {
-                return settings.dcm.mmclient_t.Create(RequestPath, Expanded(Int32.MaxValue));
+                return version_1_0.settings.dcm.mmclient_t.Create(RequestPath, Expanded(Int32.MaxValue));
             }
             catch (Exception e) {
                 throw CreateWebFaultException(e);
@@ -966,7 +966,7 @@ namespace SELREVIO.version_1_1
 
         public void Put_SettingsDCMMMClient
         (
-            settings.dcm.mmclient_t mmclient
+            version_1_0.settings.dcm.mmclient_t mmclient
         ) {
             Put_Committable(mmclient);
         }
@@ -975,10 +975,10 @@ namespace SELREVIO.version_1_1
 
         #region /settings/dcm/mmclient/default_multicast_address
 
-        public settings.dcm.default_multicast_address_t Get_SettingsDCMMMClientDefaultMulticastAddress
+        public version_1_0.settings.dcm.default_multicast_address_t Get_SettingsDCMMMClientDefaultMulticastAddress
         () {
             try {
-                return settings.dcm.default_multicast_address_t.Create();
+                return version_1_0.settings.dcm.default_multicast_address_t.Create();
             }
             catch (Exception e) {
                 throw CreateWebFaultException(e);
@@ -987,7 +987,7 @@ namespace SELREVIO.version_1_1
 
         public void Put_SettingsDCMMMClientDefaultMulticastAddress
         (
-            settings.dcm.default_multicast_address_t default_multicast_address
+            version_1_0.settings.dcm.default_multicast_address_t default_multicast_address
         ) {
             Put_Committable(default_multicast_address);
         }
@@ -996,10 +996,10 @@ namespace SELREVIO.version_1_1
 
         #region /settings/dcm/mmclient/download_root
 
-        public settings.dcm.download_root_t Get_SettingsDCMMMClientDownloadRoot
+        public version_1_0.settings.dcm.download_root_t Get_SettingsDCMMMClientDownloadRoot
         () {
             try {
-                return settings.dcm.download_root_t.Create();
+                return version_1_0.settings.dcm.download_root_t.Create();
             }
             catch (Exception e) {
                 throw CreateWebFaultException(e);
@@ -1008,7 +1008,7 @@ namespace SELREVIO.version_1_1
 
         public void Put_SettingsDCMMMClientDownloadRoot
         (
-            settings.dcm.download_root_t download_root
+            version_1_0.settings.dcm.download_root_t download_root
         ) {
             Put_Committable(download_root);
         }
@@ -1017,10 +1017,10 @@ namespace SELREVIO.version_1_1
 
         #region /settings/dcm/mmclient/extra_space
 
-        public settings.dcm.extra_space_t Get_SettingsDCMMMClientExtraSpace
+        public version_1_0.settings.dcm.extra_space_t Get_SettingsDCMMMClientExtraSpace
         () {
             try {
-                return settings.dcm.extra_space_t.Create();
+                return version_1_0.settings.dcm.extra_space_t.Create();
             }
             catch (Exception e) {
                 throw CreateWebFaultException(e);
@@ -1029,7 +1029,7 @@ namespace SELREVIO.version_1_1
 
         public void Put_SettingsDCMMMClientExtraSpace
         (
-            settings.dcm.extra_space_t extra_space
+            version_1_0.settings.dcm.extra_space_t extra_space
         ) {
             Put_Committable(extra_space);
         }
@@ -1038,10 +1038,10 @@ namespace SELREVIO.version_1_1
 
         #region /settings/dcm/mmclient/host_name
 
-        public settings.dcm.host_name_t Get_SettingsDCMMMClientHostName
+        public version_1_0.settings.dcm.host_name_t Get_SettingsDCMMMClientHostName
         () {
             try {
-                return settings.dcm.host_name_t.Create();
+                return version_1_0.settings.dcm.host_name_t.Create();
             }
             catch (Exception e) {
                 throw CreateWebFaultException(e);
@@ -1050,7 +1050,7 @@ namespace SELREVIO.version_1_1
 
         public void Put_SettingsDCMMMClientHostName
         (
-            settings.dcm.host_name_t host_name
+            version_1_0.settings.dcm.host_name_t host_name
         ) {
             Put_Committable(host_name);
         }
@@ -1059,10 +1059,10 @@ namespace SELREVIO.version_1_1
 
         #region /settings/dcm/mmclient/http_alias
 
-        public settings.dcm.http_alias_t Get_SettingsDCMMMClientHttpAlias
+        public version_1_0.settings.dcm.http_alias_t Get_SettingsDCMMMClientHttpAlias
         () {
             try {
-                return settings.dcm.http_alias_t.Create();
+                return version_1_0.settings.dcm.http_alias_t.Create();
             }
             catch (Exception e) {
                 throw CreateWebFaultException(e);
@@ -1071,7 +1071,7 @@ namespace SELREVIO.version_1_1
 
         public void Put_SettingsDCMMMClientHttpAlias
         (
-            settings.dcm.http_alias_t http_alias
+            version_1_0.settings.dcm.http_alias_t http_alias
         ) {
             Put_Committable(http_alias);
         }
@@ -1080,10 +1080,10 @@ namespace SELREVIO.version_1_1
 
         #region /settings/dcm/mmclient/http_encoding_utf8
 
-        public settings.dcm.http_encoding_utf8_t Get_SettingsDCMMMClientHttpEncodingUTF8
+        public version_1_0.settings.dcm.http_encoding_utf8_t Get_SettingsDCMMMClientHttpEncodingUTF8
         () {
             try {
-                return settings.dcm.http_encoding_utf8_t.Create();
+                return version_1_0.settings.dcm.http_encoding_utf8_t.Create();
             }
             catch (Exception e) {
                 throw CreateWebFaultException(e);
@@ -1092,7 +1092,7 @@ namespace SELREVIO.version_1_1
 
         public void Put_SettingsDCMMMClientHttpEncodingUTF8
         (
-            settings.dcm.http_encoding_utf8_t http_encoding_utf8
+            version_1_0.settings.dcm.http_encoding_utf8_t http_encoding_utf8
         ) {
             Put_Committable(http_encoding_utf8);
         }
@@ -1101,10 +1101,10 @@ namespace SELREVIO.version_1_1
 
         #region /settings/dcm/mmclient/max_retry_count
 
-        public settings.dcm.max_retry_count_t Get_SettingsDCMMMClientMaxRetryCount
+        public version_1_0.settings.dcm.max_retry_count_t Get_SettingsDCMMMClientMaxRetryCount
         () {
             try {
-                return settings.dcm.max_retry_count_t.Create();
+                return version_1_0.settings.dcm.max_retry_count_t.Create();
             }
             catch (Exception e) {
                 throw CreateWebFaultException(e);
@@ -1113,7 +1113,7 @@ namespace SELREVIO.version_1_1
 
         public void Put_SettingsDCMMMClientMaxRetryCount
         (
-            settings.dcm.max_retry_count_t max_retry_count
+            version_1_0.settings.dcm.max_retry_count_t max_retry_count
         ) {
             Put_Committable(max_retry_count);
         }
@@ -1122,10 +1122,10 @@ namespace SELREVIO.version_1_1
 
         #region /settings/dcm/mmclient/polling_interval
 
-        public settings.dcm.polling_interval_t Get_SettingsDCMMMClientPollingInterval
+        public version_1_0.settings.dcm.polling_interval_t Get_SettingsDCMMMClientPollingInterval
         () {
             try {
-                return settings.dcm.polling_interval_t.Create();
+                return version_1_0.settings.dcm.polling_interval_t.Create();
             }
             catch (Exception e) {
                 throw CreateWebFaultException(e);
@@ -1134,7 +1134,7 @@ namespace SELREVIO.version_1_1
 
         public void Put_SettingsDCMMMClientPollingInterval
         (
-            settings.dcm.polling_interval_t polling_interval
+            version_1_0.settings.dcm.polling_interval_t polling_interval
         ) {
             Put_Committable(polling_interval);
         }
@@ -1143,13 +1143,13 @@ namespace SELREVIO.version_1_1
 
         #region /settings/dcm/mmclient/run
 
-        public settings.dcm.run_t Get_SettingsDCMMMClientRun
+        public version_1_0.settings.dcm.run_t Get_SettingsDCMMMClientRun
         () {
             try {
                 // run_t is shared by MMClient, MMPlaylist and MMTarget, and the string passed here
                 // picks the component. It must match the string given to Put_Committable1 in the
                 // matching setter.
-                return settings.dcm.run_t.Create("MMClient");
+                return version_1_0.settings.dcm.run_t.Create("MMClient");
             }
             catch (Exception e) {
                 throw CreateWebFaultException(e);
@@ -1158,7 +1158,7 @@ namespace SELREVIO.version_1_1
 
         public void Put_SettingsDCMMMClientRun
         (
-            settings.dcm.run_t run
+            version_1_0.settings.dcm.run_t run
         ) {
             // Put_Committable1 takes the component name because a run_t value alone does not say
             // which component it belongs to. "MMClient" here must match the getter.
@@ -1169,12 +1169,12 @@ namespace SELREVIO.version_1_1
 
         #region /settings/dcm/mmclient/schedule_save_days
 
-        public settings.dcm.schedule_save_days_t Get_SettingsDCMMMClientScheduleSaveDays
+        public version_1_0.settings.dcm.schedule_save_days_t Get_SettingsDCMMMClientScheduleSaveDays
         () {
             try {
                 // schedule_save_days_t also takes the component name. Only MMClient has this
                 // route.
-                return settings.dcm.schedule_save_days_t.Create("MMClient");
+                return version_1_0.settings.dcm.schedule_save_days_t.Create("MMClient");
             }
             catch (Exception e) {
                 throw CreateWebFaultException(e);
@@ -1183,7 +1183,7 @@ namespace SELREVIO.version_1_1
 
         public void Put_SettingsDCMMMClientScheduleSaveDays
         (
-            settings.dcm.schedule_save_days_t schedule_save_days
+            version_1_0.settings.dcm.schedule_save_days_t schedule_save_days
         ) {
             // This name must match the one used by Get_SettingsDCMMMClientScheduleSaveDays.
             Put_Committable1(schedule_save_days, "MMClient");
@@ -1193,12 +1193,12 @@ namespace SELREVIO.version_1_1
 
         #region /settings/dcm/mmclient/type
 
-        public settings.dcm.type_t Get_SettingsDCMMMClientType
+        public version_1_0.settings.dcm.type_t Get_SettingsDCMMMClientType
         () {
             try {
                 // Unlike run_t, type_t is created without a component name and saved with plain
                 // Put_Committable.
-                return settings.dcm.type_t.Create();
+                return version_1_0.settings.dcm.type_t.Create();
             }
             catch (Exception e) {
                 throw CreateWebFaultException(e);
@@ -1207,7 +1207,7 @@ namespace SELREVIO.version_1_1
 
         public void Put_SettingsDCMMMClientType
         (
-            settings.dcm.type_t type
+            version_1_0.settings.dcm.type_t type
         ) {
             Put_Committable(type);
         }
@@ -1220,10 +1220,10 @@ namespace SELREVIO.version_1_1
         /// The mmplaylist container is expanded like the other containers. Its only child route is
         /// run.
         /// </summary>
-        public settings.dcm.mmplaylist_t Get_SettingsDCMMMPlaylist
+        public version_1_0.settings.dcm.mmplaylist_t Get_SettingsDCMMMPlaylist
         () {
             try {
-                return settings.dcm.mmplaylist_t.Create(RequestPath, Expanded(Int32.MaxValue));
+                return version_1_0.settings.dcm.mmplaylist_t.Create(RequestPath, Expanded(Int32.MaxValue));
             }
             catch (Exception e) {
                 throw CreateWebFaultException(e);
@@ -1232,7 +1232,7 @@ namespace SELREVIO.version_1_1
 
         public void Put_SettingsDCMMMPlaylist
         (
-            settings.dcm.mmplaylist_t mmplaylist
+            version_1_0.settings.dcm.mmplaylist_t mmplaylist
         ) {
             Put_Committable(mmplaylist);
         }
@@ -1241,12 +1241,12 @@ namespace SELREVIO.version_1_1
 
         #region /settings/dcm/mmplaylist/run
 
-        public settings.dcm.run_t Get_SettingsDCMMMPlaylistRun
+        public version_1_0.settings.dcm.run_t Get_SettingsDCMMMPlaylistRun
         () {
             try {
                 // "MMPlaylist" selects the component for the shared run_t and must match the
                 // setter below.
-                return settings.dcm.run_t.Create("MMPlaylist");
+                return version_1_0.settings.dcm.run_t.Create("MMPlaylist");
             }
             catch (Exception e) {
                 throw CreateWebFaultException(e);
@@ -1255,7 +1255,7 @@ namespace SELREVIO.version_1_1
 
         public void Put_SettingsDCMMMPlaylistRun
         (
-            settings.dcm.run_t run
+            version_1_0.settings.dcm.run_t run
         ) {
             // Same name as the getter, so reads and writes address the same component.
             Put_Committable1(run, "MMPlaylist");
@@ -1269,10 +1269,10 @@ namespace SELREVIO.version_1_1
         /// The mmtarget container is expanded like the other containers. Its only child route is
         /// run.
         /// </summary>
-        public settings.dcm.mmtarget_t Get_SettingsDCMMMTarget
+        public version_1_0.settings.dcm.mmtarget_t Get_SettingsDCMMMTarget
         () {
             try {
-                return settings.dcm.mmtarget_t.Create(RequestPath, Expanded(Int32.MaxValue));
+                return version_1_0.settings.dcm.mmtarget_t.Create(RequestPath, Expanded(Int32.MaxValue));
             }
             catch (Exception e) {
                 throw CreateWebFaultException(e);
@@ -1281,7 +1281,7 @@ namespace SELREVIO.version_1_1
 
         public void Put_SettingsDCMMMTarget
         (
-            settings.dcm.mmtarget_t mmtarget
+            version_1_0.settings.dcm.mmtarget_t mmtarget
         ) {
             Put_Committable(mmtarget);
         }
@@ -1290,12 +1290,12 @@ namespace SELREVIO.version_1_1
 
         #region /settings/dcm/mmtarget/run
 
-        public settings.dcm.run_t Get_SettingsDCMMMTargetRun
+        public version_1_0.settings.dcm.run_t Get_SettingsDCMMMTargetRun
         () {
             try {
                 // "MMTarget" selects the component for the shared run_t and must match the setter
                 // below.
-                return settings.dcm.run_t.Create("MMTarget");
+                return version_1_0.settings.dcm.run_t.Create("MMTarget");
             }
             catch (Exception e) {
                 throw CreateWebFaultException(e);
@@ -1304,7 +1304,7 @@ namespace SELREVIO.version_1_1
 
         public void Put_SettingsDCMMMTargetRun
         (
-            settings.dcm.run_t run
+            version_1_0.settings.dcm.run_t run
         ) {
             // Same name as the getter, so reads and writes address the same component.
             Put_Committable1(run, "MMTarget");

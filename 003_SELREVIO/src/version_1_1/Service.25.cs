@@ -9,33 +9,44 @@ using SELREVIO.util;
 using SELREVIO.ipc;
 using SELREVIO.version_1_1.util;
 using SELREVIO.version_1_1.settings.dcm;
+// DCM types that version_1_0 already holds.
+using committable_t = SELREVIO.version_1_0.settings.dcm.committable_t;
+using committable1_t = SELREVIO.version_1_0.settings.dcm.committable1_t;
+using proxy_t = SELREVIO.version_1_0.settings.dcm.proxy_t;
+using http_proxy_host_t = SELREVIO.version_1_0.settings.dcm.http_proxy_host_t;
+using http_proxy_port_t = SELREVIO.version_1_0.settings.dcm.http_proxy_port_t;
+using ftp_proxy_host_t = SELREVIO.version_1_0.settings.dcm.ftp_proxy_host_t;
+using ftp_proxy_port_t = SELREVIO.version_1_0.settings.dcm.ftp_proxy_port_t;
+using all_proxy_host_t = SELREVIO.version_1_0.settings.dcm.all_proxy_host_t;
+using all_proxy_port_t = SELREVIO.version_1_0.settings.dcm.all_proxy_port_t;
+using no_proxy_t = SELREVIO.version_1_0.settings.dcm.no_proxy_t;
 
 namespace SELREVIO.version_1_1
 {
     public partial class Service : WebOperationHelper, IService
     {
         // /api/version_1_1/settings/dcm/schedule_save_days/MMTarget
-        public settings.dcm.schedule_save_days_t Get_SettingsDCMMMTargetScheduleSaveDays()
+        public version_1_0.settings.dcm.schedule_save_days_t Get_SettingsDCMMMTargetScheduleSaveDays()
         {
             try
             {
                 // The key "MMTarget" must match the one the PUT passes, or GET and PUT would
                 // address different entries.
-                return settings.dcm.schedule_save_days_t.Create("MMTarget");
+                return version_1_0.settings.dcm.schedule_save_days_t.Create("MMTarget");
             }
             catch (Exception ex)
             {
                 throw CreateWebFaultException(ex);
             }
         }
-        public void Put_SettingsDCMMMTargetScheduleSaveDays(settings.dcm.schedule_save_days_t schedule_save_days)
+        public void Put_SettingsDCMMMTargetScheduleSaveDays(version_1_0.settings.dcm.schedule_save_days_t schedule_save_days)
         {
             // Uses the same "MMTarget" key as the GET above, and Put_Committable1 hands it to both
             // Verify and Commit.
             Put_Committable1(schedule_save_days, "MMTarget");
         }
         // /api/version_1_1/settings/dcm/proxy
-        public settings.dcm.proxy_t Get_SettingsDCMProxy()
+        public version_1_0.settings.dcm.proxy_t Get_SettingsDCMProxy()
         {
             try
             {
@@ -53,7 +64,7 @@ namespace SELREVIO.version_1_1
             Put_Committable(proxy);
         }
         // /api/version_1_1/settings/dcm/proxy/http_proxy_host
-        public settings.dcm.http_proxy_host_t Get_SettingsDCMProxyHttpProxyHost()
+        public version_1_0.settings.dcm.http_proxy_host_t Get_SettingsDCMProxyHttpProxyHost()
         {
             try
             {
@@ -69,7 +80,7 @@ namespace SELREVIO.version_1_1
             Put_Committable(http_proxy_host);
         }
         // /api/version_1_1/settings/dcm/proxy/http_proxy_port
-        public settings.dcm.http_proxy_port_t Get_SettingsDCMProxyHttpProxyPort()
+        public version_1_0.settings.dcm.http_proxy_port_t Get_SettingsDCMProxyHttpProxyPort()
         {
             try
             {
@@ -85,7 +96,7 @@ namespace SELREVIO.version_1_1
             Put_Committable(http_proxy_port);
         }
         // /api/version_1_1/settings/dcm/proxy/ftp_proxy_host
-        public settings.dcm.ftp_proxy_host_t Get_SettingsDCMProxyFtpProxyHost()
+        public version_1_0.settings.dcm.ftp_proxy_host_t Get_SettingsDCMProxyFtpProxyHost()
         {
             try
             {
@@ -101,7 +112,7 @@ namespace SELREVIO.version_1_1
             Put_Committable(ftp_proxy_host);
         }
         // /api/version_1_1/settings/dcm/proxy/ftp_proxy_port
-        public settings.dcm.ftp_proxy_port_t Get_SettingsDCMProxyFtpProxyPort()
+        public version_1_0.settings.dcm.ftp_proxy_port_t Get_SettingsDCMProxyFtpProxyPort()
         {
             try
             {
@@ -117,7 +128,7 @@ namespace SELREVIO.version_1_1
             Put_Committable(ftp_proxy_port);
         }
         // /api/version_1_1/settings/dcm/proxy/all_proxy_host
-        public settings.dcm.all_proxy_host_t Get_SettingsDCMProxyAllProxyHost()
+        public version_1_0.settings.dcm.all_proxy_host_t Get_SettingsDCMProxyAllProxyHost()
         {
             try
             {
@@ -133,7 +144,7 @@ namespace SELREVIO.version_1_1
             Put_Committable(all_proxy_host);
         }
         // /api/version_1_1/settings/dcm/proxy/all_proxy_port
-        public settings.dcm.all_proxy_port_t Get_SettingsDCMProxyAllProxyPort()
+        public version_1_0.settings.dcm.all_proxy_port_t Get_SettingsDCMProxyAllProxyPort()
         {
             try
             {
@@ -149,7 +160,7 @@ namespace SELREVIO.version_1_1
             Put_Committable(all_proxy_port);
         }
         // /api/version_1_1/settings/dcm/proxy/no_proxy
-        public settings.dcm.no_proxy_t Get_SettingsDCMProxyNoProxy()
+        public version_1_0.settings.dcm.no_proxy_t Get_SettingsDCMProxyNoProxy()
         {
             try
             {

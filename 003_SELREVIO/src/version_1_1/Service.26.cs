@@ -1058,6 +1058,8 @@ namespace SELREVIO.version_1_1.control.svs.loop_rec
 {
 	public class ThisNamespace : SELREVIO.version_1_1.control.svs.ThisNamespace
 	{
+		// The loop-recording service's key under the service's registry settings.
+		public const string SERVICE_NAME = "LoopRec";
 		public static new string URI { get { return instance.URI_; } }
 		protected override string URI_
 		{

@@ -47,7 +47,7 @@ using System.Runtime.InteropServices;
                             // Plugin directory is same as current DLL directory.
                             pluginDir_ = Path.Combine( Path.GetDirectoryName( Assembly.GetExecutingAssembly().Location ), "plugins\\" );
                             // Add plugin directory to environment-variable "PATH" if the directory is not added.
-                            var value = Environment.GetEnvironmentVariable("path");
+                            var value = Environment.GetEnvironmentVariable("path") ?? Environment.GetEnvironmentVariable("PATH") ?? "";
                             var array = value.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                             var found = false;
                             foreach (var e in array) {

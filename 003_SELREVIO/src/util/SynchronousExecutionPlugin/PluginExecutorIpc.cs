@@ -18,7 +18,7 @@ namespace SELREVIO.util.SynchronousExecutionPlugin
         /// </summary>
         private System.Threading.ManualResetEvent exit = new System.Threading.ManualResetEvent(false);
         /// <summary>
-        /// -1 until set: -2 when Load fails, -3 when Execute returns other than OK, 0 on success.
+        /// -1 until set: -2 when Load fails, -3 when Execute returns other than Success, 0 on success.
         /// </summary>
         private int exitCode = -1;
         private string errorMessage = "";
@@ -34,8 +34,10 @@ namespace SELREVIO.util.SynchronousExecutionPlugin
         public static PluginExecutorIpc Prepare(string portName)
         {
             // チャネルサービスに登録
+            // A client-and-server channel: the host also calls the service (Plugin.Load logs there),
+            // which Mono refuses beside a server-only channel.
             System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel(
-                new System.Runtime.Remoting.Channels.Ipc.IpcServerChannel(portName), false);
+                new System.Runtime.Remoting.Channels.Ipc.IpcChannel(portName), false);
 
             // 通信用 Remoting Object の生成
             instance = new PluginExecutorIpc();
@@ -134,7 +136,7 @@ namespace SELREVIO.util.SynchronousExecutionPlugin
             if (plugin == null) return;
 
             Plugin.Result result = plugin.SetParameter(name, value);
-            if (result == Plugin.Result.OK) return;
+            if (result == Plugin.Result.Success) return;
 
             string error = "Failed to set parameter. name='" + name + "' value='" + value + "' : " + result;
             this.errorMessage += error + "\n";
@@ -169,7 +171,7 @@ namespace SELREVIO.util.SynchronousExecutionPlugin
             // Runs on the worker thread; exitCode and errorMessage are set here when Execute
             // returns.
             Plugin.Result result = plugin.Execute();
-            if (result == Plugin.Result.OK)
+            if (result == Plugin.Result.Success)
             {
                 exitCode = 0;
             }

@@ -12,7 +12,7 @@ namespace SELREVIO.version_1_1.util
     public interface IAccessor
     {
         Hashtable GetStatus(int timeout, string path, int expand);
-        Hashtable GetConfig(int timeout, string path, int expand);
+        Hashtable GetConfig(int timeout, string path, int expand = 0);
         Hashtable GetControl(int timeout, string path, int expand);
         void SetConfig(int timeout, Hashtable config, string path);
         void TryConfig(int timeout, Hashtable config, string path);

@@ -108,7 +108,7 @@ namespace SELREVIO.version_1_0.relay.control
 
             var control = new control_t()
             {
-                state = "runnning",
+                state = "running",
             };
 
             // The download link appears only when the accessor reports support for it.

@@ -51,9 +51,15 @@ namespace SELREVIO.version_1_0.util.Accessor
             }
         }
 
+        /// <summary>
+        /// Keys missing under /status are looked up at the API root (device_name,
+        /// firmware_version, ...), read once when first needed within what is left of timeout.
+        /// </summary>
         public override Hashtable GetStatus(int timeout)
         {
-            return new DottedView(device.GetStatus(timeout, "/status/", int.MaxValue), "/status");
+            Timer timer = new Timer(timeout);
+            return new DottedView(device.GetStatus(timer.remain, "/status/", int.MaxValue), "/status",
+                () => new DottedView(device.GetStatus(timer.remain, "/", 0), ""));
         }
 
         public override Hashtable GetConfig(int timeout)
@@ -106,16 +112,34 @@ namespace SELREVIO.version_1_0.util.Accessor
 
             private readonly Hashtable xml;
             private readonly string root;
+            private readonly Func<Hashtable> fallback;
+            private Hashtable fallbackView;
 
-            public DottedView(Hashtable xml, string root)
+            public DottedView(Hashtable xml, string root, Func<Hashtable> fallback = null)
             {
                 this.xml = xml;
                 this.root = root;
+                this.fallback = fallback;
             }
 
             public override object this[object key]
             {
-                get { return base.ContainsKey(key) ? base[key] : Lookup(key as string); }
+                get
+                {
+                    if (base.ContainsKey(key))
+                        return base[key];
+                    object value = Lookup(key as string);
+                    if (value != null || fallback == null)
+                        return value;
+                    if (fallbackView == null)
+                    {
+                        // A failed root read leaves the root keys absent, as a device without
+                        // them would.
+                        try { fallbackView = fallback(); }
+                        catch (Exception) { fallbackView = new Hashtable(); }
+                    }
+                    return fallbackView[key];
+                }
                 set { base[key] = value; }
             }
 

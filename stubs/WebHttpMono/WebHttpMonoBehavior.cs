@@ -1,0 +1,285 @@
+// Stand-in for what .NET's WebHttpBehavior does and Mono 6.8's does not, added to the service's
+// endpoints by SolsaVik.exe.config (behavior extension "webHttpMono"):
+// - an https endpoint gets the https transport its configured binding asks for;
+// - typed bodies of an [XmlSerializerFormat] contract are read and written with XmlSerializer
+//   (Mono uses DataContractSerializer only), with the URI template's variables and
+//   IncomingRequest.UriTemplateMatch set as .NET sets them; a null Stream result is an empty body;
+// - a {*name} variable is bound without the leading '/' that Mono keeps;
+// - an exception that carries a StatusCode (WebFaultException, WebProtocolException) is answered
+//   with that status and its detail as the body.
+using System;
+using System.Configuration;
+using System.IO;
+using System.Net;
+using System.Reflection;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Configuration;
+using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
+using System.ServiceModel.Web;
+using System.Text;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace WebHttpMono
+{
+    public class WebHttpMonoElement : BehaviorExtensionElement
+    {
+        public override Type BehaviorType { get { return typeof(WebHttpMonoBehavior); } }
+
+        protected override object CreateBehavior() { return new WebHttpMonoBehavior(); }
+    }
+
+    public class WebHttpMonoBehavior : WebHttpBehavior
+    {
+        // Mono makes a WebHttpBinding's transport in its constructor, so Transport security set by
+        // the configuration keeps a plain http transport: the binding is made again with it.
+        public override void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection bindingParameters)
+        {
+            WebHttpBinding binding = endpoint.Binding as WebHttpBinding;
+            if (binding != null && binding.Security.Mode == WebHttpSecurityMode.Transport && binding.CreateBindingElements().Find<HttpsTransportBindingElement>() == null)
+            {
+                endpoint.Binding = new WebHttpBinding(WebHttpSecurityMode.Transport)
+                {
+                    Name = binding.Name,
+                    MaxReceivedMessageSize = binding.MaxReceivedMessageSize,
+                    MaxBufferSize = binding.MaxBufferSize,
+                    TransferMode = binding.TransferMode,
+                    ReaderQuotas = binding.ReaderQuotas,
+                };
+            }
+            base.AddBindingParameters(endpoint, bindingParameters);
+        }
+
+        public override void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher)
+        {
+            base.ApplyDispatchBehavior(endpoint, endpointDispatcher);
+            endpointDispatcher.ChannelDispatcher.ErrorHandlers.Insert(0, new StatusErrorHandler());
+        }
+
+        private static bool UsesXmlSerializer(OperationDescription operation)
+        {
+            return operation.SyncMethod != null && operation.SyncMethod.DeclaringType.IsDefined(typeof(XmlSerializerFormatAttribute), true);
+        }
+
+        protected override IDispatchMessageFormatter GetReplyDispatchFormatter(OperationDescription operation, ServiceEndpoint endpoint)
+        {
+            IDispatchMessageFormatter inner = base.GetReplyDispatchFormatter(operation, endpoint);
+            Type type = operation.SyncMethod == null ? null : operation.SyncMethod.ReturnType;
+            if (type == typeof(Stream))
+                return new NullStreamFormatter(inner);
+            if (!UsesXmlSerializer(operation) || type == typeof(void) || type == typeof(Message))
+                return inner;
+            return new XmlFormatter(operation, endpoint, type);
+        }
+
+        protected override IDispatchMessageFormatter GetRequestDispatchFormatter(OperationDescription operation, ServiceEndpoint endpoint)
+        {
+            IDispatchMessageFormatter inner = base.GetRequestDispatchFormatter(operation, endpoint);
+            if (!UsesXmlSerializer(operation))
+                return new WildcardFormatter(inner, operation);
+            foreach (ParameterInfo parameter in operation.SyncMethod.GetParameters())
+            {
+                Type type = parameter.ParameterType;
+                if (type != typeof(string) && type != typeof(Stream) && !type.IsPrimitive)
+                    return new XmlFormatter(operation, endpoint, type);
+            }
+            return new WildcardFormatter(inner, operation);
+        }
+
+        private class XmlFormatter : IDispatchMessageFormatter
+        {
+            private readonly ParameterInfo[] parameters;
+            private readonly UriTemplate template;
+            private readonly string templateText;
+            private readonly Uri baseAddress;
+            private readonly XmlSerializer serializer;
+            private readonly Type type;
+
+            public XmlFormatter(OperationDescription operation, ServiceEndpoint endpoint, Type type)
+            {
+                this.type = type;
+                parameters = operation.SyncMethod.GetParameters();
+                templateText = TemplateOf(operation);
+                template = new UriTemplate(templateText);
+                baseAddress = endpoint.Address.Uri;
+                serializer = new XmlSerializer(type);
+            }
+
+            public void DeserializeRequest(Message message, object[] values)
+            {
+                UriTemplateMatch match = message.Headers.To == null ? null : template.Match(baseAddress, message.Headers.To);
+                if (match != null && WebOperationContext.Current != null)
+                    WebOperationContext.Current.IncomingRequest.UriTemplateMatch = match;
+                QueryStringConverter converter = new QueryStringConverter();
+                for (int i = 0; i < parameters.Length; i++)
+                {
+                    if (parameters[i].ParameterType == type)
+                    {
+                        if (message.IsEmpty)
+                            continue;
+                        using (XmlDictionaryReader reader = message.GetReaderAtBodyContents())
+                            values[i] = serializer.Deserialize(reader);
+                    }
+                    else if (match != null)
+                    {
+                        string text = match.BoundVariables[parameters[i].Name] ?? match.QueryParameters[parameters[i].Name];
+                        if (text != null)
+                            values[i] = converter.ConvertStringToValue((string)Unwild(templateText, parameters[i].Name, text), parameters[i].ParameterType);
+                    }
+                }
+            }
+
+            public Message SerializeReply(MessageVersion version, object[] values, object result)
+            {
+                Message message = Message.CreateMessage(version, null, new XmlBody(serializer, result));
+                message.Properties[WebBodyFormatMessageProperty.Name] = new WebBodyFormatMessageProperty(WebContentFormat.Xml);
+                if (WebOperationContext.Current != null && WebOperationContext.Current.OutgoingResponse.ContentType == null)
+                    WebOperationContext.Current.OutgoingResponse.ContentType = "application/xml; charset=utf-8";
+                return message;
+            }
+        }
+
+        private static string TemplateOf(OperationDescription operation)
+        {
+            WebInvokeAttribute invoke = operation.Behaviors.Find<WebInvokeAttribute>();
+            WebGetAttribute get = operation.Behaviors.Find<WebGetAttribute>();
+            return (invoke != null ? invoke.UriTemplate : get != null ? get.UriTemplate : null) ?? operation.Name;
+        }
+
+        // Mono binds a {*name} variable with its leading '/', .NET without.
+        private static object Unwild(string template, string name, object value)
+        {
+            string text = value as string;
+            return text != null && text.StartsWith("/") && template.IndexOf("{*" + name + "}", StringComparison.OrdinalIgnoreCase) >= 0 ? text.Substring(1) : value;
+        }
+
+        private class WildcardFormatter : IDispatchMessageFormatter
+        {
+            private readonly IDispatchMessageFormatter inner;
+            private readonly ParameterInfo[] parameters;
+            private readonly string template;
+
+            public WildcardFormatter(IDispatchMessageFormatter inner, OperationDescription operation)
+            {
+                this.inner = inner;
+                parameters = operation.SyncMethod == null ? new ParameterInfo[0] : operation.SyncMethod.GetParameters();
+                template = TemplateOf(operation);
+            }
+
+            public void DeserializeRequest(Message message, object[] values)
+            {
+                inner.DeserializeRequest(message, values);
+                for (int i = 0; i < parameters.Length && i < values.Length; i++)
+                    values[i] = Unwild(template, parameters[i].Name, values[i]);
+            }
+
+            public Message SerializeReply(MessageVersion version, object[] values, object result)
+            {
+                return inner.SerializeReply(version, values, result);
+            }
+        }
+
+        private class NullStreamFormatter : IDispatchMessageFormatter
+        {
+            private readonly IDispatchMessageFormatter inner;
+
+            public NullStreamFormatter(IDispatchMessageFormatter inner) { this.inner = inner; }
+
+            public void DeserializeRequest(Message message, object[] values) { inner.DeserializeRequest(message, values); }
+
+            public Message SerializeReply(MessageVersion version, object[] values, object result)
+            {
+                return inner.SerializeReply(version, values, result ?? new MemoryStream());
+            }
+        }
+
+        private class XmlBody : BodyWriter
+        {
+            private readonly XmlSerializer serializer;
+            private readonly object value;
+
+            public XmlBody(XmlSerializer serializer, object value) : base(true)
+            {
+                this.serializer = serializer;
+                this.value = value;
+            }
+
+            protected override void OnWriteBodyContents(XmlDictionaryWriter writer)
+            {
+                if (value != null)
+                    serializer.Serialize(writer, value);
+            }
+        }
+
+        // Answers an exception that has a StatusCode property with that status and its Detail.
+        private class StatusErrorHandler : IErrorHandler
+        {
+            public bool HandleError(Exception error)
+            {
+                return StatusOf(error) != null;
+            }
+
+            private static PropertyInfo StatusOf(Exception error)
+            {
+                PropertyInfo property = error.GetType().GetProperty("StatusCode");
+                return property != null && property.PropertyType == typeof(HttpStatusCode) ? property : null;
+            }
+
+            public void ProvideFault(Exception error, MessageVersion version, ref Message fault)
+            {
+                PropertyInfo status = StatusOf(error);
+                if (status == null)
+                    return;
+                PropertyInfo detailProperty = error.GetType().GetProperty("Detail");
+                object detail = detailProperty == null ? null : detailProperty.GetValue(error, null);
+                string text = detail as string;
+                bool xml = detail != null && text == null;
+                if (xml)
+                    text = ToXml(detail);
+
+                fault = RawMessage(version, Encoding.UTF8.GetBytes(text ?? ""));
+                HttpResponseMessageProperty response = new HttpResponseMessageProperty();
+                response.StatusCode = (HttpStatusCode)status.GetValue(error, null);
+                response.Headers[HttpResponseHeader.ContentType] = xml ? "application/xml; charset=utf-8" : "text/plain; charset=utf-8";
+                fault.Properties[HttpResponseMessageProperty.Name] = response;
+            }
+
+            private static string ToXml(object detail)
+            {
+                using (StringWriter text = new StringWriter())
+                {
+                    using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings() { OmitXmlDeclaration = true }))
+                        new XmlSerializer(detail.GetType()).Serialize(writer, detail);
+                    return text.ToString();
+                }
+            }
+
+            // Mono's web encoder takes a raw body only as its own RawMessage; .NET's as a Binary element.
+            private static Message RawMessage(MessageVersion version, byte[] bytes)
+            {
+                Type raw = typeof(WebHttpBehavior).Assembly.GetType("System.ServiceModel.Dispatcher.WebMessageFormatter+RawMessage");
+                Message message = raw != null
+                    ? (Message)Activator.CreateInstance(raw, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { new MemoryStream(bytes) }, null)
+                    : Message.CreateMessage(version, null, new BinaryBody(bytes));
+                message.Properties[WebBodyFormatMessageProperty.Name] = new WebBodyFormatMessageProperty(WebContentFormat.Raw);
+                return message;
+            }
+        }
+
+        private class BinaryBody : BodyWriter
+        {
+            private readonly byte[] bytes;
+
+            public BinaryBody(byte[] bytes) : base(true) { this.bytes = bytes; }
+
+            protected override void OnWriteBodyContents(XmlDictionaryWriter writer)
+            {
+                writer.WriteStartElement("Binary");
+                writer.WriteBase64(bytes, 0, bytes.Length);
+                writer.WriteEndElement();
+            }
+        }
+    }
+}

@@ -1,0 +1,147 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using Xunit;
+
+namespace SELREVIO.Tests
+{
+    // Starts the service as the README does (mono-service SolsaVik.exe, MONO_IOMAP=all) and one
+    // stand-in device of each HTTP family, once for all tests of the "service" collection.
+    public sealed class ServiceFixture : IDisposable
+    {
+        public const string Root = "http://localhost/selrevio/";
+
+        private readonly string lockFile = Path.Combine(Path.GetTempPath(), "SolsaVik.test." + Guid.NewGuid().ToString("N") + ".lock");
+        private readonly Process xmlDevice;
+        private readonly Process cgiDevice;
+
+        // host:port of the stand-in devices, for ?host=
+        public string XmlDevice { get; private set; }
+        public string CgiDevice { get; private set; }
+
+        public string ServiceDir { get; private set; }
+
+        public ServiceFixture()
+        {
+            ServiceDir = Metadata("SolsaVikDir");
+            string deviceDir = Metadata("DeviceStandInDir");
+            XmlDevice = "127.0.0.1:" + FreePort();
+            xmlDevice = Start("mono", Quote(Path.Combine(deviceDir, "DeviceStandIn.exe")) + " xml " + XmlDevice.Split(':')[1], deviceDir);
+            CgiDevice = "127.0.0.1:" + FreePort();
+            cgiDevice = Start("mono", Quote(Path.Combine(deviceDir, "DeviceStandIn.exe")) + " cgi " + CgiDevice.Split(':')[1], deviceDir);
+            Start("mono-service", "-l:" + Quote(lockFile) + " -d:" + Quote(ServiceDir) + " SolsaVik.exe", ServiceDir).WaitForExit();
+
+            // The hosts open on a pool thread after the start returns.
+            DateTime limit = DateTime.Now.AddSeconds(120);
+            while (Send("GET", Root + "version_1_1/").Status != 200 || Send("GET", XmlDeviceUrl("api/version_1_0")).Status != 200)
+            {
+                if (DateTime.Now > limit)
+                    throw new TimeoutException("the service did not answer at " + Root);
+                Thread.Sleep(500);
+            }
+        }
+
+        public string XmlDeviceUrl(string path)
+        {
+            return "http://" + XmlDevice + "/" + path;
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                if (File.Exists(lockFile))
+                    Process.GetProcessById(int.Parse(File.ReadAllText(lockFile).Trim())).Kill();
+            }
+            catch (Exception) { }
+            foreach (Process device in new[] { xmlDevice, cgiDevice })
+            {
+                try { device.Kill(); } catch (Exception) { }
+            }
+            File.Delete(lockFile);
+        }
+
+        public struct Reply
+        {
+            public int Status;
+            public string Body;
+        }
+
+        // One HTTP exchange; an error status comes back as a reply, a failed connection as 0.
+        public static Reply Send(string method, string url, string body = null, string contentType = "application/xml; charset=utf-8")
+        {
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+            request.Method = method;
+            request.Timeout = 60000;
+            request.ReadWriteTimeout = 60000;
+            try
+            {
+                if (body != null)
+                {
+                    byte[] bytes = Encoding.UTF8.GetBytes(body);
+                    request.ContentType = contentType;
+                    request.ContentLength = bytes.Length;
+                    using (Stream stream = request.GetRequestStream())
+                        stream.Write(bytes, 0, bytes.Length);
+                }
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                    return Read(response);
+            }
+            catch (WebException e)
+            {
+                HttpWebResponse response = e.Response as HttpWebResponse;
+                if (response == null)
+                    return new Reply() { Status = 0, Body = e.Message };
+                using (response)
+                    return Read(response);
+            }
+        }
+
+        private static Reply Read(HttpWebResponse response)
+        {
+            using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+                return new Reply() { Status = (int)response.StatusCode, Body = reader.ReadToEnd() };
+        }
+
+        private static string Metadata(string key)
+        {
+            return typeof(ServiceFixture).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>().First(a => a.Key == key).Value;
+        }
+
+        private static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        private static string Quote(string s)
+        {
+            return "\"" + s + "\"";
+        }
+
+        private static Process Start(string file, string arguments, string directory)
+        {
+            ProcessStartInfo info = new ProcessStartInfo(file, arguments)
+            {
+                WorkingDirectory = directory,
+                UseShellExecute = false,
+            };
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            return Process.Start(info);
+        }
+    }
+
+    [CollectionDefinition("service")]
+    public class ServiceCollection : ICollectionFixture<ServiceFixture>
+    {
+    }
+}
