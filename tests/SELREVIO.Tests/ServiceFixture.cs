@@ -29,6 +29,8 @@ namespace SELREVIO.Tests
 
         public ServiceFixture()
         {
+            if (Send("GET", Root + "version_1_0/").Status != 0)
+                throw new InvalidOperationException("another service already answers at " + Root);
             ServiceDir = Metadata("SolsaVikDir");
             string deviceDir = Metadata("DeviceStandInDir");
             XmlDevice = "127.0.0.1:" + FreePort();

@@ -1,5 +1,6 @@
 namespace BelroLio {
     using System;
+    using System.Configuration;
     using System.IO;
     using System.Reflection;
     using log4net;
@@ -41,8 +42,8 @@ namespace BelroLio {
                 if (repository.Configured) {
                     return;
                 }
-                XmlConfigurator.Configure(repository);
-                if (repository.Configured) {
+                if (ConfigurationManager.GetSection("log4net") != null) {
+                    XmlConfigurator.Configure(repository);
                     return;
                 }
 

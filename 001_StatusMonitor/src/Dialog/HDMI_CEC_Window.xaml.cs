@@ -204,7 +204,7 @@ namespace StatusMonitor.Dialog
             // Every selected device gets the same body. Only state="on" differs from the OFF
             // handler.
             string send_msg = "<?xml version=\"1.0\" encoding=\"utf-8\"?>";
-            send_msg += "<monitor state=\"on\" xmlns=\"http://www.velrotor.co.jp/ns/selrevio.version_1_1.relay.control\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" />";
+            send_msg += "<monitor state=\"on\" xmlns=\"http://www.velrotor.example/ns/selrevio.version_1_1.relay.control\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" />";
             byte[] putByteData = Encoding.UTF8.GetBytes(send_msg);
 
             foreach (var item in targetList)
@@ -264,7 +264,7 @@ namespace StatusMonitor.Dialog
             }
 
             string send_msg = "<?xml version=\"1.0\" encoding=\"utf-8\"?>";
-            send_msg += "<monitor state=\"off\" xmlns=\"http://www.velrotor.co.jp/ns/selrevio.version_1_1.relay.control\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" />";
+            send_msg += "<monitor state=\"off\" xmlns=\"http://www.velrotor.example/ns/selrevio.version_1_1.relay.control\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" />";
             byte[] putByteData = Encoding.UTF8.GetBytes(send_msg);
 
             foreach (var item in targetList)

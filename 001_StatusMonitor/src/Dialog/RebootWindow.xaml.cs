@@ -206,7 +206,7 @@ namespace StatusMonitor.Dialog
             string beforeXml = "<?xml version=\"1.0\" encoding=\"utf-8\"?>";
             // One request body, built once, is sent unchanged to every device.
             beforeXml += "<control state=\"restarting\" ";
-            beforeXml += "xmlns=\"http://www.device-api.example/ns/selrevio.version_1_1.relay.control\" ";
+            beforeXml += "xmlns=\"http://www.velrotor.example/ns/selrevio.version_1_1.relay.control\" ";
             beforeXml += "xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" ";
             beforeXml += "xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" />";
 

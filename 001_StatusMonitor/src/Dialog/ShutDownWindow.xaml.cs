@@ -191,7 +191,7 @@ namespace StatusMonitor.Dialog
 
 			// 送信データ生成
 			string xml = "<?xml version=\"1.0\" encoding=\"utf-8\"?>";
-			xml += "<control state=\"" + state + "\" xmlns=\"http://www.velrotor.co.jp/ns/selrevio.version_1_1.relay.control\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" />";
+			xml += "<control state=\"" + state + "\" xmlns=\"http://www.velrotor.example/ns/selrevio.version_1_1.relay.control\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" />";
 			// One body is built and shared by every request in the batch.
 			byte[] postData = Encoding.UTF8.GetBytes(xml);
 

@@ -23,7 +23,9 @@ namespace SELREVIO.ipc
 		public FileOperation()
 		{
 			int span = 1000 * 60;
-			impersonateUserDeteteTimer = new Timer(new TimerCallback(DeleteExpiredImpersonateUser), null, span, span);
+			// Mono has no Windows accounts: the deletion would throw on the timer's thread and end the service.
+			if (Type.GetType("Mono.Runtime") == null)
+				impersonateUserDeteteTimer = new Timer(new TimerCallback(DeleteExpiredImpersonateUser), null, span, span);
 		}
 
 		protected override void OnDisconnect()

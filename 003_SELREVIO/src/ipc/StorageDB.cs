@@ -234,6 +234,10 @@ namespace SELREVIO.ipc {
                 // This creates the folder and any missing parents, and does nothing if the folder
                 // already exists.
                 Directory.CreateDirectory(dataFolder);
+                // Mono has no Windows access control for folders; the folder is used as it is.
+                if (Type.GetType("Mono.Runtime") != null) {
+                    return dataFolder;
+                }
                 // Reading all sections also reads the audit rules, which needs the process to hold
                 // the security privilege. Without it this throws and the method returns "".
                 var security = Directory.GetAccessControl(dataFolder, AccessControlSections.All);

@@ -676,7 +676,14 @@ namespace SELREVIO.version_1_1
 				{
 					return null;
 				}
-				return c.IncomingRequest.IfUnmodifiedSince;
+				// Read from the header, as Mono's IncomingWebRequestContext has no IfUnmodifiedSince.
+				DateTime value;
+				string header = c.IncomingRequest.Headers[System.Net.HttpRequestHeader.IfUnmodifiedSince];
+				if (header.IsNullOrEmpty() || !DateTime.TryParse(header, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out value))
+				{
+					return null;
+				}
+				return value;
 			}
 		}
 		protected System.Text.Encoding ContentEncoding
@@ -790,7 +797,12 @@ namespace SELREVIO.version_1_1
 				if (woc != null && woc.OutgoingResponse != null)
 				{
 					// String faults are sent as JSON.
-					woc.OutgoingResponse.Format = System.ServiceModel.Web.WebMessageFormat.Json;
+					// Set through reflection: Mono's OutgoingWebResponseContext has no Format.
+					var format = typeof(System.ServiceModel.Web.OutgoingWebResponseContext).GetProperty("Format");
+					if (format != null)
+					{
+						format.SetValue(woc.OutgoingResponse, System.ServiceModel.Web.WebMessageFormat.Json, null);
+					}
 				}
 				return ex;
 			}

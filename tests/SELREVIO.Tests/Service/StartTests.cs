@@ -1,0 +1,38 @@
+using System.IO;
+using SELREVIO.ipc;
+using Xunit;
+
+namespace SELREVIO.Tests.Service
+{
+    // Job 1: the service started as the README says opens its hosts and publishes its IPC objects.
+    [Collection("service")]
+    public class StartTests
+    {
+        private readonly ServiceFixture service;
+
+        public StartTests(ServiceFixture service)
+        {
+            this.service = service;
+        }
+
+        [Fact]
+        public void Start_OpensTheHosts()
+        {
+            Assert.Contains("<computer_name>", ServiceFixture.Send("GET", ServiceFixture.Root + "version_1_0/").Body);
+            Assert.Equal(200, ServiceFixture.Send("GET", ServiceFixture.Root + "version_1_1/").Status);
+            // The relay passes the request on to a local HTTP server: here the service itself.
+            ServiceFixture.Reply relayed = ServiceFixture.Send("GET", ServiceFixture.Root + "relay/1/localhost/selrevio/version_1_0/");
+            Assert.Equal(200, relayed.Status);
+            Assert.Contains("<computer_name>", relayed.Body);
+        }
+
+        [Fact]
+        public void Start_PublishesIpcObjectsToOtherProcesses()
+        {
+            IpcObjectSingleton<Logger>.instance.Info("written by a test through IPC");
+            string log = File.ReadAllText(Path.Combine(service.ServiceDir, "../log/MeApi.log"));
+            Assert.Contains("SolsaVik was started.", log);
+            Assert.Contains("written by a test through IPC", log);
+        }
+    }
+}
