@@ -4,7 +4,7 @@
 // - typed bodies of an [XmlSerializerFormat] contract are read and written with XmlSerializer
 //   (Mono uses DataContractSerializer only), with the URI template's variables and
 //   IncomingRequest.UriTemplateMatch set as .NET sets them; a null Stream result is an empty body;
-// - a {*name} variable is bound without the leading '/' that Mono keeps;
+// - a {*name} variable is bound to the path segments it stands for, as in .NET;
 // - an exception that carries a StatusCode (WebFaultException, WebProtocolException) is answered
 //   with that status and its detail as the body.
 using System;
@@ -126,7 +126,7 @@ namespace WebHttpMono
                     {
                         string text = match.BoundVariables[parameters[i].Name] ?? match.QueryParameters[parameters[i].Name];
                         if (text != null)
-                            values[i] = converter.ConvertStringToValue((string)Unwild(templateText, parameters[i].Name, text), parameters[i].ParameterType);
+                            values[i] = converter.ConvertStringToValue((string)Unwild(templateText, parameters[i].Name, text, match), parameters[i].ParameterType);
                     }
                 }
             }
@@ -148,11 +148,11 @@ namespace WebHttpMono
             return (invoke != null ? invoke.UriTemplate : get != null ? get.UriTemplate : null) ?? operation.Name;
         }
 
-        // Mono binds a {*name} variable with its leading '/', .NET without.
-        private static object Unwild(string template, string name, object value)
+        // Mono binds a {*name} variable to more of the path than the segments it stands for.
+        private static object Unwild(string template, string name, object value, UriTemplateMatch match)
         {
-            string text = value as string;
-            return text != null && text.StartsWith("/") && template.IndexOf("{*" + name + "}", StringComparison.OrdinalIgnoreCase) >= 0 ? text.Substring(1) : value;
+            return value is string && match != null && template.IndexOf("{*" + name + "}", StringComparison.OrdinalIgnoreCase) >= 0
+                ? string.Join("/", match.WildcardPathSegments) : value;
         }
 
         private class WildcardFormatter : IDispatchMessageFormatter
@@ -171,8 +171,9 @@ namespace WebHttpMono
             public void DeserializeRequest(Message message, object[] values)
             {
                 inner.DeserializeRequest(message, values);
+                UriTemplateMatch match = WebOperationContext.Current == null ? null : WebOperationContext.Current.IncomingRequest.UriTemplateMatch;
                 for (int i = 0; i < parameters.Length && i < values.Length; i++)
-                    values[i] = Unwild(template, parameters[i].Name, values[i]);
+                    values[i] = Unwild(template, parameters[i].Name, values[i], match);
             }
 
             public Message SerializeReply(MessageVersion version, object[] values, object result)

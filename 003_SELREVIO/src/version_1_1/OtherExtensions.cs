@@ -42,6 +42,7 @@ namespace SELREVIO.version_1_1 {
 		/// true when every public instance field and readable property holds null.
 		/// </summary>
 		public static bool AllPublicMemberIsNull(this object obj) {
+			if (obj == null) return true;
 			System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
 			foreach (System.Reflection.FieldInfo field in obj.GetType().GetFields(flags)) {
 				if (field.GetValue(obj) != null) {

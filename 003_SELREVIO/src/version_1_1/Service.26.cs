@@ -216,11 +216,11 @@ namespace SELREVIO.version_1_1
 		{
 			string combined = System.IO.Path.Combine(folder, file).Replace('/', '\\');
 			string root = System.IO.Path.GetFullPath(folder.Replace('/', '\\'));
-			// The trailing backslash makes the prefix test match whole folder names. Without it, a
-			// root of "D:\dcm" would also accept "D:\dcm2\x".
-			if (!root.EndsWith("\\"))
+			// The trailing separator (the platform's, as GetFullPath gives it) makes the prefix test
+			// match whole folder names. Without it, a root of "D:\dcm" would also accept "D:\dcm2\x".
+			if (!root.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
 			{
-				root += "\\";
+				root += System.IO.Path.DirectorySeparatorChar;
 			}
 			string full = System.IO.Path.GetFullPath(combined);
 			if (!full.StartsWith(root, StringComparison.OrdinalIgnoreCase))

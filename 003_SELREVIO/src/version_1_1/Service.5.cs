@@ -1288,7 +1288,7 @@ namespace SELREVIO.version_1_1
             // The trailing separator is what makes the prefix test a directory test. Without it,
             // "C:\logs2\a.txt" would pass as starting with "C:\logs". TrimEnd first, so a dir that
             // already ends in a slash does not become "C:\logs\\".
-            var root = System.IO.Path.GetFullPath(dir).TrimEnd('\\', '/') + "\\";
+            var root = System.IO.Path.GetFullPath(dir).TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
             var full = System.IO.Path.GetFullPath(path);
 
             // The comparison ignores case because Windows paths do. A case-sensitive test would

@@ -939,7 +939,7 @@ namespace SELREVIO.version_1_1.relay.status
         public temperature_t temperature;
     
         [network.ThisXmlElement]
-        public network_t network;
+        public SELREVIO.version_1_1.relay.status.network.network_t network;
     
         [ThisXmlElement]
         public running_mode_t running_mode;
@@ -1076,7 +1076,7 @@ namespace SELREVIO.version_1_1.relay.status
                     FAN1 = FAN1_t.Create(keeper, accessor, status),
                     FAN2 = FAN2_t.Create(keeper, accessor, status),
                     temperature = temperature_t.Create(keeper, accessor, status),
-                    network = network_t.Create(path.AppendIf("network/"), expand, keeper, accessor, status),
+                    network = SELREVIO.version_1_1.relay.status.network.network_t.Create(path.AppendIf("network/"), expand, keeper, accessor, status),
                     running_mode = running_mode_t.Create(path.AppendIf("running_mode/"), expand, keeper, accessor, status),
                     playback = playback_t.Create(path.AppendIf("playback/"), expand, keeper, accessor, status),
                     storage_drives = storage_drives_t.Create(path.AppendIf("storage_drives/"), expand, keeper, accessor, status),
