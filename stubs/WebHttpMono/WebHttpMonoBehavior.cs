@@ -152,7 +152,7 @@ namespace WebHttpMono
         private static object Unwild(string template, string name, object value, UriTemplateMatch match)
         {
             return value is string && match != null && template.IndexOf("{*" + name + "}", StringComparison.OrdinalIgnoreCase) >= 0
-                ? string.Join("/", match.WildcardPathSegments) : value;
+                ? string.Join("/", match.WildcardPathSegments) + (match.WildcardPathSegments.Count > 0 && match.RequestUri.AbsolutePath.EndsWith("/") ? "/" : "") : value;
         }
 
         private class WildcardFormatter : IDispatchMessageFormatter

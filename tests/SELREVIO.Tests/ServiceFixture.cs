@@ -20,6 +20,8 @@ namespace SELREVIO.Tests
         private readonly string lockFile = Path.Combine(Path.GetTempPath(), "SolsaVik.test." + Guid.NewGuid().ToString("N") + ".lock");
         private readonly Process xmlDevice;
         private readonly Process cgiDevice;
+        private Process relayDevice;
+        private string netns;
 
         // host:port of the stand-in devices, for ?host=
         public string XmlDevice { get; private set; }
@@ -49,6 +51,39 @@ namespace SELREVIO.Tests
             }
         }
 
+        // A CGI stand-in on port 80 of its own network namespace, for the stream relay (which uses
+        // http on port 80 only, while the service holds port 80 here); null where no namespace
+        // can be made.
+        public string RelayDevice()
+        {
+            if (relayDevice != null)
+                return "10.231.0.2";
+            string name = "selrevio" + Process.GetCurrentProcess().Id;
+            string[] setup = {
+                "netns add " + name,
+                "link add " + name + "a type veth peer name " + name + "b",
+                "link set " + name + "b netns " + name,
+                "addr add 10.231.0.1/30 dev " + name + "a",
+                "link set " + name + "a up",
+                "-n " + name + " addr add 10.231.0.2/30 dev " + name + "b",
+                "-n " + name + " link set " + name + "b up",
+            };
+            foreach (string command in setup)
+            {
+                Process ip = Start("ip", command, ".");
+                ip.WaitForExit();
+                if (ip.ExitCode != 0)
+                    return null;
+            }
+            netns = name;
+            string deviceDir = Metadata("DeviceStandInDir");
+            relayDevice = Start("ip", "netns exec " + name + " mono " + Quote(Path.Combine(deviceDir, "DeviceStandIn.exe")) + " cgi 80 --address 10.231.0.2", deviceDir);
+            DateTime limit = DateTime.Now.AddSeconds(30);
+            while (Send("GET", "http://10.231.0.2/pwconf.cgi?status").Status != 200 && DateTime.Now < limit)
+                Thread.Sleep(300);
+            return "10.231.0.2";
+        }
+
         public string XmlDeviceUrl(string path)
         {
             return "http://" + XmlDevice + "/" + path;
@@ -62,9 +97,16 @@ namespace SELREVIO.Tests
                     Process.GetProcessById(int.Parse(File.ReadAllText(lockFile).Trim())).Kill();
             }
             catch (Exception) { }
-            foreach (Process device in new[] { xmlDevice, cgiDevice })
+            foreach (Process device in new[] { xmlDevice, cgiDevice, relayDevice })
             {
                 try { device.Kill(); } catch (Exception) { }
+            }
+            if (netns != null)
+            {
+                // "ip netns exec" runs the device in its own process, killed above; deleting the
+                // namespace also deletes the veth pair.
+                relayDevice.WaitForExit(5000);
+                Start("ip", "netns delete " + netns, ".").WaitForExit();
             }
             File.Delete(lockFile);
         }

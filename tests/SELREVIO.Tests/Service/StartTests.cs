@@ -26,6 +26,23 @@ namespace SELREVIO.Tests.Service
             Assert.Contains("<computer_name>", relayed.Body);
         }
 
+        // Job 2: the stream relay passes a request to a device and its answer back.
+        [Fact]
+        public void Relay_PassesARequestToADeviceAndBack()
+        {
+            string device = service.RelayDevice();
+            Assert.True(device != null, "no network namespace for the relay's device");
+            ServiceFixture.Reply reply = ServiceFixture.Send("GET", ServiceFixture.Root + "relay/1/" + device + "/pwconf.cgi?status");
+            Assert.Equal(200, reply.Status);
+            Assert.Contains("DEVICE: HDMA-4100", reply.Body);
+        }
+
+        [Fact]
+        public void Relay_RejectsAStepThatIsNotANumber()
+        {
+            Assert.Equal(400, ServiceFixture.Send("GET", ServiceFixture.Root + "relay/x/localhost/").Status);
+        }
+
         [Fact]
         public void Start_PublishesIpcObjectsToOtherProcesses()
         {
