@@ -18,8 +18,7 @@ namespace SELREVIO.Tests
         public const string Root = "http://localhost/selrevio/";
 
         private readonly string lockFile = Path.Combine(Path.GetTempPath(), "SolsaVik.test." + Guid.NewGuid().ToString("N") + ".lock");
-        private readonly Process xmlDevice;
-        private readonly Process cgiDevice;
+        private readonly System.Collections.Generic.List<Process> devices = new System.Collections.Generic.List<Process>();
         private Process relayDevice;
         private string netns;
 
@@ -34,21 +33,32 @@ namespace SELREVIO.Tests
             if (Send("GET", Root + "version_1_0/").Status != 0)
                 throw new InvalidOperationException("another service already answers at " + Root);
             ServiceDir = Metadata("SolsaVikDir");
-            string deviceDir = Metadata("DeviceStandInDir");
-            XmlDevice = "127.0.0.1:" + FreePort();
-            xmlDevice = Start("mono", Quote(Path.Combine(deviceDir, "DeviceStandIn.exe")) + " xml " + XmlDevice.Split(':')[1], deviceDir);
-            CgiDevice = "127.0.0.1:" + FreePort();
-            cgiDevice = Start("mono", Quote(Path.Combine(deviceDir, "DeviceStandIn.exe")) + " cgi " + CgiDevice.Split(':')[1], deviceDir);
+            XmlDevice = StartDevice("xml");
+            CgiDevice = StartDevice("cgi");
             Start("mono-service", "-l:" + Quote(lockFile) + " -d:" + Quote(ServiceDir) + " SolsaVik.exe", ServiceDir).WaitForExit();
 
             // The hosts open on a pool thread after the start returns.
             DateTime limit = DateTime.Now.AddSeconds(120);
-            while (Send("GET", Root + "version_1_1/").Status != 200 || Send("GET", XmlDeviceUrl("api/version_1_0")).Status != 200)
+            while (Send("GET", Root + "version_1_1/").Status != 200)
             {
                 if (DateTime.Now > limit)
                     throw new TimeoutException("the service did not answer at " + Root);
                 Thread.Sleep(500);
             }
+        }
+
+        // Starts one more stand-in device (family xml or cgi, with its options) on a free port of
+        // 127.0.0.1 until the fixture ends; gives its "127.0.0.1:PORT".
+        public string StartDevice(string family, string options = "")
+        {
+            string deviceDir = Metadata("DeviceStandInDir");
+            string host = "127.0.0.1:" + FreePort();
+            lock (devices)
+                devices.Add(Start("mono", Quote(Path.Combine(deviceDir, "DeviceStandIn.exe")) + " " + family + " " + host.Split(':')[1] + " " + options, deviceDir));
+            string probe = "http://" + host + (family == "xml" ? "/api/version_1_0" : "/pwconf.cgi?status");
+            for (int i = 0; i < 120 && Send("GET", probe).Status != 200; i++)
+                Thread.Sleep(250);
+            return host;
         }
 
         // A CGI stand-in on port 80 of its own network namespace, for the stream relay (which uses
@@ -84,11 +94,6 @@ namespace SELREVIO.Tests
             return "10.231.0.2";
         }
 
-        public string XmlDeviceUrl(string path)
-        {
-            return "http://" + XmlDevice + "/" + path;
-        }
-
         public void Dispose()
         {
             try
@@ -97,7 +102,7 @@ namespace SELREVIO.Tests
                     Process.GetProcessById(int.Parse(File.ReadAllText(lockFile).Trim())).Kill();
             }
             catch (Exception) { }
-            foreach (Process device in new[] { xmlDevice, cgiDevice, relayDevice })
+            foreach (Process device in devices.Concat(new[] { relayDevice }))
             {
                 try { device.Kill(); } catch (Exception) { }
             }

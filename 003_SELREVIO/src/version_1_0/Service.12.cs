@@ -30,7 +30,7 @@ namespace SELREVIO.version_1_0
             var combined = System.IO.Path.Combine(folder, file).Replace('/', '\\');
             // The trailing separator makes the prefix test match whole folder names: root C:\data\
             // does not accept C:\data2\x.
-            var root = System.IO.Path.GetFullPath(folder).TrimEnd('\\', '/') + "\\";
+            var root = System.IO.Path.GetFullPath(folder).TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
             var full = System.IO.Path.GetFullPath(combined);
             if (!full.StartsWith(root, StringComparison.OrdinalIgnoreCase))
                 throw new WebProtocolException(HttpStatusCode.BadRequest);
