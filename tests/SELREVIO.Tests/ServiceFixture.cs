@@ -127,6 +127,7 @@ namespace SELREVIO.Tests
         {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
             request.Method = method;
+            request.KeepAlive = false;
             request.Timeout = 60000;
             request.ReadWriteTimeout = 60000;
             try

@@ -32,9 +32,13 @@ namespace SELREVIO.Tests.Service
         {
             string device = service.RelayDevice();
             Assert.True(device != null, "no network namespace for the relay's device");
-            ServiceFixture.Reply reply = ServiceFixture.Send("GET", ServiceFixture.Root + "relay/1/" + device + "/pwconf.cgi?status");
+            string relay = ServiceFixture.Root + "relay/1/" + device + "/pwconf.cgi";
+            ServiceFixture.Reply reply = ServiceFixture.Send("GET", relay + "?status");
             Assert.Equal(200, reply.Status);
             Assert.Contains("DEVICE: HDMA-4100", reply.Body);
+            // A write through the relay reaches the device too.
+            Assert.Equal(200, ServiceFixture.Send("POST", relay + "?set", "mode=localset&RELAY_TEST=written", "application/x-www-form-urlencoded").Status);
+            Assert.Contains("written", ServiceFixture.Send("GET", relay + "?config.work.js").Body);
         }
 
         [Fact]

@@ -514,7 +514,7 @@ namespace SELREVIO.version_1_1.control.monitoring
         }
     }
     [Serializable]
-    [ThisXmlRoot("occurred_t")]
+    [ThisXmlRoot("occurred")]
     public class occurred_t
     {
         [System.Xml.Serialization.XmlText]

@@ -533,7 +533,7 @@ namespace SELREVIO.version_1_1.control.svs.loop_rec.contents
 			var it = new exports_t ();
 			var list = IpcObjectSingleton<LoopRecControler>.instance.GetLoopRecExportInfos(contentName);
 			foreach(var data in list) {
-				var export = export_t.Create (path.AppendIf("exoprt/"), expand, data);
+				var export = export_t.Create (path.AppendIf("export/"), expand, data);
 				if (export != null) {
 					if (it.export == null) it.export = new List<export_t> ();
 					it.export.Add(export);
