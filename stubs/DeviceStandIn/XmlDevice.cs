@@ -5,7 +5,8 @@
 //        requests answer their text as lines (start_time / end_time filter them).
 //   GET  /api/version_1_0/settings/?exported=true      the settings as text (export)
 //   POST XML whose root is the last path segment       merged into the tree (settings
-//        writes, control states, ?exported=true import); verify_only=true only checks it
+//        writes, control states, ?exported=true import); verify_only=true only checks it;
+//        a value outside an element's min/max attributes is refused (400) either way
 //   POST text                                          *_log: appended; other text: kept
 //        (control_request, contents_download; commit=false only checks it)
 //   POST anything else (firmware file)                 its size is kept under that path
@@ -60,7 +61,10 @@ namespace DeviceStandIn
 					string expect = segments.Length == 0 ? doc.DocumentElement.Name : Name(segments[segments.Length - 1]);
 					if (posted.DocumentElement.Name != expect)
 						return Reply.Text(400, "text/plain; charset=utf-8", "root element must be <" + expect + ">");
-					if (!check) Merge(target, posted.DocumentElement);
+					string refused = Merge(target, posted.DocumentElement, false);
+					if (refused != null)
+						return Reply.Text(400, "text/plain; charset=utf-8", refused);
+					if (!check) Merge(target, posted.DocumentElement, true);
 				} else if (!check) {
 					if (target.Name.EndsWith("_log"))
 						target.InnerText += Stamp(text.TrimEnd('\r', '\n')) + "\n";
@@ -132,13 +136,23 @@ namespace DeviceStandIn
 		}
 
 		// Lays the posted element over the stored one: attributes, leaf texts, then children by name and position.
-		static void Merge(XmlElement target, XmlElement source)
+		// An element with min/max attributes takes only whole numbers within them: the first refused value is
+		// returned and, when only checking (apply false), nothing changes.
+		static string Merge(XmlElement target, XmlElement source, bool apply)
 		{
-			foreach (XmlAttribute a in source.Attributes)
-				target.SetAttribute(a.Name, a.Value);
+			if (target == null)
+				return null;
+			if (source.SelectSingleNode("*") == null && target.HasAttribute("min")) {
+				long n;
+				if (!long.TryParse(source.InnerText.Trim(), out n) || n < long.Parse(target.GetAttribute("min")) || n > long.Parse(target.GetAttribute("max")))
+					return target.Name + " must be a whole number from " + target.GetAttribute("min") + " to " + target.GetAttribute("max") + ": " + source.InnerText;
+			}
+			if (apply)
+				foreach (XmlAttribute a in source.Attributes)
+					target.SetAttribute(a.Name, a.Value);
 			if (source.SelectSingleNode("*") == null) {
-				if (target.SelectSingleNode("*") == null) target.InnerText = source.InnerText;
-				return;
+				if (apply && target.SelectSingleNode("*") == null) target.InnerText = source.InnerText;
+				return null;
 			}
 			var seen = new System.Collections.Generic.Dictionary<string, int>();
 			foreach (XmlNode child in source.ChildNodes) {
@@ -146,8 +160,10 @@ namespace DeviceStandIn
 				int n;
 				seen.TryGetValue(child.Name, out n);
 				seen[child.Name] = ++n;
-				Merge(Child(target, child.Name + "[" + n + "]", true), (XmlElement)child);
+				string refused = Merge(Child(target, child.Name + "[" + n + "]", apply), (XmlElement)child, apply);
+				if (refused != null) return refused;
 			}
+			return null;
 		}
 
 		static string Describe(XmlElement node)

@@ -3,11 +3,15 @@
 // - an https endpoint gets the https transport its configured binding asks for;
 // - typed bodies of an [XmlSerializerFormat] contract are read and written with XmlSerializer
 //   (Mono uses DataContractSerializer only), with the URI template's variables and
-//   IncomingRequest.UriTemplateMatch set as .NET sets them; a null Stream result is an empty body;
+//   IncomingRequest.UriTemplateMatch set as .NET sets them; a null Stream result is an empty body,
+//   and a Stream result is closed once written;
 // - a {*name} variable is bound to the path segments it stands for, as in .NET;
 // - an exception that carries a StatusCode (WebFaultException, WebProtocolException) is answered
-//   with that status and its detail as the body.
+//   with that status and its detail as the body;
+// - HEAD requests, and POST/PUT requests with an empty body or without a content type, reach their
+//   operations (Mono's HTTP channel leaves the first two unanswered and dies on the third).
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Net;
@@ -56,6 +60,82 @@ namespace WebHttpMono
         {
             base.ApplyDispatchBehavior(endpoint, endpointDispatcher);
             endpointDispatcher.ChannelDispatcher.ErrorHandlers.Insert(0, new StatusErrorHandler());
+            endpointDispatcher.ChannelDispatcher.Opened += (sender, e) => RequestFixer.Attach((ChannelDispatcher)sender);
+        }
+
+        protected override WebHttpDispatchOperationSelector GetOperationSelector(ServiceEndpoint endpoint)
+        {
+            return new RestoringSelector(endpoint);
+        }
+
+        // Mono's HTTP channel makes a message only for GET, DELETE, OPTIONS (empty) and POST, PUT
+        // (read with the content type's reader, which fails on an empty XML body and throws on a
+        // missing type). Before the channel sees a request, a HEAD becomes a GET and an empty or
+        // untyped body gets a raw type; a header of a name no client knows keeps what was changed.
+        private static class RequestFixer
+        {
+            public static readonly string Header = "X-WebHttpMono-" + Guid.NewGuid().ToString("N");
+            private static readonly FieldInfo method = typeof(HttpListenerRequest).GetField("method", BindingFlags.Instance | BindingFlags.NonPublic);
+            private static readonly HashSet<HttpListener> attached = new HashSet<HttpListener>();
+
+            public static void Attach(ChannelDispatcher dispatcher)
+            {
+                PropertyInfo manager = dispatcher.Listener.GetType().GetProperty("ListenerManager", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                object value = manager == null ? null : manager.GetValue(dispatcher.Listener, null);
+                FieldInfo field = value == null ? null : value.GetType().GetField("listener", BindingFlags.Instance | BindingFlags.NonPublic);
+                HttpListener listener = field == null ? null : field.GetValue(value) as HttpListener;
+                lock (attached)
+                {
+                    if (listener == null || method == null || !attached.Add(listener))
+                        return;
+                }
+                AuthenticationSchemeSelector inner = listener.AuthenticationSchemeSelectorDelegate;
+                listener.AuthenticationSchemeSelectorDelegate = request =>
+                {
+                    Fix(request);
+                    return inner != null ? inner(request) : listener.AuthenticationSchemes;
+                };
+            }
+
+            // Called once or twice for each request: changes a request once.
+            private static void Fix(HttpListenerRequest request)
+            {
+                if (request.Headers[Header] != null)
+                    return;
+                bool head = request.HttpMethod == "HEAD";
+                bool body = request.HttpMethod == "POST" || request.HttpMethod == "PUT";
+                // A chunked body has no length (-1).
+                if (!head && !(body && (request.ContentType == null || request.ContentLength64 == 0)))
+                    return;
+                request.Headers.Set(Header, request.HttpMethod + " " + request.ContentType);
+                if (head)
+                    method.SetValue(request, "GET");
+                else
+                    request.Headers.Set("Content-Type", "application/octet-stream");
+            }
+        }
+
+        private class RestoringSelector : WebHttpDispatchOperationSelector
+        {
+            public RestoringSelector(ServiceEndpoint endpoint) : base(endpoint) { }
+
+            protected override string SelectOperation(ref Message message, out bool uriMatched)
+            {
+                object property;
+                HttpRequestMessageProperty http = message.Properties.TryGetValue(HttpRequestMessageProperty.Name, out property) ? property as HttpRequestMessageProperty : null;
+                string original = http == null ? null : http.Headers[RequestFixer.Header];
+                if (original != null)
+                {
+                    string[] parts = original.Split(new[] { ' ' }, 2);
+                    http.Headers.Remove(RequestFixer.Header);
+                    http.Method = parts[0];
+                    if (parts.Length == 1)
+                        http.Headers.Remove(HttpRequestHeader.ContentType);
+                    else
+                        http.Headers[HttpRequestHeader.ContentType] = parts[1];
+                }
+                return base.SelectOperation(ref message, out uriMatched);
+            }
         }
 
         private static bool UsesXmlSerializer(OperationDescription operation)
@@ -192,8 +272,42 @@ namespace WebHttpMono
 
             public Message SerializeReply(MessageVersion version, object[] values, object result)
             {
-                return inner.SerializeReply(version, values, result ?? new MemoryStream());
+                return inner.SerializeReply(version, values, result == null ? (Stream)new MemoryStream() : new ClosingStream((Stream)result));
             }
+        }
+
+        // Mono writes a Stream result to its end but does not close it, so a relayed response kept
+        // its connection: this closes the stream at its end.
+        private class ClosingStream : Stream
+        {
+            private readonly Stream inner;
+
+            public ClosingStream(Stream inner) { this.inner = inner; }
+
+            public override int Read(byte[] buffer, int offset, int count)
+            {
+                int read = inner.Read(buffer, offset, count);
+                if (read == 0 && count > 0)
+                    inner.Dispose();
+                return read;
+            }
+
+            protected override void Dispose(bool disposing)
+            {
+                if (disposing)
+                    inner.Dispose();
+                base.Dispose(disposing);
+            }
+
+            public override bool CanRead { get { return true; } }
+            public override bool CanSeek { get { return false; } }
+            public override bool CanWrite { get { return false; } }
+            public override long Length { get { return inner.Length; } }
+            public override long Position { get { return inner.Position; } set { throw new NotSupportedException(); } }
+            public override void Flush() { }
+            public override long Seek(long offset, SeekOrigin origin) { throw new NotSupportedException(); }
+            public override void SetLength(long value) { throw new NotSupportedException(); }
+            public override void Write(byte[] buffer, int offset, int count) { throw new NotSupportedException(); }
         }
 
         private class XmlBody : BodyWriter

@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
+using Microsoft.Win32;
 using Xunit;
 
 namespace SELREVIO.Tests
@@ -21,6 +22,9 @@ namespace SELREVIO.Tests
         private readonly System.Collections.Generic.List<Process> devices = new System.Collections.Generic.List<Process>();
         private Process relayDevice;
         private string netns;
+        private const string SettingsKey = @"Software\VELROTOR\VELROTOR-API\Settings";
+        private readonly string dataFolder = Path.Combine(Path.GetTempPath(), "SolsaVik.data." + Guid.NewGuid().ToString("N"));
+        private object oldDataFolder;
 
         // host:port of the stand-in devices, for ?host=
         public string XmlDevice { get; private set; }
@@ -33,6 +37,13 @@ namespace SELREVIO.Tests
             if (Send("GET", Root + "version_1_0/").Status != 0)
                 throw new InvalidOperationException("another service already answers at " + Root);
             ServiceDir = Metadata("SolsaVikDir");
+            // The data folder the setup wizard would set; the service reads it when it starts.
+            Directory.CreateDirectory(dataFolder);
+            using (RegistryKey key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32).CreateSubKey(SettingsKey))
+            {
+                oldDataFolder = key.GetValue("DataFolder");
+                key.SetValue("DataFolder", dataFolder);
+            }
             XmlDevice = StartDevice("xml");
             CgiDevice = StartDevice("cgi");
             Start("mono-service", "-l:" + Quote(lockFile) + " -d:" + Quote(ServiceDir) + " SolsaVik.exe", ServiceDir).WaitForExit();
@@ -114,6 +125,14 @@ namespace SELREVIO.Tests
                 Start("ip", "netns delete " + netns, ".").WaitForExit();
             }
             File.Delete(lockFile);
+            using (RegistryKey key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32).CreateSubKey(SettingsKey))
+            {
+                if (oldDataFolder == null)
+                    key.DeleteValue("DataFolder", false);
+                else
+                    key.SetValue("DataFolder", oldDataFolder);
+            }
+            Directory.Delete(dataFolder, true);
         }
 
         public struct Reply

@@ -168,6 +168,7 @@ public class Manage
 		catch(Exception e)
 		{
 			IpcObjectSingleton<Logger>.instance.Error("Put strage delete file error Exception["+ e.Message + "]");
+			throw;
 		}
 	}
 
@@ -279,6 +280,7 @@ public class Manage
 		catch(Exception e)
 		{
 			IpcObjectSingleton<Logger>.instance.Error("PutFile [" + relative + "] Exception[" + e.Message + "]");
+			throw;
 		}
 		return	(add_or_update==FileMode.CreateNew);
 	}

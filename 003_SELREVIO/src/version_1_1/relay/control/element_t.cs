@@ -78,12 +78,15 @@ namespace SELREVIO.version_1_1.relay.control
 		[System.Xml.Serialization.XmlText]
 		public string text;
 		/// <summary>
-		/// Reads the leaf key, which has no trailing slash, e.g. parent + "file_system". The table
-		/// must be non-null, because this method never fetches one.
+		/// Reads the leaf key, which has no trailing slash, e.g. parent + "file_system".
 		/// </summary>
 		public static file_system_t Create( TimeKeeper keeper, IAccessor accessor, Hashtable control, string parent_xpath )
 		{
 			String xpath = parent_xpath + "file_system";
+			if( control == null )
+			{
+				control = accessor.GetControl( keeper.remain, xpath, 0 );
+			}
 			var temp = control[ xpath ];
 			if( temp != null )
 			{

@@ -1,0 +1,113 @@
+using System.Text.RegularExpressions;
+using SELREVIO.ipc;
+using Xunit;
+
+namespace SELREVIO.Tests.Version_1_1
+{
+	// version_1_1 jobs on the service's own machine: status and logs, DCM settings, storage files.
+	// Registry values are put back through the service's IPC Registry afterwards.
+	[Collection("service")]
+	public class LocalTests
+	{
+		private const string Api = ServiceFixture.Root + "version_1_1/";
+		private const string LogKey = @"Software\Calnorex\DisplayContentManager\Settings\Log";
+		private const string DcmNs = "http://www.velrotor.example/ns/selrevio.version_1_1.settings.dcm";
+		private const string StorageNs = "http://www.velrotor.example/ns/selrevio.version_1_1.storage";
+
+		private static ServiceFixture.Reply PutLogLevel(string level, string query = "")
+		{
+			return ServiceFixture.Send("PUT", Api + "settings/dcm/log/log_level" + query, "<log_level xmlns=\"" + DcmNs + "\">" + level + "</log_level>");
+		}
+
+		[Fact]
+		public void Status_AndLogs()
+		{
+			ServiceFixture.Reply status = ServiceFixture.Send("GET", Api + "status/");
+			Assert.Equal(200, status.Status);
+			Assert.Contains("<uptime", status.Body);
+			Assert.Equal(200, ServiceFixture.Send("GET", Api + "status/redirect_log").Status);
+		}
+
+		[Fact]
+		public void DcmSetting_BadValueRefused_TryLeaves_CommitStores()
+		{
+			object old = IpcObjectSingleton<Registry>.instance.Read(Registry.Hive.LocalMachine, LogKey, "LogLevel", null, Registry.Desired.WOW64_32Key | Registry.Desired.Read);
+			string level = (old as string ?? "info") == "notice" ? "warning" : "notice";
+			try
+			{
+				ServiceFixture.Reply bad = PutLogLevel("loud");
+				Assert.Equal(400, bad.Status);
+				Assert.Contains("invalid log level \"loud\"", bad.Body);
+				Assert.Equal(200, PutLogLevel(level, "?commit=false").Status);
+				Assert.DoesNotContain(">" + level + "<", ServiceFixture.Send("GET", Api + "settings/dcm/log/log_level").Body);
+				PutLogLevel(level);
+				Assert.Contains(">" + level + "<", ServiceFixture.Send("GET", Api + "settings/dcm/log/log_level").Body);
+			}
+			finally
+			{
+				IpcObjectSingleton<Registry>.instance.Write(Registry.Hive.LocalMachine, LogKey, "LogLevel", old ?? "info", true, Registry.Desired.WOW64_32Key | Registry.Desired.Write);
+			}
+		}
+
+		[Fact]
+		public void StorageFiles_PutGetHeadPostDelete()
+		{
+			string file = Api + "storage/files/v11test/a.txt";
+			Assert.Equal(201, ServiceFixture.Send("PUT", file, "hello", "text/plain").Status);
+			try
+			{
+				Assert.Equal("hello", ServiceFixture.Send("GET", file).Body);
+				Assert.Equal(200, ServiceFixture.Send("HEAD", file).Status);
+				// A POST with an empty body (here without a content type) reads the file's description;
+				// with one it sets its properties (the PUT's content type made them: overwrite).
+				Assert.Contains("mime_type=\"text/plain\"", ServiceFixture.Send("POST", file, "", null).Body);
+				Assert.Equal(200, ServiceFixture.Send("POST", file + "?overwrite=true", "<file xmlns=\"" + StorageNs + "\"><properties mime_type=\"text/x-test\"/></file>").Status);
+				Assert.Contains("mime_type=\"text/x-test\"", ServiceFixture.Send("GET", Api + "storage/files/").Body);
+			}
+			finally
+			{
+				ServiceFixture.Send("DELETE", file);
+			}
+			Assert.Equal(404, ServiceFixture.Send("GET", file).Status);
+			Assert.Equal(404, ServiceFixture.Send("HEAD", file).Status);
+		}
+
+		[Fact]
+		public void StorageFiles_ExistingFileWithoutOverwrite_IsAConflict()
+		{
+			string file = Api + "storage/files/v11test/b.txt";
+			ServiceFixture.Send("PUT", file, "first", "text/plain");
+			try
+			{
+				Assert.Equal(409, ServiceFixture.Send("PUT", file, "second", "text/plain").Status);
+				Assert.Equal("first", ServiceFixture.Send("GET", file).Body);
+				Assert.Equal(200, ServiceFixture.Send("PUT", file + "?overwrite=true", "second", "text/plain").Status);
+				Assert.Equal("second", ServiceFixture.Send("GET", file).Body);
+			}
+			finally
+			{
+				ServiceFixture.Send("DELETE", file);
+			}
+		}
+
+		[Fact]
+		public void Storage_QuotaRefusesAFileBeyondIt()
+		{
+			string quota = Regex.Match(ServiceFixture.Send("GET", Api + "storage/").Body, "quota=\"(\\d+)\"").Groups[1].Value;
+			Assert.NotEqual("", quota);
+			try
+			{
+				Assert.Equal(200, ServiceFixture.Send("PUT", Api + "storage/", "<storage quota=\"10\" xmlns=\"" + StorageNs + "\"/>").Status);
+				Assert.Contains("quota=\"10\"", ServiceFixture.Send("GET", Api + "storage/").Body);
+				ServiceFixture.Reply reply = ServiceFixture.Send("PUT", Api + "storage/files/v11test/big.txt", "more than ten bytes", "text/plain");
+				Assert.Equal(503, reply.Status);
+				Assert.Equal(404, ServiceFixture.Send("GET", Api + "storage/files/v11test/big.txt").Status);
+			}
+			finally
+			{
+				ServiceFixture.Send("DELETE", Api + "storage/files/v11test/big.txt");
+				ServiceFixture.Send("PUT", Api + "storage/", "<storage quota=\"" + quota + "\" xmlns=\"" + StorageNs + "\"/>");
+			}
+		}
+	}
+}
