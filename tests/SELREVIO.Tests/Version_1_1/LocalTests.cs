@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Text.RegularExpressions;
 using SELREVIO.ipc;
 using Xunit;
@@ -107,6 +109,45 @@ namespace SELREVIO.Tests.Version_1_1
 			{
 				ServiceFixture.Send("DELETE", Api + "storage/files/v11test/big.txt");
 				ServiceFixture.Send("PUT", Api + "storage/", "<storage quota=\"" + quota + "\" xmlns=\"" + StorageNs + "\"/>");
+			}
+		}
+
+		// The local contents transfer is read from the content manager client's log and download list.
+		[Fact]
+		public void ContentsTransfer_IsReadFromTheClientLog()
+		{
+			const string Dcm = @"Software\Calnorex\DisplayContentManager\Settings\";
+			Registry registry = IpcObjectSingleton<Registry>.instance;
+			Registry.Desired read = Registry.Desired.WOW64_32Key | Registry.Desired.Read, write = Registry.Desired.WOW64_32Key | Registry.Desired.Write;
+			object run = registry.Read(Registry.Hive.LocalMachine, Dcm + "MMClient", "Run", null, read);
+			object root = registry.Read(Registry.Hive.LocalMachine, Dcm + "MMClient", "DownloadRoot", null, read);
+			object logs = registry.Read(Registry.Hive.LocalMachine, Dcm + "Log", "LogDirectory", null, read);
+			string dir = Path.Combine(Path.GetTempPath(), "v11transfer" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(Path.Combine(dir, "MMClient"));
+			File.WriteAllText(Path.Combine(dir, "download.txt"), "a.mp4,100\r\nb.mp4,200\r\n");
+			File.WriteAllText(Path.Combine(dir, "b.mp4"), "partial");
+			string t = DateTime.Now.AddMinutes(-1).ToString("yyyy-MM-dd'T'HH:mm:ss.fffzzz");
+			File.WriteAllLines(Path.Combine(dir, "MMClient", "MMClient20260101.log"), new[] {
+				t + "\tinfo\tclient\tdownload.txt is opened", t + "\tinfo\tclient\t2 files in download.txt",
+				t + "\tinfo\tclient\tDownload start : a.mp4", t + "\tinfo\tclient\tDownload success",
+				t + "\tinfo\tclient\tDownload start : b.mp4" });
+			try
+			{
+				registry.Write(Registry.Hive.LocalMachine, Dcm + "MMClient", "Run", 1u, true, write);
+				registry.Write(Registry.Hive.LocalMachine, Dcm + "MMClient", "DownloadRoot", dir, true, write);
+				registry.Write(Registry.Hive.LocalMachine, Dcm + "Log", "LogDirectory", dir, true, write);
+				string transfer = ServiceFixture.Send("GET", Api + "status/contents_transfer/").Body;
+				Assert.Contains("state=\"running\"", transfer);
+				Assert.Matches("<transferred_files>.*a\\.mp4.*</transferred_files>", transfer);
+				Assert.Matches("<transferring_file>.*b\\.mp4.*</transferring_file>", transfer);
+			}
+			finally
+			{
+				// Run 0 and an empty text read as the values' absence.
+				registry.Write(Registry.Hive.LocalMachine, Dcm + "MMClient", "Run", run == null ? 0u : Convert.ToUInt32(run), true, write);
+				registry.Write(Registry.Hive.LocalMachine, Dcm + "MMClient", "DownloadRoot", root ?? "", true, write);
+				registry.Write(Registry.Hive.LocalMachine, Dcm + "Log", "LogDirectory", logs ?? "", true, write);
+				Directory.Delete(dir, true);
 			}
 		}
 	}
