@@ -7,10 +7,16 @@
 // Exports: StartLoopRecExport takes a free slot; the export runs for one second, then
 // writes its file (a description of the exported range) and its Status becomes "finished";
 // StopLoopRecExport with release frees the slot (Status "idle").
+// Loop recording contents: UpdateLoopRec rereads them from the content manager's database (the
+// registry's SVS values, as the service finds it); a content whose flags turn nonzero stops
+// recording then, and the time until it records again is lost data.
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
+using Microsoft.Win32;
 
 namespace MESRVLib
 {
@@ -32,12 +38,21 @@ namespace MESRVLib
 			public DateTime started;
 		}
 
+		// A period in which a content's loop recording was stopped; end null while it still is.
+		class Stop
+		{
+			public DateTime start;
+			public DateTime? end;
+		}
+
 		static readonly object sync = new object();
 		static readonly TimeSpan exportTime = TimeSpan.FromSeconds(1);
 		static DateTime updated = DateTime.Now;
 		// When each loop recording content was first known to the server (its recording start).
 		static readonly Dictionary<string, DateTime> recording = new Dictionary<string, DateTime>(StringComparer.OrdinalIgnoreCase);
 		static readonly Dictionary<int, Export> slots = new Dictionary<int, Export>();
+		// Each content's stopped periods, oldest first.
+		static readonly Dictionary<string, List<Stop>> stops = new Dictionary<string, List<Stop>>(StringComparer.OrdinalIgnoreCase);
 
 		static string Time(DateTime t)
 		{
@@ -45,15 +60,84 @@ namespace MESRVLib
 		}
 
 		// The server reloads its loop recording contents; contents known from now on record from now.
+		// A content stopped or started in the database is stopped or started now; one that is gone
+		// is forgotten. Fails (-1) when the database can't be read, keeping what it had.
 		public void UpdateLoopRec(ref object result)
 		{
-			lock (sync)
-				updated = DateTime.Now;
-			result = 0;
+			Dictionary<string, bool> contents = ReadContents();
+			lock (sync) {
+				DateTime now = Now();
+				updated = now;
+				if (contents != null) {
+					foreach (KeyValuePair<string, bool> c in contents)
+						Record(c.Key, c.Value, now);
+					foreach (string name in new List<string>(recording.Keys))
+						if (!contents.ContainsKey(name)) {
+							recording.Remove(name);
+							stops.Remove(name);
+						}
+				}
+			}
+			result = contents != null ? 0 : -1;
 		}
 
-		// "Period": "start/end" of what is recorded; "LostData:<time>": the next gap after that
-		// time as "start/end", none here since recording has no gaps.
+		// Whole seconds, as the times are given out.
+		static DateTime Now()
+		{
+			DateTime t = DateTime.Now;
+			return new DateTime(t.Ticks - t.Ticks % TimeSpan.TicksPerSecond, t.Kind);
+		}
+
+		static void Record(string name, bool enabled, DateTime now)
+		{
+			List<Stop> list;
+			if (!recording.ContainsKey(name))
+				recording[name] = now;
+			if (!stops.TryGetValue(name, out list))
+				stops[name] = list = new List<Stop>();
+			Stop last = list.Count == 0 ? null : list[list.Count - 1];
+			bool stopped = last != null && last.end == null;
+			if (!enabled && !stopped) {
+				// Stopped again within the second it started: that period goes on.
+				if (last != null && last.end == now) last.end = null;
+				else list.Add(new Stop { start = now });
+			} else if (enabled && stopped) {
+				last.end = now;
+				if (last.start == now) list.Remove(last);
+			}
+		}
+
+		// Name and enabled state (both flags 0) of this server's loop recording contents, or null.
+		static Dictionary<string, bool> ReadContents()
+		{
+			try {
+				SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
+				using (RegistryKey machine = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32))
+				using (RegistryKey svs = machine.OpenSubKey(@"Software\Calnorex\VELROTOR\SVS")) {
+					if (svs == null || string.IsNullOrEmpty(Convert.ToString(svs.GetValue("DataSource")))) return null;
+					builder.DataSource = Convert.ToString(svs.GetValue("DataSource"));
+					builder.InitialCatalog = Convert.ToString(svs.GetValue("CatalogName"));
+					builder.UserID = Convert.ToString(svs.GetValue("SuperVisorUserName"));
+					builder.Password = Convert.ToString(svs.GetValue("SuperVisorPassword"));
+				}
+				Dictionary<string, bool> contents = new Dictionary<string, bool>(StringComparer.OrdinalIgnoreCase);
+				using (SqlConnection conn = new SqlConnection(builder.ConnectionString))
+				using (SqlCommand cmd = conn.CreateCommand()) {
+					conn.Open();
+					cmd.CommandText = "SELECT c.ContentName, c.ContentSystemFlag, d.ContentDefinitionSystemFlag FROM T_Content AS c INNER JOIN T_ContentDefinition AS d ON c.ContentName=d.ContentName AND c.ServerName=d.ServerName WHERE d.CommandType=62 AND c.ServerName=@ServerName;";
+					cmd.Parameters.Add("@ServerName", SqlDbType.NVarChar).Value = Environment.MachineName;
+					using (SqlDataReader reader = cmd.ExecuteReader())
+						while (reader.Read())
+							contents[Convert.ToString(reader[0])] = Convert.ToInt32(reader[1]) == 0 && Convert.ToInt32(reader[2]) == 0;
+				}
+				return contents;
+			} catch (Exception) {
+				return null;
+			}
+		}
+
+		// "Period": "start/end" of what is recorded; "LostData:<time>": the first stopped period
+		// from that time on as "start/end" (end now while it is stopped), "" when there is none.
 		public void GetLoopRecInfo(ref object contentName, ref object type, out object value, ref object result)
 		{
 			string name = Convert.ToString(contentName);
@@ -69,6 +153,19 @@ namespace MESRVLib
 					value = Time(start) + "/" + Time(DateTime.Now);
 				else if (!what.StartsWith("LostData:"))
 					return;
+				else {
+					DateTimeOffset from;
+					if (!DateTimeOffset.TryParse(what.Substring("LostData:".Length), CultureInfo.InvariantCulture, DateTimeStyles.None, out from))
+						return;
+					DateTime now = Now();
+					List<Stop> list;
+					if (stops.TryGetValue(name, out list))
+						foreach (Stop s in list)
+							if (s.start >= from.LocalDateTime && (s.end ?? now) > from.LocalDateTime) {
+								value = Time(s.start) + "/" + Time(s.end ?? now);
+								break;
+							}
+				}
 			}
 			result = 0;
 		}

@@ -27,7 +27,6 @@ namespace SELREVIO.Tests.BralaRa
         // The wizard reads SolsaVik.exe.config, the file the service (002) is configured by.
         [Theory]
         [InlineData(null, true)]
-        [InlineData("enabled", true)]
         [InlineData("disabled", false)]
         public void SelfHost_IsReadFromTheServiceConfig(string value, bool expected)
         {

@@ -85,8 +85,14 @@ namespace SELREVIO.Tests.LoopRec
 			Assert.Contains("export/date_time is missing.", reply.Body);
 		}
 
+		private void Ok(string method, string url, string body = null)
+		{
+			ServiceFixture.Reply reply = ServiceFixture.Send(method, url, body);
+			Assert.True(reply.Status == 200, method + " " + url + ": " + reply.Status + " " + reply.Body);
+		}
+
 		[Fact]
-		public void LostDataPeriods_AreListed()
+		public void LostDataPeriods_ListThePeriodTheRecordingWasStopped()
 		{
 			// Loop recording is installed where the service's LoopRec key exists.
 			IpcRegistry registry = IpcObjectSingleton<IpcRegistry>.instance;
@@ -94,9 +100,30 @@ namespace SELREVIO.Tests.LoopRec
 			registry.Write(IpcRegistry.Hive.LocalMachine, LoopRecKey, "test", content, true, IpcRegistry.Desired.WOW64_32Key | IpcRegistry.Desired.Write);
 			try
 			{
-				ServiceFixture.Reply reply = ServiceFixture.Send("GET", Api + "lost_data_periods/?name=" + content + "&count=3");
-				Assert.Equal(200, reply.Status);
-				Assert.Contains("<lost_data_periods", reply.Body);
+				// The content records from its add; stopped, then started again 2 s later.
+				string state = "<content xmlns='" + Ns + "' name='" + content + "' state='{0}'/>";
+				Ok("POST", Api, "<content xmlns='" + Ns + "' name='" + content + "'><relay_content_name>src</relay_content_name><loop_time unit='sec'>3600</loop_time>"
+					+ "<unit_time unit='sec'>60</unit_time><directory>" + dir + "</directory></content>");
+				try
+				{
+					DateTime before = DateTime.Now.AddSeconds(-1);
+					Ok("PUT", Api, string.Format(state, "stopped"));
+					Thread.Sleep(2000);
+					Ok("PUT", Api, string.Format(state, "recording"));
+					DateTime after = DateTime.Now.AddSeconds(1);
+
+					ServiceFixture.Reply reply = ServiceFixture.Send("GET", Api + "lost_data_periods/?name=" + content + "&count=3");
+					Assert.Equal(200, reply.Status);
+					MatchCollection periods = Regex.Matches(reply.Body, "<start_date_time>([^<]*)</start_date_time><end_date_time>([^<]*)</end_date_time>");
+					Assert.Single(periods);
+					DateTime start = DateTime.Parse(periods[0].Groups[1].Value), end = DateTime.Parse(periods[0].Groups[2].Value);
+					Assert.InRange(start, before, after);
+					Assert.InRange(end, start.AddSeconds(1), after);
+				}
+				finally
+				{
+					Ok("DELETE", Api + "?name=" + content);
+				}
 			}
 			finally
 			{

@@ -18,7 +18,13 @@ namespace SELREVIO.Tests.Service
         [Fact]
         public void Start_OpensTheHosts()
         {
-            Assert.Contains("<computer_name>", ServiceFixture.Send("GET", ServiceFixture.Root + "version_1_0/").Body);
+            // version_1_0's root info lists its nodes.
+            ServiceFixture.Reply root = ServiceFixture.Send("GET", ServiceFixture.Root + "version_1_0/");
+            Assert.Equal(200, root.Status);
+            Assert.Contains("<computer_name>", root.Body);
+            Assert.Contains("<date_and_time>", root.Body);
+            foreach (string node in new[] { "settings/", "status/", "control/", "schema_files/" })
+                Assert.Contains("href=\"/selrevio/version_1_0/" + node + "\"", root.Body);
             Assert.Equal(200, ServiceFixture.Send("GET", ServiceFixture.Root + "version_1_1/").Status);
             // The relay passes the request on to a local HTTP server: here the service itself.
             ServiceFixture.Reply relayed = ServiceFixture.Send("GET", ServiceFixture.Root + "relay/1/localhost/selrevio/version_1_0/");

@@ -2,21 +2,11 @@ using Xunit;
 
 namespace SELREVIO.Tests.Version_1_0
 {
-	// version_1_0 root info and schema files, through the started service.
+	// version_1_0 schema files, through the started service (root info: StartTests).
 	[Collection("service")]
 	public class RootTests
 	{
 		private const string Api = ServiceFixture.Root + "version_1_0/";
-
-		[Fact]
-		public void Root_ListsItsNodes()
-		{
-			ServiceFixture.Reply root = ServiceFixture.Send("GET", Api);
-			Assert.Equal(200, root.Status);
-			Assert.Contains("<date_and_time>", root.Body);
-			foreach (string node in new[] { "settings/", "status/", "control/", "schema_files/" })
-				Assert.Contains("href=\"/selrevio/version_1_0/" + node + "\"", root.Body);
-		}
 
 		[Fact]
 		public void SchemaFile_IsServedByTheNameItIsListedUnder()

@@ -150,5 +150,41 @@ namespace SELREVIO.Tests.Version_1_1
 				Directory.Delete(dir, true);
 			}
 		}
+
+		// The local contents download list (download.txt in the client's download root), on a
+		// machine the registry marks as a content manager client.
+		[Fact]
+		public void ContentsDownload_BadListRefused_TryLeaves_CommitStores()
+		{
+			const string Client = @"Software\Calnorex\DisplayContentManager\Settings\MMClient";
+			Registry registry = IpcObjectSingleton<Registry>.instance;
+			Registry.Desired read = Registry.Desired.WOW64_32Key | Registry.Desired.Read, write = Registry.Desired.WOW64_32Key | Registry.Desired.Write;
+			object run = registry.Read(Registry.Hive.LocalMachine, Client, "Run", null, read);
+			object root = registry.Read(Registry.Hive.LocalMachine, Client, "DownloadRoot", null, read);
+			string dir = Path.Combine(Path.GetTempPath(), "v11download" + Guid.NewGuid().ToString("N"));
+			const string List = "a.mp4\r\nsub/b.mp4\r\n";
+			try
+			{
+				registry.Write(Registry.Hive.LocalMachine, Client, "Run", 1u, true, write);
+				registry.Write(Registry.Hive.LocalMachine, Client, "DownloadRoot", dir, true, write);
+				ServiceFixture.Reply bad = ServiceFixture.Send("PUT", Api + "control/contents_download", "../a.mp4\r\n", "text/plain; charset=utf-8");
+				Assert.Equal(400, bad.Status);
+				Assert.Contains("line 1: '../a.mp4' is not a path under the download root.", bad.Body);
+				Assert.Equal(200, ServiceFixture.Send("PUT", Api + "control/contents_download?commit=false", List, "text/plain; charset=utf-8").Status);
+				Assert.False(File.Exists(Path.Combine(dir, "download.txt")));
+				Assert.Equal(200, ServiceFixture.Send("PUT", Api + "control/contents_download", List, "text/plain; charset=utf-8").Status);
+				Assert.Equal(List, File.ReadAllText(Path.Combine(dir, "download.txt")));
+				Assert.Equal(List, ServiceFixture.Send("GET", Api + "control/contents_download").Body);
+				Assert.Equal(List, ServiceFixture.Send("GET", ServiceFixture.Root + "version_1_0/control/contents_download").Body);
+			}
+			finally
+			{
+				// Run 0 and an empty text read as the values' absence.
+				registry.Write(Registry.Hive.LocalMachine, Client, "Run", run == null ? 0u : Convert.ToUInt32(run), true, write);
+				registry.Write(Registry.Hive.LocalMachine, Client, "DownloadRoot", root ?? "", true, write);
+				if (Directory.Exists(dir))
+					Directory.Delete(dir, true);
+			}
+		}
 	}
 }
