@@ -93,7 +93,9 @@ namespace SqlServerStandIn
                     W.Write((ushort)8000);
                     W.Write(collation);
                 }
-                W.Write(BVarChar(result.Names[i]));
+                // A name is at most 128 characters (sysname); SQLite names an expression by its text.
+                string name = result.Names[i];
+                W.Write(BVarChar(name.Length > 128 ? name.Substring(0, 128) : name));
             }
             foreach (object[] row in result.Rows)
             {
