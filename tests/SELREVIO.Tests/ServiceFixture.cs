@@ -25,6 +25,9 @@ namespace SELREVIO.Tests
         private const string SettingsKey = @"Software\VELROTOR\VELROTOR-API\Settings";
         private readonly string dataFolder = Path.Combine(Path.GetTempPath(), "SolsaVik.data." + Guid.NewGuid().ToString("N"));
         private object oldDataFolder;
+        // DbControler's connection values, set to the SQL Server stand-in's for the fixture's time.
+        private static readonly string[] DbValues = { "DataSource", "CatalogName", "SuperVisorUserName", "SuperVisorPassword" };
+        private object[] oldDbValues;
 
         // host:port of the stand-in devices, for ?host=
         public string XmlDevice { get; private set; }
@@ -43,6 +46,16 @@ namespace SELREVIO.Tests
             {
                 oldDataFolder = key.GetValue("DataFolder");
                 key.SetValue("DataFolder", dataFolder);
+            }
+            string sqlDir = Metadata("SqlServerStandInDir"), sqlPort = FreePort().ToString();
+            lock (devices)
+                devices.Add(Start("mono", Quote(Path.Combine(sqlDir, "SqlServerStandIn.exe")) + " " + sqlPort + " " + Quote(Path.Combine(dataFolder, "cms.db")), sqlDir));
+            using (RegistryKey key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32).CreateSubKey(@"Software\Calnorex\VELROTOR\SVS"))
+            {
+                oldDbValues = DbValues.Select(name => key.GetValue(name)).ToArray();
+                string[] values = { "127.0.0.1," + sqlPort, "CMS", "sa", "stand-in" };
+                for (int i = 0; i < DbValues.Length; i++)
+                    key.SetValue(DbValues[i], values[i]);
             }
             XmlDevice = StartDevice("xml");
             CgiDevice = StartDevice("cgi");
@@ -132,6 +145,12 @@ namespace SELREVIO.Tests
                 else
                     key.SetValue("DataFolder", oldDataFolder);
             }
+            using (RegistryKey key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32).CreateSubKey(@"Software\Calnorex\VELROTOR\SVS"))
+                for (int i = 0; i < DbValues.Length; i++)
+                    if (oldDbValues[i] == null)
+                        key.DeleteValue(DbValues[i], false);
+                    else
+                        key.SetValue(DbValues[i], oldDbValues[i]);
             Directory.Delete(dataFolder, true);
         }
 
