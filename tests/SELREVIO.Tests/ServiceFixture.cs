@@ -48,8 +48,7 @@ namespace SELREVIO.Tests
                 key.SetValue("DataFolder", dataFolder);
             }
             string sqlDir = Metadata("SqlServerStandInDir"), sqlPort = FreePort().ToString();
-            lock (devices)
-                devices.Add(Start("mono", Quote(Path.Combine(sqlDir, "SqlServerStandIn.exe")) + " " + sqlPort + " " + Quote(Path.Combine(dataFolder, "cms.db")), sqlDir));
+            devices.Add(Start("mono", Quote(Path.Combine(sqlDir, "SqlServerStandIn.exe")) + " " + sqlPort + " " + Quote(Path.Combine(dataFolder, "cms.db")), sqlDir));
             using (RegistryKey key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32).CreateSubKey(@"Software\Calnorex\VELROTOR\SVS"))
             {
                 oldDbValues = DbValues.Select(name => key.GetValue(name)).ToArray();
