@@ -9,7 +9,8 @@
 // - an exception that carries a StatusCode (WebFaultException, WebProtocolException) is answered
 //   with that status and its detail as the body;
 // - HEAD requests, and POST/PUT requests with an empty body or without a content type, reach their
-//   operations (Mono's HTTP channel leaves the first two unanswered and dies on the third).
+//   operations (Mono's HTTP channel leaves the first two unanswered and dies on the third);
+// - a body the reader rejects is answered 400 with the reader's message, as in .NET.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -70,12 +71,14 @@ namespace WebHttpMono
 
         // Mono's HTTP channel makes a message only for GET, DELETE, OPTIONS (empty) and POST, PUT
         // (read with the content type's reader, which fails on an empty XML body and throws on a
-        // missing type). Before the channel sees a request, a HEAD becomes a GET and an empty or
-        // untyped body gets a raw type; a header of a name no client knows keeps what was changed.
+        // missing type, and drops a request whose XML body is not well-formed). Before the channel sees
+        // a request, a HEAD becomes a GET and an empty, untyped or malformed XML body gets a raw type;
+        // a header of a name no client knows keeps what was changed.
         private static class RequestFixer
         {
             public static readonly string Header = "X-WebHttpMono-" + Guid.NewGuid().ToString("N");
             private static readonly FieldInfo method = typeof(HttpListenerRequest).GetField("method", BindingFlags.Instance | BindingFlags.NonPublic);
+            private static readonly FieldInfo input = typeof(HttpListenerRequest).GetField("input_stream", BindingFlags.Instance | BindingFlags.NonPublic);
             private static readonly HashSet<HttpListener> attached = new HashSet<HttpListener>();
 
             public static void Attach(ChannelDispatcher dispatcher)
@@ -105,13 +108,36 @@ namespace WebHttpMono
                 bool head = request.HttpMethod == "HEAD";
                 bool body = request.HttpMethod == "POST" || request.HttpMethod == "PUT";
                 // A chunked body has no length (-1).
-                if (!head && !(body && (request.ContentType == null || request.ContentLength64 == 0)))
+                if (!head && !(body && (request.ContentType == null || request.ContentLength64 == 0 || !WellFormed(request))))
                     return;
                 request.Headers.Set(Header, request.HttpMethod + " " + request.ContentType);
                 if (head)
                     method.SetValue(request, "GET");
                 else
                     request.Headers.Set("Content-Type", "application/octet-stream");
+            }
+
+            // Keeps an XML body in memory, where the channel and a formatter read it again.
+            private static bool WellFormed(HttpListenerRequest request)
+            {
+                if (input == null || !IsXml(request.ContentType))
+                    return true;
+                MemoryStream copy = new MemoryStream();
+                request.InputStream.CopyTo(copy);
+                input.SetValue(request, copy);
+                try
+                {
+                    ReadXml(copy);
+                    return true;
+                }
+                catch (XmlException)
+                {
+                    return false;
+                }
+                finally
+                {
+                    copy.Position = 0;
+                }
             }
         }
 
@@ -136,6 +162,32 @@ namespace WebHttpMono
                 }
                 return base.SelectOperation(ref message, out uriMatched);
             }
+        }
+
+        // Mono's encoder reads this media type only as XML.
+        private static bool IsXml(string contentType)
+        {
+            return contentType != null && contentType.Split(';')[0].Trim().Equals("application/xml", StringComparison.OrdinalIgnoreCase);
+        }
+
+        private static void ReadXml(Stream stream)
+        {
+            stream.Position = 0;
+            using (XmlReader reader = XmlReader.Create(stream, new XmlReaderSettings() { CloseInput = false }))
+                while (reader.Read()) { }
+            stream.Position = 0;
+        }
+
+        // An XML body that reaches a formatter raw is RequestFixer's copy of a malformed one: throws
+        // its reader's error.
+        private static void RefuseRawXml(Message message)
+        {
+            object property;
+            HttpRequestMessageProperty http = message.Properties.TryGetValue(HttpRequestMessageProperty.Name, out property) ? property as HttpRequestMessageProperty : null;
+            PropertyInfo raw = message.GetType().GetProperty("Stream");
+            Stream body = raw == null ? null : raw.GetValue(message, null) as Stream;
+            if (http != null && IsXml(http.Headers[HttpRequestHeader.ContentType]) && body != null && body.CanSeek && body.Length > 0)
+                ReadXml(body);
         }
 
         private static bool UsesXmlSerializer(OperationDescription operation)
@@ -199,8 +251,16 @@ namespace WebHttpMono
                     {
                         if (message.IsEmpty)
                             continue;
-                        using (XmlDictionaryReader reader = message.GetReaderAtBodyContents())
-                            values[i] = serializer.Deserialize(reader);
+                        try
+                        {
+                            RefuseRawXml(message);
+                            using (XmlDictionaryReader reader = message.GetReaderAtBodyContents())
+                                values[i] = serializer.Deserialize(reader);
+                        }
+                        catch (Exception e)
+                        {
+                            throw BadBody(e);
+                        }
                     }
                     else if (match != null)
                     {
@@ -235,6 +295,22 @@ namespace WebHttpMono
                 ? string.Join("/", match.WildcardPathSegments) + (match.WildcardPathSegments.Count > 0 && match.RequestUri.AbsolutePath.EndsWith("/") ? "/" : "") : value;
         }
 
+        // Mono's operation invoker gives the error handlers a TargetInvocationException only; any other
+        // exception of a formatter kills the service while Mono writes its own fault.
+        private static Exception BadBody(Exception error)
+        {
+            return new TargetInvocationException(new BadRequestException(error.GetBaseException().Message));
+        }
+
+        private class BadRequestException : Exception
+        {
+            public BadRequestException(string message) : base(message) { }
+
+            public HttpStatusCode StatusCode { get { return HttpStatusCode.BadRequest; } }
+
+            public string Detail { get { return Message; } }
+        }
+
         private class WildcardFormatter : IDispatchMessageFormatter
         {
             private readonly IDispatchMessageFormatter inner;
@@ -250,7 +326,15 @@ namespace WebHttpMono
 
             public void DeserializeRequest(Message message, object[] values)
             {
-                inner.DeserializeRequest(message, values);
+                try
+                {
+                    RefuseRawXml(message);
+                    inner.DeserializeRequest(message, values);
+                }
+                catch (Exception e)
+                {
+                    throw BadBody(e);
+                }
                 UriTemplateMatch match = WebOperationContext.Current == null ? null : WebOperationContext.Current.IncomingRequest.UriTemplateMatch;
                 for (int i = 0; i < parameters.Length && i < values.Length; i++)
                     values[i] = Unwild(template, parameters[i].Name, values[i], match);
