@@ -55,6 +55,8 @@ namespace DeviceStandIn
 
 		public override Reply Handle(string method, string path, string query, string contentType, byte[] body)
 		{
+			// Decoded as a web server does: the relay sends "log:3:x" as "log%3A3%3Ax".
+			query = Uri.UnescapeDataString(query);
 			lock (sync) {
 				if (path == "/pwconf.cgi" && method == "POST")
 					return Post(query, contentType, body);

@@ -237,6 +237,7 @@ namespace SELREVIO.ipc
 					}
 
 					List<string> list = new List<string>( Directory.GetFiles( dir, prefix + "*.log" ));
+					list.Sort( StringComparer.OrdinalIgnoreCase ); // in name order, as Windows gives them
 					for (int i=list.Count-1; i>=0;i--) {
 						DateTime? time = Path.GetFileName( list[i] ).Substring( prefix.Length ).RemoveAfter( ".log" ).TryDateTime();
 						if (!time.HasValue || ( from.HasValue && time.Value + day + day <= from.Value ) || ( to.HasValue && to.Value + day < time.Value )) {

@@ -229,6 +229,8 @@ namespace SELREVIO.stream_relay
 					SetResponseHeader(res, resHeaders);
 					AddVia(resHeaders);
 				}
+				if (WebOperationContext.Current != null)
+					WebOperationContext.Current.OutgoingResponse.StatusCode = res.StatusCode; // the device's status, an error too
 
 				return res.GetResponseStream();
 			}
