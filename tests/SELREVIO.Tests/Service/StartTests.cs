@@ -39,6 +39,8 @@ namespace SELREVIO.Tests.Service
             // A write through the relay reaches the device too.
             Assert.Equal(200, ServiceFixture.Send("POST", relay + "?set", "mode=localset&RELAY_TEST=written", "application/x-www-form-urlencoded").Status);
             Assert.Contains("written", ServiceFixture.Send("GET", relay + "?config.work.js").Body);
+            // A device's error status comes back as the device gave it.
+            Assert.Equal(404, ServiceFixture.Send("GET", relay + "?no_such_page").Status);
         }
 
         [Fact]

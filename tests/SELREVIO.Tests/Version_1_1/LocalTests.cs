@@ -112,6 +112,20 @@ namespace SELREVIO.Tests.Version_1_1
 			}
 		}
 
+		// A body the XML reader refuses, a bad value or a malformed document, answers 400 with the
+		// reader's message, and the service goes on answering.
+		[Fact]
+		public void Storage_BadBodyAnswers400()
+		{
+			ServiceFixture.Reply bad = ServiceFixture.Send("PUT", Api + "storage/", "<storage quota=\"abc\" xmlns=\"" + StorageNs + "\"/>");
+			Assert.Equal(400, bad.Status);
+			Assert.Contains("Input string was not in a correct format", bad.Body);
+			ServiceFixture.Reply malformed = ServiceFixture.Send("PUT", Api + "storage/", "<storage xmlns=\"" + StorageNs + "\"");
+			Assert.Equal(400, malformed.Status);
+			Assert.Contains("Unexpected end of file", malformed.Body);
+			Assert.Equal(200, ServiceFixture.Send("GET", Api + "storage/").Status);
+		}
+
 		// The local contents transfer is read from the content manager client's log and download list.
 		[Fact]
 		public void ContentsTransfer_IsReadFromTheClientLog()
