@@ -119,11 +119,7 @@ namespace SELREVIO
                 {
                     // Checked again because OnStop may have run while Open was in progress.
                     if (stopping)
-                    {
-                        // The host that has just opened is not recorded, so OnStop could not close it.
-                        host.Abort();
                         return;
-                    }
 
                     services.Add(host);
 
@@ -159,11 +155,7 @@ namespace SELREVIO
                 lock (sync)
                 {
                     if (stopping)
-                    {
-                        // The host that has just opened is not recorded, so OnStop could not close it.
-                        host.Abort();
                         return;
-                    }
 
                     serviceHost_1_0 = host;
 
@@ -198,11 +190,7 @@ namespace SELREVIO
                 lock (sync)
                 {
                     if (stopping)
-                    {
-                        // The host that has just opened is not recorded, so OnStop could not close it.
-                        host.Abort();
                         return;
-                    }
 
                     serviceHost_1_1 = host;
 

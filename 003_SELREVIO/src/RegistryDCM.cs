@@ -60,6 +60,13 @@ using System.Net.Sockets;
                 WriteDWord(subkey, highName, hword);
                 return val;
             }
+            /// <summary>
+            /// Whether the DCM settings key itself exists.
+            /// </summary>
+            public static bool Has()
+            {
+                return Has("");
+            }
             public static bool Has(string subkey)
             {
                 return ipc.IpcObjectSingleton<ipc.Registry>.instance.Has(hive, dcmreg + subkey, null, read);

@@ -30,7 +30,9 @@ namespace SELREVIO.version_1_0
             var combined = System.IO.Path.Combine(folder, file).Replace('/', '\\');
             // The trailing separator makes the prefix test match whole folder names: root C:\data\
             // does not accept C:\data2\x.
-            var root = System.IO.Path.GetFullPath(folder).TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
+            var root = System.IO.Path.GetFullPath(folder).TrimEnd('\\', '/') + "\\";
+            // Under Mono GetFullPath gives '/' as separator, so the root takes it too.
+            root = root.Replace('\\', System.IO.Path.DirectorySeparatorChar);
             var full = System.IO.Path.GetFullPath(combined);
             if (!full.StartsWith(root, StringComparison.OrdinalIgnoreCase))
                 throw new WebProtocolException(HttpStatusCode.BadRequest);
@@ -443,8 +445,8 @@ namespace SELREVIO.version_1_0
 	{
 	    try
 	    {
-		// Gated by RegistryDCM.Has("") rather than IsClient, unlike the transfer and redirect logs.
-		if (!RegistryDCM.Has(""))
+		// Gated by RegistryDCM.Has() rather than IsClient, unlike the transfer and redirect logs.
+		if (!RegistryDCM.Has())
 		    return null;
 
 		// The target "archived", in any letter case, returns a zip of the archived Client logs
@@ -703,8 +705,8 @@ namespace SELREVIO.version_1_0
 	{
 	    try
 	    {
-		// The log folder endpoints are gated by RegistryDCM.Has(""), not IsClient.
-		if (!RegistryDCM.Has(""))
+		// The log folder endpoints are gated by RegistryDCM.Has(), not IsClient.
+		if (!RegistryDCM.Has())
 		    return null;
 
 		return status.dcm_log_folder_t.Create(RequestPath, Expanded(int.MaxValue));
@@ -725,7 +727,10 @@ namespace SELREVIO.version_1_0
 	{
 	    try
 	    {
-		if (!RegistryDCM.Has(""))
+		if (!RegistryDCM.Has())
+		    return null;
+		// Create gives null without the registered applications key.
+		if (!RegistryDCM.Has("RegisteredApplications"))
 		    return null;
 
 		return status.dcm_log_folder_t.Create(RequestPath, 0).size;
@@ -747,7 +752,9 @@ namespace SELREVIO.version_1_0
 	{
 	    try
 	    {
-		if (!RegistryDCM.Has(""))
+		if (!RegistryDCM.Has())
+		    return null;
+		if (!RegistryDCM.Has("RegisteredApplications"))
 		    return null;
 
 		return status.dcm_log_folder_t.Create(RequestPath, 0).used;
@@ -768,7 +775,9 @@ namespace SELREVIO.version_1_0
 	{
 	    try
 	    {
-		if (!RegistryDCM.Has(""))
+		if (!RegistryDCM.Has())
+		    return null;
+		if (!RegistryDCM.Has("RegisteredApplications"))
 		    return null;
 
 		return status.dcm_log_folder_t.Create(RequestPath, 0).free;
@@ -790,7 +799,9 @@ namespace SELREVIO.version_1_0
 	{
 	    try
 	    {
-		if (!RegistryDCM.Has(""))
+		if (!RegistryDCM.Has())
+		    return null;
+		if (!RegistryDCM.Has("RegisteredApplications"))
 		    return null;
 
 		return status.dcm_log_folder_t.Create(RequestPath, Expanded(int.MaxValue-1) + 1).files;
@@ -808,7 +819,7 @@ namespace SELREVIO.version_1_0
 	{
 	    try
 	    {
-		if (!RegistryDCM.Has(""))
+		if (!RegistryDCM.Has())
 		    return null;
 
 		var folder = status.dcm_log_folder_t.GetFolder();
@@ -833,7 +844,7 @@ namespace SELREVIO.version_1_0
 	{
 	    try
 	    {
-		if (!RegistryDCM.Has(""))
+		if (!RegistryDCM.Has())
 		    return;
 
 		var folder = status.dcm_log_folder_t.GetFolder();

@@ -37,7 +37,7 @@ namespace SELREVIO.version_1_0
 
                 // Nodes that have child nodes also receive RequestPath and Expanded(). Leaf nodes
                 // such as background_color_t are built from the timer and accessor alone.
-                return MeApi.relay.settings.video.component_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+                return MeApi.relay.settings.video.component_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
             }
             catch (WebProtocolException)
             {
@@ -89,7 +89,7 @@ namespace SELREVIO.version_1_0
             {
                 Timer timer = new Timer(RelayTimeout);
 
-                return MeApi.relay.settings.video.OSD_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+                return MeApi.relay.settings.video.OSD_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
             }
             catch (WebProtocolException)
             {
@@ -185,7 +185,7 @@ namespace SELREVIO.version_1_0
             {
                 Timer timer = new Timer(RelayTimeout);
 
-                return MeApi.relay.status.contents_transfer_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+                return MeApi.relay.status.contents_transfer_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
             }
             catch (WebProtocolException)
             {
@@ -277,7 +277,7 @@ namespace SELREVIO.version_1_0
             {
                 Timer timer = new Timer(RelayTimeout);
 
-                return MeApi.relay.status.updated_files_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+                return MeApi.relay.status.updated_files_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
             }
             catch (WebProtocolException)
             {
@@ -337,7 +337,7 @@ namespace SELREVIO.version_1_0
 
                 // files_t nodes have children, so they take the request path and Expanded() as
                 // well as a key.
-                return MeApi.relay.status.files_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null, "contents_transfer.files");
+                return MeApi.relay.status.files_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null, "contents_transfer.files");
             }
             catch (WebProtocolException)
             {
@@ -355,7 +355,7 @@ namespace SELREVIO.version_1_0
             {
                 Timer timer = new Timer(RelayTimeout);
 
-                return MeApi.relay.status.transfer_files_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+                return MeApi.relay.status.transfer_files_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
             }
             catch (WebProtocolException)
             {
@@ -411,7 +411,7 @@ namespace SELREVIO.version_1_0
             {
                 Timer timer = new Timer(RelayTimeout);
 
-                return MeApi.relay.status.files_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null, "contents_transfer.transfer_files.files");
+                return MeApi.relay.status.files_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null, "contents_transfer.transfer_files.files");
             }
             catch (WebProtocolException)
             {
@@ -429,7 +429,7 @@ namespace SELREVIO.version_1_0
             {
                 Timer timer = new Timer(RelayTimeout);
 
-                return MeApi.relay.status.transferred_files_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+                return MeApi.relay.status.transferred_files_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
             }
             catch (WebProtocolException)
             {
@@ -484,7 +484,7 @@ namespace SELREVIO.version_1_0
             {
                 Timer timer = new Timer(RelayTimeout);
 
-                return MeApi.relay.status.files_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null, "contents_transfer.transferred_files.files");
+                return MeApi.relay.status.files_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null, "contents_transfer.transferred_files.files");
             }
             catch (WebProtocolException)
             {
@@ -502,7 +502,7 @@ namespace SELREVIO.version_1_0
             {
                 Timer timer = new Timer(RelayTimeout);
 
-                return MeApi.relay.status.failed_files_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+                return MeApi.relay.status.failed_files_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
             }
             catch (WebProtocolException)
             {
@@ -557,7 +557,7 @@ namespace SELREVIO.version_1_0
             {
                 Timer timer = new Timer(RelayTimeout);
 
-                return MeApi.relay.status.files_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null, "contents_transfer.failed_files.files");
+                return MeApi.relay.status.files_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null, "contents_transfer.failed_files.files");
             }
             catch (WebProtocolException)
             {
@@ -575,7 +575,7 @@ namespace SELREVIO.version_1_0
             {
                 Timer timer = new Timer(RelayTimeout);
 
-                return MeApi.relay.status.transferring_file_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+                return MeApi.relay.status.transferring_file_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
             }
             catch (WebProtocolException)
             {
@@ -661,7 +661,7 @@ namespace SELREVIO.version_1_0
             {
                 Timer timer = new Timer(RelayTimeout);
 
-                return MeApi.relay.status.playback_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+                return MeApi.relay.status.playback_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
             }
             catch (WebProtocolException)
             {
@@ -683,7 +683,7 @@ namespace SELREVIO.version_1_0
             {
                 Timer timer = new Timer(RelayTimeout);
 
-                return MeApi.relay.status.main_window_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+                return MeApi.relay.status.main_window_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
             }
             catch (WebProtocolException)
             {
@@ -701,7 +701,7 @@ namespace SELREVIO.version_1_0
             {
                 Timer timer = new Timer(RelayTimeout);
 
-                return MeApi.relay.status.ticker_1_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+                return MeApi.relay.status.ticker_1_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
             }
             catch (WebProtocolException)
             {
@@ -719,7 +719,7 @@ namespace SELREVIO.version_1_0
             {
                 Timer timer = new Timer(RelayTimeout);
 
-                return MeApi.relay.status.ticker_2_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+                return MeApi.relay.status.ticker_2_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
             }
             catch (WebProtocolException)
             {
@@ -737,7 +737,7 @@ namespace SELREVIO.version_1_0
             {
                 Timer timer = new Timer(RelayTimeout);
 
-                return MeApi.relay.status.clock_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+                return MeApi.relay.status.clock_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
             }
             catch (WebProtocolException)
             {
@@ -763,7 +763,7 @@ namespace SELREVIO.version_1_0
             {
                 Timer timer = new Timer(RelayTimeout);
             
-                return MeApi.relay.status.status_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+                return MeApi.relay.status.status_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
             }
             catch (WebProtocolException)
             {
@@ -944,7 +944,7 @@ namespace SELREVIO.version_1_0
             {
                 Timer timer = new Timer(RelayTimeout);
 
-                return MeApi.relay.status.remote_serial_t.Create(RequestPath, Expanded(int.MaxValue), timer, CreateAccessor(timer.remain), null);
+                return MeApi.relay.status.remote_serial_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null);
             }
             catch (WebProtocolException)
             {

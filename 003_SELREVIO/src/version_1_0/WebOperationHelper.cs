@@ -52,7 +52,7 @@ namespace SELREVIO.version_1_0
             return def;
         }
 
-        protected int Expanded(int def)
+        protected int Expanded(int def = int.MaxValue)
         {
             string value = Query("expanded");
 

@@ -12,6 +12,7 @@ namespace SELREVIO.Tests.Version_1_0
 	{
 		private const string Api = ServiceFixture.Root + "version_1_0/";
 		private const string LogKey = @"Software\Calnorex\DisplayContentManager\Settings\Log";
+		private const string AppsKey = @"Software\Calnorex\DisplayContentManager\Settings\RegisteredApplications";
 		private const string DcmNs = "http://www.ixmezo.jp/ns/selrevio.version_1_0.settings.dcm";
 		private readonly ServiceFixture service;
 
@@ -80,6 +81,9 @@ namespace SELREVIO.Tests.Version_1_0
 			File.WriteAllText(Path.Combine(dir, "Client", "127_0_0_1", "cgi2024-01-01.log"), "Jan  1 00:00:00 standin kernel: up\nJan  1 00:00:01 standin mgtransfer: done\n");
 			File.WriteAllText(Path.Combine(dir, "dcm.log"), "dcm log\n");
 			object old = ReadLog("LogDirectory");
+			// The DCM log folder also needs the content manager's registered applications key.
+			Microsoft.Win32.RegistryKey machine = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Registry32);
+			bool hadApps = machine.OpenSubKey(AppsKey) != null;
 			try
 			{
 				WriteLog("LogDirectory", dir);
@@ -89,11 +93,16 @@ namespace SELREVIO.Tests.Version_1_0
 				ServiceFixture.Reply zip = ServiceFixture.Send("GET", Api + "status/archived_log");
 				Assert.Equal(200, zip.Status);
 				Assert.StartsWith("PK", zip.Body);
+				if (!hadApps)
+					Assert.DoesNotContain("cgi2024-01-01.log</file>", ServiceFixture.Send("GET", Api + "status/storage_drives/dcm_log_folder/files/").Body);
+				machine.CreateSubKey(AppsKey).Dispose();
 				Assert.Contains("cgi2024-01-01.log</file>", ServiceFixture.Send("GET", Api + "status/storage_drives/dcm_log_folder/files/").Body);
 				Assert.Equal("dcm log", ServiceFixture.Send("GET", Api + "status/storage_drives/dcm_log_folder/files/dcm.log").Body.Trim());
 			}
 			finally
 			{
+				if (!hadApps)
+					machine.DeleteSubKeyTree(AppsKey, false);
 				WriteLog("LogDirectory", old ?? "");
 				Directory.Delete(dir, true);
 			}

@@ -342,7 +342,7 @@ namespace SELREVIO.version_1_0.status
 
 		public static string GetFolder()
 		{
-			if (!RegistryDCM.Has(""))
+			if (!RegistryDCM.Has("RegisteredApplications"))
 				return null;
 
 			var path = RegistryDCM.ReadString("Log", "LogDirectory", null) as string;
@@ -354,7 +354,7 @@ namespace SELREVIO.version_1_0.status
 
 		public static dcm_log_folder_t Create(string path, int expand)
 		{
-			if (!RegistryDCM.Has(""))
+			if (!RegistryDCM.Has("RegisteredApplications"))
 				return null;
 
 			if (expand-- < 0)

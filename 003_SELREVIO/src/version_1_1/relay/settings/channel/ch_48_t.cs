@@ -9,18 +9,23 @@ namespace SELREVIO.version_1_1.relay.settings.channel
 	/// Settings of one relay channel. Both title and URL are read and written under
 	/// "/settings/channel/contents/ch_48/", the channel folder.
 	/// </summary>
-	[System.Serializable]
 	[ThisXmlRoot("ch_48")]
-	public class ch_48_t : content_t
+	public class ch_48_t
 	{
-		internal const string xpath = "/settings/channel/contents/ch_48/";
+		[DataMember]
+		public title_t title;
+		[DataMember]
+		public URL_t URL;
 
 		/// <summary>
-		/// Same depth, stub and empty-entry rules as ch_72_t.
+		/// Both fields are read through the same timeout, accessor and results, title first.
 		/// </summary>
 		public static ch_48_t Create(string requestPath, int expand, TimeKeeper timeout, IAccessor accessor, Hashtable results)
 		{
-			return channel_content.Create<ch_48_t>(xpath, requestPath, expand, timeout, accessor, results);
+			ch_48_t descendant = new ch_48_t();
+			descendant.title = title_t.Create(timeout, accessor, results, "/settings/channel/contents/ch_48/");
+			descendant.URL = URL_t.Create(timeout, accessor, results, "/settings/channel/contents/ch_48/");
+			return descendant;
 		}
 
 		public static ch_48_t Create(TimeKeeper timeout, IAccessor accessor, Hashtable results)
@@ -32,12 +37,13 @@ namespace SELREVIO.version_1_1.relay.settings.channel
 		}
 
 		/// <summary>
-		/// Null members are skipped, so their keys stay as they were. Title entries are added to
+		/// A null title or URL throws NullReferenceException here. Title entries are added to
 		/// parameters before URL entries.
 		/// </summary>
 		public void Config(Hashtable parameters)
 		{
-			channel_content.Config(this, xpath, parameters);
+			title.Config(parameters, "/settings/channel/contents/ch_48/");
+			URL.Config(parameters, "/settings/channel/contents/ch_48/");
 			return;
 		}
 	}

@@ -5,8 +5,8 @@ using SELREVIO.version_1_1.util;
 namespace SELREVIO.version_1_1.relay.settings.channel
 {
 	/// <summary>
-	/// Create and Config shared by the channel entries below and ch_44_t to ch_51_t: the same
-	/// steps as ch_72_t, under the entry's own xpath.
+	/// Create and Config shared by the channel entries below: the same steps as ch_72_t, under
+	/// the entry's own xpath.
 	/// </summary>
 	internal static class channel_content
 	{
