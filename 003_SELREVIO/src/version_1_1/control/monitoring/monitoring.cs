@@ -272,7 +272,7 @@ namespace SELREVIO.version_1_1.control.monitoring
             if (!name.StartsWith(dir)) return null;
             name = name.Remove(0, dir.Length);
             if (name.StartsWith("\\")) name = name.Remove(0, 1);
-            if (name.StartsWith(Path.DirectorySeparatorChar.ToString())) name = name.Remove(0, 1);
+            else if (name.StartsWith(Path.DirectorySeparatorChar.ToString())) name = name.Remove(0, 1);
             return new file_t
             {
                 href = path + name.Replace("\\", "/"),
