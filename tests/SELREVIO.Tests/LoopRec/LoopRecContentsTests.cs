@@ -1,4 +1,6 @@
 using System;
+using System.Text.RegularExpressions;
+using System.Threading;
 using Microsoft.Win32;
 using Xunit;
 
@@ -96,6 +98,28 @@ namespace SELREVIO.Tests.LoopRec
 			AddContent(name);
 			Assert.Equal(200, Send("DELETE", "contents/content/?name=" + name).Status);
 			Assert.Equal(404, Send("GET", "contents/content/?name=" + name).Status);
+		}
+
+		// The media server's lost data: the period from a stop to the next start.
+		[Fact]
+		public void LostDataPeriods_ListThePeriodTheRecordingWasStopped()
+		{
+			string state = "<content xmlns='" + Ns + ".contents' name='" + name + "' state='{0}'/>";
+			Assert.Equal(200, AddContent(name).Status);
+			DateTime before = DateTime.Now.AddSeconds(-1);
+			Assert.Equal(200, Send("PUT", "contents/content/", string.Format(state, "stopped")).Status);
+			Thread.Sleep(2000);
+			Assert.Equal(200, Send("PUT", "contents/content/", string.Format(state, "recording")).Status);
+			DateTime after = DateTime.Now.AddSeconds(1);
+
+			ServiceFixture.Reply reply = Send("GET", "contents/content/lost_data_periods/?name=" + name + "&count=3");
+			Assert.Equal(200, reply.Status);
+			MatchCollection periods = Regex.Matches(reply.Body, "<start_date_time>([^<]*)</start_date_time><end_date_time>([^<]*)</end_date_time>");
+			Assert.Single(periods);
+			DateTime start = DateTime.Parse(periods[0].Groups[1].Value), end = DateTime.Parse(periods[0].Groups[2].Value);
+			Assert.InRange(start, before, after);
+			Assert.InRange(end, start.AddSeconds(1), after);
+			Assert.Equal(200, Send("DELETE", "contents/content/?name=" + name).Status);
 		}
 
 		[Fact]

@@ -2,10 +2,7 @@ using System;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Threading;
-using Microsoft.Win32;
-using SELREVIO.ipc;
 using Xunit;
-using IpcRegistry = SELREVIO.ipc.Registry;
 
 namespace SELREVIO.Tests.LoopRec
 {
@@ -16,8 +13,6 @@ namespace SELREVIO.Tests.LoopRec
 	{
 		private const string Api = ServiceFixture.Root + "version_1_1/control/svs/loop_rec/contents/content/";
 		private const string Ns = "http://www.velrotor.example/ns/selrevio.version_1_1.control.svs.loop_rec.contents";
-		private const string Parent = @"Software\Calnorex\VELROTOR";
-		private const string LoopRecKey = Parent + @"\LoopRec";
 
 		private readonly string content = "test" + Guid.NewGuid().ToString("N").Substring(0, 8);
 		private readonly string dir = Path.Combine(Path.GetTempPath(), "looprec-" + Guid.NewGuid().ToString("N"));
@@ -83,61 +78,6 @@ namespace SELREVIO.Tests.LoopRec
 			ServiceFixture.Reply reply = Export("<file_path>" + Path.Combine(dir, "export.m2t") + "</file_path><length>5000</length>");
 			Assert.Equal(400, reply.Status);
 			Assert.Contains("export/date_time is missing.", reply.Body);
-		}
-
-		private void Ok(string method, string url, string body = null)
-		{
-			ServiceFixture.Reply reply = ServiceFixture.Send(method, url, body);
-			Assert.True(reply.Status == 200, method + " " + url + ": " + reply.Status + " " + reply.Body);
-		}
-
-		[Fact]
-		public void LostDataPeriods_ListThePeriodTheRecordingWasStopped()
-		{
-			// Loop recording is installed where the service's LoopRec key exists.
-			IpcRegistry registry = IpcObjectSingleton<IpcRegistry>.instance;
-			bool had = registry.Has(IpcRegistry.Hive.LocalMachine, LoopRecKey, null, IpcRegistry.Desired.WOW64_32Key | IpcRegistry.Desired.Read);
-			registry.Write(IpcRegistry.Hive.LocalMachine, LoopRecKey, "test", content, true, IpcRegistry.Desired.WOW64_32Key | IpcRegistry.Desired.Write);
-			try
-			{
-				// The content records from its add; stopped, then started again 2 s later.
-				string state = "<content xmlns='" + Ns + "' name='" + content + "' state='{0}'/>";
-				Ok("POST", Api, "<content xmlns='" + Ns + "' name='" + content + "'><relay_content_name>src</relay_content_name><loop_time unit='sec'>3600</loop_time>"
-					+ "<unit_time unit='sec'>60</unit_time><directory>" + dir + "</directory></content>");
-				try
-				{
-					DateTime before = DateTime.Now.AddSeconds(-1);
-					Ok("PUT", Api, string.Format(state, "stopped"));
-					Thread.Sleep(2000);
-					Ok("PUT", Api, string.Format(state, "recording"));
-					DateTime after = DateTime.Now.AddSeconds(1);
-
-					ServiceFixture.Reply reply = ServiceFixture.Send("GET", Api + "lost_data_periods/?name=" + content + "&count=3");
-					Assert.Equal(200, reply.Status);
-					MatchCollection periods = Regex.Matches(reply.Body, "<start_date_time>([^<]*)</start_date_time><end_date_time>([^<]*)</end_date_time>");
-					Assert.Single(periods);
-					DateTime start = DateTime.Parse(periods[0].Groups[1].Value), end = DateTime.Parse(periods[0].Groups[2].Value);
-					Assert.InRange(start, before, after);
-					Assert.InRange(end, start.AddSeconds(1), after);
-				}
-				finally
-				{
-					Ok("DELETE", Api + "?name=" + content);
-				}
-			}
-			finally
-			{
-				using (RegistryKey machine = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32))
-				{
-					if (had)
-						machine.OpenSubKey(LoopRecKey, true).DeleteValue("test");
-					else
-						machine.DeleteSubKeyTree(LoopRecKey);
-					using (RegistryKey parent = machine.OpenSubKey(Parent))
-						if (parent.SubKeyCount == 0 && parent.ValueCount == 0)
-							machine.DeleteSubKey(Parent);
-				}
-			}
 		}
 	}
 }
