@@ -9,7 +9,8 @@
 // StopLoopRecExport with release frees the slot (Status "idle").
 // Loop recording contents: UpdateLoopRec rereads them from the content manager's database (the
 // registry's SVS values, as the service finds it); a content whose flags turn nonzero stops
-// recording then, and the time until it records again is lost data.
+// recording then, and the time until it records again is lost data. A name it does not know it
+// looks up there again (known from then on); a name not there is unknown: -1 and an empty value.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -47,7 +48,6 @@ namespace MESRVLib
 
 		static readonly object sync = new object();
 		static readonly TimeSpan exportTime = TimeSpan.FromSeconds(1);
-		static DateTime updated = DateTime.Now;
 		// When each loop recording content was first known to the server (its recording start).
 		static readonly Dictionary<string, DateTime> recording = new Dictionary<string, DateTime>(StringComparer.OrdinalIgnoreCase);
 		static readonly Dictionary<int, Export> slots = new Dictionary<int, Export>();
@@ -67,7 +67,6 @@ namespace MESRVLib
 			Dictionary<string, bool> contents = ReadContents();
 			lock (sync) {
 				DateTime now = Now();
-				updated = now;
 				if (contents != null) {
 					foreach (KeyValuePair<string, bool> c in contents)
 						Record(c.Key, c.Value, now);
@@ -107,6 +106,19 @@ namespace MESRVLib
 			}
 		}
 
+		// Whether the server knows the content; one not known yet is read from the database.
+		static bool Known(string name)
+		{
+			lock (sync)
+				if (recording.ContainsKey(name)) return true;
+			Dictionary<string, bool> contents = ReadContents();
+			bool enabled;
+			if (contents == null || !contents.TryGetValue(name, out enabled)) return false;
+			lock (sync)
+				Record(name, enabled, Now());
+			return true;
+		}
+
 		// Name and enabled state (both flags 0) of this server's loop recording contents, or null.
 		static Dictionary<string, bool> ReadContents()
 		{
@@ -144,11 +156,10 @@ namespace MESRVLib
 			string what = Convert.ToString(type);
 			value = "";
 			result = -1;
-			if (string.IsNullOrEmpty(name)) return;
+			if (string.IsNullOrEmpty(name) || !Known(name)) return;
 			lock (sync) {
 				DateTime start;
-				if (!recording.TryGetValue(name, out start))
-					recording[name] = start = updated;
+				if (!recording.TryGetValue(name, out start)) return;
 				if (what == "Period")
 					value = Time(start) + "/" + Time(DateTime.Now);
 				else if (!what.StartsWith("LostData:"))
@@ -179,7 +190,7 @@ namespace MESRVLib
 			};
 			slot = -1;
 			result = -1;
-			if (string.IsNullOrEmpty(e.contentName) || string.IsNullOrEmpty(e.filePath) || e.length <= 0) return;
+			if (string.IsNullOrEmpty(e.contentName) || string.IsNullOrEmpty(e.filePath) || e.length <= 0 || !Known(e.contentName)) return;
 			lock (sync) {
 				int free = 0;
 				while (slots.ContainsKey(free)) free++;

@@ -41,7 +41,7 @@ namespace SELREVIO.Tests.LoopRec
 			return ServiceFixture.Send(method, Api + path, body);
 		}
 
-		private static ServiceFixture.Reply AddContent(string content)
+		internal static ServiceFixture.Reply AddContent(string content)
 		{
 			return Send("POST", "contents/content/", "<content xmlns='" + Ns + ".contents' name='" + content + "' state='recording'><title>Lobby</title>"
 				+ "<relay_content_name>src</relay_content_name><loop_time unit='min'>60</loop_time><unit_time unit='sec'>60</unit_time><directory>/tmp/lr</directory></content>");

@@ -32,9 +32,10 @@ namespace SELREVIO.Tests.LoopRec
 			return ServiceFixture.Send("POST", Api + "exports/export/?name=" + content, "<export xmlns='" + Ns + "'>" + export + "</export>");
 		}
 
-		// Starts an export of 5 s at a fixed time with one post-process; the export once it has ended.
+		// Adds the content, starts an export of 5 s at a fixed time with one post-process; the export once it has ended.
 		private string ExportAndWait(string exported, string postProcess)
 		{
+			Assert.Equal(200, LoopRecContentsTests.AddContent(content).Status);
 			ServiceFixture.Reply started = Export("<file_path>" + exported + "</file_path><date_time>2024-01-01T00:00:00Z</date_time><length unit='sec'>5</length>"
 				+ "<post_processes><post_process>" + postProcess + "</post_process></post_processes>");
 			Assert.True(started.Status == 200, started.Body);
