@@ -4,7 +4,8 @@
 // - typed bodies of an [XmlSerializerFormat] contract are read and written with XmlSerializer
 //   (Mono uses DataContractSerializer only), with the URI template's variables and
 //   IncomingRequest.UriTemplateMatch set as .NET sets them; a null Stream result is an empty body,
-//   and a Stream result is closed once written;
+//   a Stream result is closed once written, and a Content-Type set in OutgoingResponse.Headers is
+//   its one type;
 // - a {*name} variable is bound to the path segments it stands for, as in .NET;
 // - an exception that carries a StatusCode (WebFaultException, WebProtocolException) is answered
 //   with that status and its detail as the body;
@@ -354,8 +355,13 @@ namespace WebHttpMono
 
             public void DeserializeRequest(Message message, object[] values) { inner.DeserializeRequest(message, values); }
 
+            // Mono keeps OutgoingResponse.ContentType apart from a Content-Type in OutgoingResponse.Headers
+            // and sends the latter beside its own type; in .NET both are the one header.
             public Message SerializeReply(MessageVersion version, object[] values, object result)
             {
+                OutgoingWebResponseContext response = WebOperationContext.Current == null ? null : WebOperationContext.Current.OutgoingResponse;
+                if (response != null && response.Headers[HttpResponseHeader.ContentType] != null)
+                    response.ContentType = response.Headers[HttpResponseHeader.ContentType];
                 return inner.SerializeReply(version, values, result == null ? (Stream)new MemoryStream() : new ClosingStream((Stream)result));
             }
         }

@@ -42,6 +42,9 @@ namespace SELREVIO.Tests.Service
             ServiceFixture.Reply reply = ServiceFixture.Send("GET", relay + "?status");
             Assert.Equal(200, reply.Status);
             Assert.Contains("DEVICE: HDMA-4100", reply.Body);
+            // The page comes back with the device's one content type.
+            using (System.Net.WebResponse page = System.Net.WebRequest.Create(relay + "?status").GetResponse())
+                Assert.Equal("text/html; charset=utf-8", page.ContentType);
             // A write through the relay reaches the device too.
             Assert.Equal(200, ServiceFixture.Send("POST", relay + "?set", "mode=localset&RELAY_TEST=written", "application/x-www-form-urlencoded").Status);
             Assert.Contains("written", ServiceFixture.Send("GET", relay + "?config.work.js").Body);
