@@ -175,6 +175,8 @@ namespace SELREVIO.Tests.Monitoring
 						Ok("POST", "issue_definitions/issue_definition/conditions/condition/?name=" + issue[0],
 							"<condition xmlns='{0}'><type>status.xpath.value</type><operator>==</operator><lhs>/status/@health</lhs><rhs>{1}</rhs></condition>", issue[1]);
 					}
+					// No log collected yet, so no folder for them yet: still an empty listing.
+					Ok("GET", "logging/collected_log/files/");
 					Ok("PUT", "mail_notification/caption_of_status/occurred", "<occurred xmlns='{0}'>[issue {1}]</occurred>", id);
 					Ok("POST", "watches/watch/", "<watch xmlns='{0}'><address>{1}</address><caption>device {2}</caption>"
 						+ "<status enabled='true'><interval unit='msec'>1000</interval><timeout unit='sec'>10</timeout></status></watch>", service.XmlDevice, id);

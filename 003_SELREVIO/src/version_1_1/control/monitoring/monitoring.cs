@@ -230,7 +230,7 @@ namespace SELREVIO.version_1_1.control.monitoring
             if (dir == null) return null;
             var files = new files_t { file = new List<file_t>() };
             long size = 0;
-            foreach (var fi in IpcObjectSingleton<FileOperation>.instance.GetFiles(dir, null))
+            foreach (var fi in IpcObjectSingleton<FileOperation>.instance.GetFiles(dir, null) ?? new List<FileInfo>())
             {
                 var file = file_t.Create(fi, dir, path);
                 if (file != null) files.file.Add(file);
