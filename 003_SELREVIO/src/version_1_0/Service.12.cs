@@ -729,9 +729,6 @@ namespace SELREVIO.version_1_0
 	    {
 		if (!RegistryDCM.Has())
 		    return null;
-		// Create gives null without the registered applications key.
-		if (!RegistryDCM.Has("RegisteredApplications"))
-		    return null;
 
 		return status.dcm_log_folder_t.Create(RequestPath, 0).size;
 	    }
@@ -754,8 +751,6 @@ namespace SELREVIO.version_1_0
 	    {
 		if (!RegistryDCM.Has())
 		    return null;
-		if (!RegistryDCM.Has("RegisteredApplications"))
-		    return null;
 
 		return status.dcm_log_folder_t.Create(RequestPath, 0).used;
 	    }
@@ -776,8 +771,6 @@ namespace SELREVIO.version_1_0
 	    try
 	    {
 		if (!RegistryDCM.Has())
-		    return null;
-		if (!RegistryDCM.Has("RegisteredApplications"))
 		    return null;
 
 		return status.dcm_log_folder_t.Create(RequestPath, 0).free;
@@ -800,8 +793,6 @@ namespace SELREVIO.version_1_0
 	    try
 	    {
 		if (!RegistryDCM.Has())
-		    return null;
-		if (!RegistryDCM.Has("RegisteredApplications"))
 		    return null;
 
 		return status.dcm_log_folder_t.Create(RequestPath, Expanded(int.MaxValue-1) + 1).files;
