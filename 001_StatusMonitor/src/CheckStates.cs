@@ -37,6 +37,7 @@ namespace StatusMonitor
 				if (count == _TargetInfoList.Count) { _AllChecked = true; }
 				else if (0 < count && count < _TargetInfoList.Count) { _AllChecked = null; }
 				else if (count == 0) { _AllChecked = false; }
+				OnPropertyChanged("AllChecked");
 			}
 		}
 		private bool? _AllChecked;
