@@ -299,7 +299,7 @@ namespace StatusMonitor
             new StatusMonitor.Dialog.WatchTargetWindow(this.ViewModel, target, ConnectionInfo)
             {
                 Owner = this,
-                DelegateThreadComplete = UpdateAllInfoDelegate
+                DelegateThreadComplete = (ex, statusCode) => { this.connectingCount++; this.UpdateAllInfoDelegate(ex, statusCode); }
             }.ShowDialog();
         }
 
@@ -336,14 +336,23 @@ namespace StatusMonitor
                         if (ex != null)
                         {
                             App.logger.instance.ErrorFormat("button_MonitoringList_AllClear_Click : GetInfo : Error : exception = {0}", ex.Message);
+                            MessageBox.Show(StatusMonitor.Properties.Resources.ErrMsg_ConnectionFailedServer);
+                            busyIndicator.IsBusy = false;
                             return;
                         }
                         if (statusCode != HttpStatusCode.OK)
                         {
                             App.logger.instance.ErrorFormat("button_MonitoringList_AllClear_Click : GetInfo : Error : StatusCode = {0}", statusCode);
+                            MessageBox.Show(StatusMonitor.Properties.Resources.ErrMsg_ConnectionFailedServer);
+                            busyIndicator.IsBusy = false;
                             return;
                         }
                         App.logger.instance.Info("button_MonitoringList_AllClear_Click : Success");
+                        if (this.ViewModel.InternalTargetList.Count == 0)
+                        {
+                            busyIndicator.IsBusy = false;
+                            return;
+                        }
                         // ParseTargetListDelegate has just rebuilt InternalTargetList from the
                         // response. Each delete's completion counts down the batch, and the last
                         // one triggers the refresh.
@@ -375,7 +384,7 @@ namespace StatusMonitor
             new StatusMonitor.Dialog.WatchTargetWindow(this.ViewModel, null, ConnectionInfo)
             {
                 Owner = this,
-                DelegateThreadComplete = UpdateAllInfoDelegate
+                DelegateThreadComplete = (ex, statusCode) => { this.connectingCount++; this.UpdateAllInfoDelegate(ex, statusCode); }
             }.ShowDialog();
         }
 
@@ -635,9 +644,10 @@ namespace StatusMonitor
                 Logger = App.logger,
                 RequestPath = "control/monitoring/watches/watch/",
                 PostDataEx = watch,
+                DelegateThreadStart = PrepareConnectingDelegate,
                 DelegateThreadComplete = UpdateAllInfoDelegate,
             };
-            // The post has no DelegateThreadStart, so the busy indicator is raised here directly.
+            // The busy indicator is raised here directly as well as by the start delegate.
             // It is lowered later by the completion chain that starts in UpdateAllInfoDelegate.
             busyIndicator.IsBusy = true;
             createWatch.Run();
@@ -733,6 +743,7 @@ namespace StatusMonitor
                     MessageBox.Show(StatusMonitor.Properties.Resources.ErrMsg_ConnectionFailedServer);
                     return;
                 }
+                this.connectingCount++;
                 this.UpdateAllInfoDelegate(ex, statusCode);
             } }.ShowDialog();
         }
@@ -756,6 +767,7 @@ namespace StatusMonitor
                     MessageBox.Show(StatusMonitor.Properties.Resources.ErrMsg_ConnectionFailedServer);
                     return;
                 }
+                this.connectingCount++;
                 this.UpdateAllInfoDelegate(ex, statusCode);
             } }.ShowDialog();
         }
@@ -788,6 +800,7 @@ namespace StatusMonitor
                         MessageBox.Show(StatusMonitor.Properties.Resources.ErrMsg_ConnectionFailedServer);
                         return;
                     }
+                    this.connectingCount++;
                     this.UpdateAllInfoDelegate(ex, statusCode);
                 },
             }.Run();
@@ -1294,6 +1307,10 @@ namespace StatusMonitor
                 App.logger.instance.InfoFormat("Failed xml parse /status/dcmcms/clients : {0}", e.Message);
                 return;
             }
+            if (clients == null || clients.client == null)
+            {
+                return;
+            }
             foreach (api.status.dcmcms.client_t client in clients.client)
             {
                 Dcmcmc dcmcmc = new Dcmcmc();
@@ -1502,6 +1519,7 @@ namespace StatusMonitor
             if (this.ViewModel.IssueDefinition_AccessException_IsDefault)
             {
                 InitializeAccessIssueDefinition();
+                this.ViewModel.IssueDefinition_AccessException_IsDefault = false;
             }
             // Missing definitions are created along with their conditions, and they start
             // disabled.
@@ -1621,6 +1639,10 @@ namespace StatusMonitor
             // The target list is rebuilt on every parse. A missing watches section keeps the
             // previous list.
             this.ViewModel.InternalTargetList.Clear();
+            if (watches.watch == null)
+            {
+                return;
+            }
             bool firstLoop = true;
             foreach (api.control.monitoring.watch_t watch in watches.watch)
             {
