@@ -153,6 +153,7 @@ namespace StatusMonitor.Dialog
                 BackupDcmSetting();
                 Get_ControlMonitoring();
             }
+            this.prevTargetSource = this.targetSource;
 
             // Server Addressが空なら、入力しなおし
             if (this.targetSource == "MANUAL" && (String.IsNullOrEmpty(this.textBox_MeApiHost.Text)))
@@ -199,6 +200,18 @@ namespace StatusMonitor.Dialog
                         MessageBox.Show(StatusMonitor.Properties.Resources.ErrMsg_ApiConnectionFailed, StatusMonitor.Properties.Resources.TitleLabel_AppName, MessageBoxButton.OK, MessageBoxImage.Exclamation);
                         this.isConnectionError = false;
                         this.busyIndicator.IsBusy = false;
+                        return;
+                    }
+
+                    if (ViewModel.InternalTargetList.Count == 0)
+                    {
+                        this.busyIndicator.IsBusy = false;
+                        XmlConf manual_xml = new XmlConf("StatusMonitor", "StatusMonitor");
+                        foreach (var manual_target in manual_xml.GetAllManualTargets())
+                        {
+                            ViewModel.InternalTargetList.Add(manual_target);
+                        }
+                        this.WatchesList_Import(ViewModel.InternalTargetList);
                         return;
                     }
 
@@ -439,6 +452,8 @@ namespace StatusMonitor.Dialog
                     App.logger.instance.Info("Get_ControlMonitoring : Success : StatusCode");
                     if(ViewModel.InternalTargetList.Count == 0)
                     {
+                        this.busyIndicator.IsBusy = false;
+                        ReadDcmSettings();
                         this.WatchesList_ImportFromDb();
                         return;
                     }
