@@ -289,8 +289,7 @@ namespace StatusMonitor.Dialog
 
             // For example, CUID "aa:bb" named "Lobby" gives setvalue_aa-bb_Lobby.txt, and IPv6
             // fe80::1 with an empty Name gives setvalue_fe80--1.txt. An existing file is
-            // overwritten. Any exception while naming or writing is dropped, and the row keeps the
-            // flag set in CompleteDelegate.
+            // overwritten. Any exception while naming or writing marks the row as failed.
             try
             {
                 // ファイル名取得
@@ -373,6 +372,7 @@ namespace StatusMonitor.Dialog
             //ショボーンエラー
             catch (Exception)
             {
+                targetInfo.IsConfigExportSuccessful = false;
             }
         }
 
