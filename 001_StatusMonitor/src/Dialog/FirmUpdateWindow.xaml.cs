@@ -441,6 +441,11 @@ namespace StatusMonitor.Dialog
             uri.Password = this.connectInfo.serverPassword;
 
             this.FirmUpdateOnMultiThreadDownload(uri.ToString());
+            if (this.counter == 0)
+            {
+                this.StatusBarUpdateCompleted();
+                DisplayErrorMessageDownload();
+            }
         }
 
 
