@@ -114,10 +114,9 @@ namespace StatusMonitor.Dialog
 
         private void ListViewItem_MouseDoubleClick(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            // The result of SelectSetting is not checked, so the dialog closes with true even when
-            // it returned false and Info was not set.
-            this.SelectSetting();
-            this.DialogResult = true;
+            // The dialog closes with true only when SelectSetting succeeded and Info was set.
+            if (this.SelectSetting())
+                this.DialogResult = true;
         }
     }
 
@@ -232,10 +231,9 @@ namespace StatusMonitor.Dialog
 
         private void ListViewItem_MouseDoubleClick(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            // The result of SelectSetting is not checked, so the dialog closes with true even when
-            // it returned false and Info was not set.
-            this.SelectSetting();
-            this.DialogResult = true;
+            // The dialog closes with true only when SelectSetting succeeded and Info was set.
+            if (this.SelectSetting())
+                this.DialogResult = true;
         }
     }
 
