@@ -66,11 +66,19 @@ namespace StatusMonitor.Dialog
 		private void Button_OK_Click(object sender, RoutedEventArgs e)
 		{
 			string name = textBox_InfoName.Text;
-			// Only an empty name is rejected; the name is later used as a folder name for copied
-			// media.
+			// Only an empty name is rejected; the name, with characters invalid in file names
+			// replaced, is later used as a folder name for copied media.
 			if (string.IsNullOrEmpty(name))
 			{	// 空文字チェック
 				MessageBox.Show(Properties.Resources.TextMsg_StringEmpty, Properties.Resources.TitleLabel_AppName, MessageBoxButton.OK, MessageBoxImage.Information);
+				return;
+			}
+			XmlConf conf = new XmlConf( "StatusMonitor", "presets_all" );
+			// Combined presets have their own store. A null result means the name is new. An
+			// existing name is replaced only after the user agrees.
+			bool exists = conf.GetInterruptPlaybackPresetAll( name ) != null;
+			if ( exists && MessageBoxResult.No == MessageBox.Show( Properties.Resources.TextMsg_ConfirmOverwriteSetting, Properties.Resources.TitleLabel_AppName, MessageBoxButton.YesNo, MessageBoxImage.Question ) )
+			{	// 既存のプリセットと名前が重複
 				return;
 			}
 			// 設定格納
@@ -91,7 +99,7 @@ namespace StatusMonitor.Dialog
 					string path = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 					// Example: name "News" and source C:\media\a.png give ...\Presets\News\a.png
 					// under the user's application data folder.
-					path = System.IO.Path.Combine(path, @"VELROTOR\StatusMonitor\Presets", name);
+					path = System.IO.Path.Combine(path, @"VELROTOR\StatusMonitor\Presets", ToFolderName(name));
 					System.IO.Directory.CreateDirectory(path);
 					path = System.IO.Path.Combine(path, filename);
 					// When the file already sits in the preset folder, copying would put it onto
@@ -116,7 +124,7 @@ namespace StatusMonitor.Dialog
 					// Stillファイルをプリセットパスにコピーして、パスを組み替える
 					string filename = System.IO.Path.GetFileName(info.Still_File);
 					string path = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-					path = System.IO.Path.Combine(path, @"VELROTOR\StatusMonitor\Presets", name);
+					path = System.IO.Path.Combine(path, @"VELROTOR\StatusMonitor\Presets", ToFolderName(name));
 					System.IO.Directory.CreateDirectory(path);
 					path = System.IO.Path.Combine(path, filename);
 					if (info.Still_File != path)
@@ -127,15 +135,8 @@ namespace StatusMonitor.Dialog
 				}
 			}
 
-			XmlConf conf = new XmlConf( "StatusMonitor", "presets_all" );
-			// Combined presets have their own store. A null result means the name is new. An
-			// existing name is replaced only after the user agrees.
-			if ( conf.GetInterruptPlaybackPresetAll( name ) != null )
-			{	// 既存のプリセットと名前が重複
-				if ( MessageBoxResult.No == MessageBox.Show( Properties.Resources.TextMsg_ConfirmOverwriteSetting, Properties.Resources.TitleLabel_AppName, MessageBoxButton.YesNo, MessageBoxImage.Question ) )
-				{
-					return;
-				}
+			if ( exists )
+			{
 				conf.UpdateInterruptPlaybackPresetAll( info );
 			}
 			else
@@ -148,6 +149,15 @@ namespace StatusMonitor.Dialog
 		private void Button_Cancel_Click(object sender, RoutedEventArgs e)
 		{
 			this.DialogResult = false;
+		}
+
+		private static string ToFolderName(string name)
+		{
+			foreach (char c in System.IO.Path.GetInvalidFileNameChars())
+			{
+				name = name.Replace(c, '_');
+			}
+			return name;
 		}
 	}
 }
