@@ -203,12 +203,6 @@ namespace StatusMonitor.Dialog
             // OKだった場合は、指定したターゲットリストを追加する。
             if (optionImport.DialogResult == true){
 
-                // 「全て削除してから」の場合は、全て削除する。
-                if ( optionImport.importMethod == "overwrite") {
-                    // The overwrite method clears the current list before the new source is read.
-                    this.targetInfoList.Clear();
-                }
-
                 // An unknown source leaves this list empty, so nothing is added.
                 var  addTarget                 = new List<TargetInfo>();
                  var source = optionImport.targetSource;
@@ -249,6 +243,12 @@ namespace StatusMonitor.Dialog
                         break;
                 }
 
+                // 「全て削除してから」の場合は、全て削除する。
+                if ( optionImport.importMethod == "overwrite") {
+                    // The overwrite method clears the current list once the new source has been read.
+                    this.targetInfoList.Clear();
+                }
+
                 // ターゲット名称が重複された場合は、末尾に通し番号をつける
                 App.logger.instance.Debug("button_Import_Click : check duplicated target name.");
 
@@ -257,7 +257,7 @@ namespace StatusMonitor.Dialog
                 foreach (var target in addTarget) {
                     // This counts clashes only against rows already in the list. Two targets from
                     // the same import with one name are not counted against each other.
-                    var regex = new Regex("^" + target.Name + @"(\((?<subscript>\d+)\))$", RegexOptions.None);
+                    var regex = new Regex("^" + Regex.Escape(target.Name) + @"(\((?<subscript>\d+)\))$", RegexOptions.None);
                     int sameNameMax = -1;
                     foreach (var target_ in targetInfoList)
                     {
@@ -299,7 +299,7 @@ namespace StatusMonitor.Dialog
                     }
 
 
-                    var regex = new Regex("^" + baseName + @"(\((?<subscript>\d+)\))$", RegexOptions.None);
+                    var regex = new Regex("^" + Regex.Escape(baseName) + @"(\((?<subscript>\d+)\))$", RegexOptions.None);
                     int sameNameMax = -1;
                     foreach (var target_ in targetInfoList) {
                         var match = regex.Match(target_.Name);
