@@ -253,7 +253,15 @@ namespace StatusMonitor
                 using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(responseBody)))
                 {
                     ms.Position = 0;
-                    statusRoot = xs.Deserialize(ms) as relay_t;
+                    try
+                    {
+                        statusRoot = xs.Deserialize(ms) as relay_t;
+                    }
+                    catch (InvalidOperationException ex)
+                    {
+                        App.logger.instance.InfoFormat("OnUpdateStatusCompleted : Error : exception = {0}", ex.Message);
+                        statusRoot = null;
+                    }
                     targetInfo.RelayInfo = statusRoot;
                 }
 
