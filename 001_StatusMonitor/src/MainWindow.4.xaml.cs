@@ -680,6 +680,7 @@ namespace StatusMonitor
             //前回起動分が終了してない場合のためにラムダ演算を使い引数無しのAction型にして登録する
             this.Dispatcher.BeginInvoke((Action)delegate()
             {
+                if (this.timer == null) return;
                 // Stops the timer for the whole reload. It is restarted at the end of this
                 // delegate, whichever way the switch ended.
                 timer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
@@ -694,7 +695,7 @@ namespace StatusMonitor
                         case MainWindowViewModel.EStatus.Stop:
                             // No API tab selected means there is nothing to fetch. The break still
                             // reaches the flag reset and the timer restart below.
-                            if (apiTabControl.SelectedItem == null) break;
+                            if (apiTabControl.SelectedItem == null || deviceTabControl.SelectedItem == null) break;
 
                             // Debug trace only. It always compares against the playback column
                             // table, whichever API tab is selected.
@@ -715,8 +716,8 @@ namespace StatusMonitor
                             this.playerStatusDataGrid.ItemsSource = null;
 
                             // The selected string is a valid key because the tab items come from
-                            // this dictionary's keys. Only the API selection is checked above, so
-                            // a device tab must be selected as well.
+                            // this dictionary's keys. Both the API and the device selection are
+                            // checked above.
                             HostStatusListList statusListList = MainWindowViewModel.Instance.DeviceStatusListDictionary[(string)deviceTabControl.SelectedItem]; 
                             // SelectedItem must be an EApi value; the cast throws for anything
                             // else.
@@ -735,18 +736,15 @@ namespace StatusMonitor
                             break;
                     }
                     // Cleared inside the lock and before the restart, so the callback fired by
-                    // Change(0, ...) below is not skipped.
+                    // the restart below is not skipped.
                     timerFlag = false;
                     // MainWindow_Closing sets timer to null after disposing it, so the timer is
                     // restarted only while the window is still open.
                     if (this.timer != null)
                     {
-                        // Due time 0 fires the next callback at once, not three seconds later. The
-                        // 3000 ms period only applies after that. timerFlag is already false at
-                        // this point, so that immediate callback queues another reload straight
-                        // after this one finishes, and reloads keep following each other for as
-                        // long as the status stays Stop.
-                        timer.Change(0, 3000);
+                        // The next callback fires three seconds after this reload finishes, and
+                        // every 3000 ms after that.
+                        timer.Change(3000, 3000);
                     }
                 }
                 timerFlag = false;
@@ -896,6 +894,7 @@ namespace StatusMonitor
                     // This body mirrors the delegate queued in OnTimer step for step: stop the
                     // timer, lock, reload only in Stop, clear the flag, restart. Keep the two in
                     // step when changing either one.
+                    if (this.timer == null) return;
                     timer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
                     lock (syncObject)
                     {
@@ -906,7 +905,7 @@ namespace StatusMonitor
                             case MainWindowViewModel.EStatus.Stop:
                                 // The selection may have been cleared after the request was
                                 // queued.
-                                if (apiTabControl.SelectedItem == null) break;
+                                if (apiTabControl.SelectedItem == null || deviceTabControl.SelectedItem == null) break;
 
                                 log.DebugFormat("{0} {1}", playerStatusDataGrid.Columns.Count, MainWindow.StatusPlaybackColumn.Count);
                                 //設定取得中に、別の項目のAPIを発行されないようにする
@@ -920,7 +919,7 @@ namespace StatusMonitor
                                 // comes back.
                                 this.playerStatusDataGrid.ItemsSource = null;
 
-                                // A device tab must be selected; only the API tab is checked.
+                                // Both the API tab and the device tab are checked above.
                                 HostStatusListList statusListList = MainWindowViewModel.Instance.DeviceStatusListDictionary[(string)deviceTabControl.SelectedItem];
                                 this.playerStatusDataGrid.ItemsSource = statusListList.GetHostStatusList((EApi)apiTabControl.SelectedItem);
 
@@ -931,13 +930,13 @@ namespace StatusMonitor
                                 this.apiTabControl.Focus();
                                 break;
                         }
-                        // Cleared before the restart so the immediate callback from Change(0, ...)
+                        // Cleared before the restart so the callback from the restart below
                         // is not skipped.
                         timerFlag = false;
                         if (this.timer != null)
                         {
-                            // Due time 0 fires the next tick at once, then the period is 3000 ms.
-                            timer.Change(0, 3000);
+                            // The next tick fires after 3000 ms, then the period is 3000 ms.
+                            timer.Change(3000, 3000);
                         }
                     }
                     timerFlag = false;
