@@ -4281,6 +4281,9 @@ namespace StatusMonitor {
             HtmlPlayerState = "-";
             QtPlayerState = "-";
             ClockPlayerState = "-";
+            OverlayHtmlState = "-";
+            OverlayStillState = "-";
+            OverlayTickerState = "-";
             // The URL group is reset separately from the state group above, and each line here
             // raises its own change.
             VideoPlayerUrl = "-";
