@@ -69,16 +69,19 @@ namespace StatusMonitor.Util
             IsRunning = true;
             visibleRemainTime();
 
+            if (bgWorker == null)
+            {
+                CreateWorker();
+            }
+
             if (!bgWorker.IsBusy)
             {
                 bgWorker.RunWorkerAsync();
             }
             else
 	        {
-                while (bgWorker.IsBusy)
-                {
-                    System.Threading.Thread.Sleep(100);
-                }
+                bgWorker.CancelAsync();
+                CreateWorker();
                 bgWorker.RunWorkerAsync();
             }
         }
@@ -147,7 +150,20 @@ namespace StatusMonitor.Util
         /// <returns></returns>
         public bool IsBusy()
         {
-            return bgWorker.IsBusy;
+            return bgWorker != null && bgWorker.IsBusy;
+        }
+
+        /// <summary>
+        /// ワーカーを生成する
+        /// </summary>
+        private void CreateWorker()
+        {
+            bgWorker = new BackgroundWorker();
+            bgWorker.DoWork += OnDoWork;
+            bgWorker.ProgressChanged += OnProgressChanged;
+            bgWorker.RunWorkerCompleted += OnRunWorkerCompleted;
+            bgWorker.WorkerReportsProgress = true;
+            bgWorker.WorkerSupportsCancellation = true;
         }
  
         /// <summary>
@@ -174,13 +190,13 @@ namespace StatusMonitor.Util
         {
             BackgroundWorker worker = sender as BackgroundWorker;
 
-            while (this.interval > 0)
+            while (this.interval > 0 && !worker.CancellationPending)
             {
                 this.remainTime = this.interval;
 
                 while (0 < this.remainTime)
                 {
-                    if (this.interval == 0)
+                    if (this.interval == 0 || worker.CancellationPending)
                     {
                         return;
                     }
@@ -228,7 +244,7 @@ namespace StatusMonitor.Util
         /// <param name="e"></param>
         private void OnRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (bgWorker != null)
+            if (bgWorker != null && bgWorker == sender)
             {
                 bgWorker.Dispose();
                 bgWorker = null;
