@@ -434,9 +434,10 @@ namespace StatusMonitor.Util
             }
             XmlElement _node = (XmlElement)xmlDocument.SelectSingleNode("/root/ManualTargets");
             // RemoveAll drops the container's attributes as well as its children, but only in
-            // memory. Each AddManualTarget call below saves the file. With an empty list no add
-            // runs, so nothing in this method writes the file.
+            // memory, so the cleared document is saved at once. Each AddManualTarget call below
+            // also saves the file.
             _node.RemoveAll();
+            xmlDocument.Save(filePath);
 
             foreach (TargetInfo targetInfo in targetList)
             {
@@ -576,8 +577,9 @@ namespace StatusMonitor.Util
             }
             XmlElement _node = (XmlElement)xmlDocument.SelectSingleNode("/root/DcmTargets");
             // Same pattern as for manual targets: this clears the container in memory, and each
-            // AddDcmTarget call saves the file. An empty list leads to no write here.
+            // AddDcmTarget call saves the file. The cleared document is saved here as well.
             _node.RemoveAll();
+            xmlDocument.Save(filePath);
 
             foreach (TargetInfo targetInfo in targetList)
             {
