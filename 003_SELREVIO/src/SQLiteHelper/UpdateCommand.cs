@@ -119,9 +119,9 @@ namespace SELREVIO.SQLiteHelper
 
         public int Execute()
         {
-            // The count includes filter parameters; -1 only when neither a column nor a filter was
-            // added.
-            if (cmd.Parameters.Count == 0) return -1;
+            // The count includes filter parameters; -1 whenever no column was added, with or
+            // without a filter.
+            if (cmd.Parameters.Count == 0 || query[query.Length - 1] != ',') return -1;
 
             // Length - 4 cuts the final " AND". Example: "UPDATE [t] SET [a]=@a," and " WHERE
             // id=@filter_id AND" give "UPDATE [t] SET [a]=@a  WHERE id=@filter_id;". Without
