@@ -238,9 +238,9 @@ namespace SELREVIO.ipc {
                 if (Type.GetType("Mono.Runtime") != null) {
                     return dataFolder;
                 }
-                // Reading all sections also reads the audit rules, which needs the process to hold
-                // the security privilege. Without it this throws and the method returns "".
-                var security = Directory.GetAccessControl(dataFolder, AccessControlSections.All);
+                // Only the access rules are read, so the security privilege that reading audit
+                // rules would need is not required.
+                var security = Directory.GetAccessControl(dataFolder, AccessControlSections.Access);
                 var rule = new FileSystemAccessRule(identity,
                                                     FileSystemRights.FullControl,
                                                     InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
