@@ -2022,6 +2022,16 @@ namespace SELREVIO.ipc
                         return values.ToArray();
                     }
 
+                    private static int CompareValues(string lval, string rval)
+                    {
+                        double l, r;
+                        if(double.TryParse(lval, NumberStyles.Float, CultureInfo.InvariantCulture, out l) && double.TryParse(rval, NumberStyles.Float, CultureInfo.InvariantCulture, out r))
+                        {
+                            return l.CompareTo(r);
+                        }
+                        return string.Compare(lval, rval);
+                    }
+
                     private static bool Evaluate(string op, string lval, string rval)
                     {
                         if(lval == null || rval == null)
@@ -2054,20 +2064,20 @@ namespace SELREVIO.ipc
                         case "greater than or equal to":
                         case "gte":
                         case "ge":
-                            return (string.Compare(lval, rval) >= 0);
+                            return (CompareValues(lval, rval) >= 0);
                         case ">":
                         case "greater than":
                         case "gt":
-                            return (string.Compare(lval, rval) > 0);
+                            return (CompareValues(lval, rval) > 0);
                         case "<=":
                         case "less than or equal to":
                         case "lte":
                         case "le":
-                            return (string.Compare(lval, rval) <= 0);
+                            return (CompareValues(lval, rval) <= 0);
                         case "<":
                         case "less than":
                         case "lt":
-                            return (string.Compare(lval, rval) < 0);
+                            return (CompareValues(lval, rval) < 0);
                         case "contains":
                             return lval.Contains(rval);
                         case "not contains":
