@@ -151,7 +151,7 @@ namespace SELREVIO.stream_relay
 				if (host.Length > 3 && host[0] == '[' && host[host.Length - 1] == ']')
 				{
 					result.Append('[');
-					result.Append(Uri.EscapeDataString(host.Substring(1, host.Length - 2)));
+					result.Append(host.Substring(1, host.Length - 2));
 					result.Append(']');
 				}
 				else
@@ -180,7 +180,7 @@ namespace SELREVIO.stream_relay
 
 			public Request(string method, Uri uri, string user, string pass)
 			{
-				Uri url = new Uri(uri.Scheme + "://" + uri.Host + "/");
+				Uri url = new Uri(uri.Scheme + "://" + uri.Authority + "/");
 				CredentialCache cCaches = new CredentialCache();
 				cCaches.Add(url, "Basic",     new NetworkCredential(user, pass));
 				cCaches.Add(url, "NTLM",      new NetworkCredential(user, pass));
@@ -277,7 +277,9 @@ namespace SELREVIO.stream_relay
 						continue;
 					if (key == HttpRequestHeader.TransferEncoding)
 					{
-						req.TransferEncoding = val;
+						req.SendChunked = true;
+						if (val.IndexOf("chunked", StringComparison.OrdinalIgnoreCase) < 0)
+							req.TransferEncoding = val;
 						continue;
 					}
 					if (key == HttpRequestHeader.UserAgent)
@@ -365,9 +367,9 @@ namespace SELREVIO.stream_relay
 
 					return res;
 				}
-				catch (SELREVIO_VERSION_1_1_UTIL.DcmcmsHttpRelayException)
+				catch (SELREVIO_VERSION_1_1_UTIL.DcmcmsHttpRelayException ex)
 				{
-					throw;
+					throw new WebFaultException<string>(ex.Message, ex.StatusCode); // the device's status
 				}
 			}
 
