@@ -337,7 +337,7 @@ namespace SELREVIO.version_1_0
 
                 // files_t nodes have children, so they take the request path and Expanded() as
                 // well as a key.
-                return MeApi.relay.status.files_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null, "contents_transfer.files");
+                return MeApi.relay.status.files_t.Create(RequestPath, Expanded(), timer, CreateAccessor(timer.remain), null, "contents_transfer.updated_files.files");
             }
             catch (WebProtocolException)
             {
