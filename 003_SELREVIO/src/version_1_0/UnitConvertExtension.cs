@@ -11,7 +11,7 @@ namespace SELREVIO.version_1_0
     public static class UnitConvertExtension
     {
         private static string[] bytes = new string[] { "byte", "bytes" };
-        private static string[] kbytes = new string[] { "KB", "kbyte", "kbytes", "kilobyte", "kilobytse" };	// shit typo... but...
+        private static string[] kbytes = new string[] { "KB", "kbyte", "kbytes", "kilobyte", "kilobytes", "kilobytse" };	// shit typo... but...
         private static string[] mbytes = new string[] { "MB", "mbyte", "mbytes", "megabyte", "megabytes" };
         private static string[] gbytes = new string[] { "GB", "gbyte", "gbytes", "gigabyte", "gigabytes" };
         private static string[] tbytes = new string[] { "TB", "tbyte", "tbytes", "terabyte", "terabytes" };
