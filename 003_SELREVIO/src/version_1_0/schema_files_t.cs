@@ -76,7 +76,7 @@ namespace SELREVIO.version_1_0
         /// The field stays null until the first read of the schemas property and is not reset
         /// afterwards.
         /// </summary>
-        private static System.Xml.Serialization.XmlSchemas schemas_ = null;
+        private static volatile System.Xml.Serialization.XmlSchemas schemas_ = null;
 
         /// <summary>
         /// The schema collection for every exported API type is built lazily on first use and
@@ -98,9 +98,9 @@ namespace SELREVIO.version_1_0
 		                    // All mappings are exported into this one collection. The exporter
 		                    // places each type in the XmlSchema for its target namespace, so there
 		                    // is one schema per namespace and not one per type.
-		                    schemas_ = new System.Xml.Serialization.XmlSchemas();
+		                    System.Xml.Serialization.XmlSchemas built = new System.Xml.Serialization.XmlSchemas();
 
-		                    System.Xml.Serialization.XmlSchemaExporter exporter = new System.Xml.Serialization.XmlSchemaExporter(schemas_);
+		                    System.Xml.Serialization.XmlSchemaExporter exporter = new System.Xml.Serialization.XmlSchemaExporter(built);
 
 		                    // The importer is created without a default namespace, so each type's
 		                    // XML namespace comes only from its own attributes. Types that declare
@@ -576,6 +576,9 @@ namespace SELREVIO.version_1_0
 		                    exporter.ExportTypeMapping(importer.ImportTypeMapping(typeof(relay.settings.playback.multicast_address_t)));
 		                    exporter.ExportTypeMapping(importer.ImportTypeMapping(typeof(relay.settings.playback.port_t)));
 		                    exporter.ExportTypeMapping(importer.ImportTypeMapping(typeof(relay.settings.playback.external_synchronization_t)));
+
+		                    // The field is published only after the collection is complete.
+		                    schemas_ = built;
 		                }
                 	}
                 }
