@@ -391,7 +391,7 @@ namespace SELREVIO.version_1_0.settings.dcm
       restart = true;
       // The text is split on a single backslash into a server part and an optional second part.
       // Example: "HOST\INST" gives two parts. "A\B\C" gives three parts and is rejected.
-      String[] parts = text.Split('\\');
+      String[] parts = (text == null ? "" : text).Split('\\');
       // A single part must match the pattern, which needs at least one character, so empty text is
       // rejected.
       if (parts.Length == 1
