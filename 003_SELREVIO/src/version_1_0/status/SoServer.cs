@@ -351,7 +351,7 @@ public class ThisXmlAttributeAttribute : System.Xml.Serialization.XmlAttributeAt
 		// "a%20b.txt". Without escape, such names are written as they are.
 		if (escape) {
 			host = Uri.EscapeUriString(host);
-			path = Uri.EscapeUriString(path);
+			path = Uri.EscapeUriString(path).Replace("#", "%23").Replace("?", "%3F");
 		}
 		return new file_t() {
 		unit = "byte", size = fi.Length.ToString(), 
