@@ -198,7 +198,7 @@ namespace SELREVIO.version_1_0.status
 			return new uptime_t()
 			{
 				unit = "sec",
-				text = Environment.TickCount / 1000,
+				text = (int)((uint)Environment.TickCount / 1000),
 			};
 		}
 	}
