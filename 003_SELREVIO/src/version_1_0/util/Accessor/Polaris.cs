@@ -421,6 +421,7 @@ namespace SELREVIO.version_1_0.util.Accessor
             req.post.Terminate();
             req.timeout = timeout;
             req.Run();
+            CheckReply(null, req, false, false);
         }
 
         /// <summary>
@@ -631,7 +632,7 @@ namespace SELREVIO.version_1_0.util.Accessor
                 else if (message.Contains("Download failure") && !message.EndsWith(".sha1"))
                 {
                     // e.g. "Download failure(HTTP-404:No Error) : rtsp://..."
-                    Match match = message.Match(@"^Download failure : (.+)$");
+                    Match match = message.Match(@"^Download failure(?:\(.*?\))? : (.+)$");
                     if (match != null && match.Success && match.Groups.Count == 2)
                         fail.Add(match.Groups[1].Value);
                 }
@@ -2762,7 +2763,7 @@ namespace SELREVIO.version_1_0.util.Accessor
                 // An empty value counts as false. Anything other than true or false, in any case,
                 // raises InvalidValue.
                 object val = original[dst];
-                string str = ConvertExtensions.TryString(val, " - ");
+                string str = ConvertExtensions.TryString(val, "");
                 bool? bdst;
                 if (str.IsNullOrEmpty())
                     bdst = false;
@@ -3623,15 +3624,17 @@ namespace SELREVIO.version_1_0.util.Accessor
                         // spaces stays whole. For "process 5 4 1 200 900 dir/my file.mpg 300
                         // 1000", CURRENTFILE-LENGTH is "1000" and CURRENTFILE-PROGRESS is "300".
                         // The first six tokens fill STATUS through TOTAL-LENGTH in key order, and
-                        // URI becomes "dir/my file.mpg". A value with fewer than two spaces makes
-                        // LastIndexOf return -1 and Remove throw.
+                        // URI becomes "dir/my file.mpg". A value with only one space leaves
+                        // CURRENTFILE-PROGRESS null, and one with no space makes LastIndexOf
+                        // return -1 and Remove throw.
                         list["MGTRANSFER-CURRENTFILE-LENGTH"] = status.Substring(pos + 1);
                         status = status.Remove(pos);
 
                         // last item should be MGTRANSFER-CURRENTFILE-PROGRESS(not MGTRANSFER-TOTAL-LENGTH) for Polaris ver.2.4,2.5
                         pos = status.LastIndexOf(' ');
-                        list["MGTRANSFER-CURRENTFILE-PROGRESS"] = status.Substring(pos + 1);
-                        status = status.Remove(pos);
+                        list["MGTRANSFER-CURRENTFILE-PROGRESS"] = (pos >= 0) ? status.Substring(pos + 1) : null;
+                        if (pos >= 0)
+                            status = status.Remove(pos);
 
                         // last item should be "file:///.../get.rb?id=***" (not URL)
                         string[] items = status.Split(' ');
