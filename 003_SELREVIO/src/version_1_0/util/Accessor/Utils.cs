@@ -216,7 +216,7 @@ namespace SELREVIO.version_1_0.util.Accessor
 
         public override IRule ReverseRule()
         {
-            return new MapUnitRule(derivedName, originalName, MapRule.Reverse(map), unit);
+            return new MapUnitRule(derivedName, originalName, MapRule.Reverse(map), unit) { reverse = true };
         }
     }
 
