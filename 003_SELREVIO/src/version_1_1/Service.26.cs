@@ -522,20 +522,21 @@ namespace SELREVIO.version_1_1
 		}
 		/// <summary>
 		/// Case-insensitive. "true" means unlimited depth and "false" means 0. Anything else is
-		/// parsed as an integer, falling back to def (unlimited when not given).
+		/// parsed as an integer, falling back to def (unlimited when not given). At most
+		/// int.MaxValue - 1, so a caller can add one level without overflow.
 		/// </summary>
 		protected int Expanded(int def = int.MaxValue)
 		{
 			var expanded = Query("expanded");
 			if (expanded.CompareNoCase("true") == 0)
 			{
-				return int.MaxValue;
+				return int.MaxValue - 1;
 			}
 			if (expanded.CompareNoCase("false") == 0)
 			{
 				return 0;
 			}
-			return expanded.TryInt32(def);
+			return Math.Min(expanded.TryInt32(def), int.MaxValue - 1);
 		}
 		protected bool Commit
 		{
