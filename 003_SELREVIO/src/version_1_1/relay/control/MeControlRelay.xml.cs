@@ -99,7 +99,7 @@ namespace SELREVIO.version_1_1.relay.control
                 playback_request = ((control["/control/playback_request"] != null)
                                         ? anchor_t.Create(path.AppendIf("playback_request"))
                                         : null),
-                control_request = ((control["/control/control_rquest"] != null)
+                control_request = ((control["/control/control_request"] != null)
                                         ? anchor_t.Create(path.AppendIf("control_request"))
                                         : null),
                 contents_download = ( (accessor.hasDownloadTxt)
