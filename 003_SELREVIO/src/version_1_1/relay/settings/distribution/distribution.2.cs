@@ -199,6 +199,7 @@ public class bandwidth_control_t
 	{
 		string path=parent_xpath+"bandwidth_control";
 		config[path]=text;
+		if(unit!=null) config[(path+"/@unit")]=unit;
 	}
 }
 }
