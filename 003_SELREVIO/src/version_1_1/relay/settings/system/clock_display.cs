@@ -11,7 +11,7 @@ namespace SELREVIO.version_1_1.relay.settings.system
 	{
 		/// <summary>
 		/// Unlike most sections, this xpath has no trailing slash, so the link check in Create
-		/// tests the plain key.
+		/// appends the container slash to the key.
 		/// </summary>
 		internal const string xpath = "/settings/system/clock_display";
 
@@ -38,7 +38,7 @@ namespace SELREVIO.version_1_1.relay.settings.system
 		{
 			if (expand < 0)
 			{
-				if (config != null && config[xpath] == null)
+				if (config != null && config[xpath + "/"] == null)
 				{
 					return null;
 				}
