@@ -559,6 +559,7 @@ namespace SELREVIO.version_1_1.relay.status
 		public static file_system_t Create(TimeKeeper keeper, IAccessor accessor, System.Collections.Hashtable status, string xpath)
 		{
 			default_t.CheckAndReplace(keeper, accessor, ref status, ref xpath, 0);
+			if (xpath == null) { return null; }
 
 			object raw = status[xpath];
 
@@ -590,6 +591,7 @@ namespace SELREVIO.version_1_1.relay.status
 		public static access_mode_t Create(TimeKeeper keeper, IAccessor accessor, System.Collections.Hashtable status, string xpath)
 		{
 			default_t.CheckAndReplace(keeper, accessor, ref status, ref xpath, 0);
+			if (xpath == null) { return null; }
 
 			object raw = status[xpath];
 
@@ -624,6 +626,7 @@ namespace SELREVIO.version_1_1.relay.status
 		public static size_t Create(TimeKeeper keeper, IAccessor accessor, System.Collections.Hashtable status, string xpath)
 		{
 			default_t.CheckAndReplace(keeper, accessor, ref status, ref xpath, 0);
+			if (xpath == null) { return null; }
 
 			object raw = status[xpath];
 			// The unit key is read after any default rewrite, as xpath + "/@unit", e.g.
@@ -661,6 +664,7 @@ namespace SELREVIO.version_1_1.relay.status
 		public static new used_t Create (TimeKeeper keeper, IAccessor accessor, System.Collections.Hashtable status, string xpath)
 		{
 			default_t.CheckAndReplace(keeper, accessor, ref status, ref xpath, 0);
+			if (xpath == null) { return null; }
 
 			object raw = status[xpath];
 			string unit = ConvertExtensions.TryString(status[xpath + "/@unit"], "MiB");
@@ -694,6 +698,7 @@ namespace SELREVIO.version_1_1.relay.status
 		public static new free_t Create(TimeKeeper keeper, IAccessor accessor, System.Collections.Hashtable status, string xpath)
 		{
 			default_t.CheckAndReplace(keeper, accessor, ref status, ref xpath, 0);
+			if (xpath == null) { return null; }
 
 			object raw = status[xpath];
 			string unit = ConvertExtensions.TryString(status[xpath + "/@unit"], "MiB");
