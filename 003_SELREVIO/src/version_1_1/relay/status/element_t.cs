@@ -56,6 +56,7 @@ namespace SELREVIO.version_1_1.relay.status
 				new input_t
 				{
 					health = status[ xpath + "@health" ].TryString(),
+					mode = status[ xpath + "@mode" ].TryString(),
 					video_port = video_port_t.Create( keeper, accessor, status ),
 					video_format = video_format_t.Create( keeper, accessor, status ),
 					video_interface = video_interface_t.Create( keeper, accessor, status )
