@@ -648,13 +648,10 @@ namespace SELREVIO.version_1_1.relay.status
     
         [XmlText(DataType = "duration")]
         public string text {
-            // Durations under one second produce no text, so the element is written empty.
-            // Example: 0.4 s gives no text, and 90 s gives "PT1M30S".
-            get => val < TimeSpan.FromSeconds(1)
-                ? null
-                : XmlConvert.ToString(val);
-            // A null text maps back to zero, which matches the empty element the getter writes for
-            // short durations.
+            // Every duration is written as duration text.
+            // Example: 0.4 s gives "PT0.4S", and 90 s gives "PT1M30S".
+            get => XmlConvert.ToString(val);
+            // A null text maps back to zero, as for an empty element.
             set => val = value == null
                 ? TimeSpan.Zero
                 : XmlConvert.ToTimeSpan(value);
