@@ -145,7 +145,7 @@ public class data_source_t: committable_t {
     if (compare != null && compare.text == text)
       return;
     restart = true;
-    var format = @"^[0-9A-Za-z!*'()$-_,.]+$";
+    var format = @"^[0-9A-Za-z!*'()$\-_,.]+$";
     var strs = text.Split(new char[] {'\\'});
     // Accepts either one segment matching format, or exactly two split by a backslash where the
     // second is non-empty, e.g. "srv" or "srv\inst". Three or more segments are rejected.
@@ -189,7 +189,7 @@ public class catalog_name_t: committable_t {
     restart = true;
     // The whole name must match the character set. An empty name fails because the pattern needs
     // at least one character.
-    if (text.IsMatch(@"^[0-9A-Za-z!*'()$-_,.]+$"))
+    if (text.IsMatch(@"^[0-9A-Za-z!*'()$\-_,.]+$"))
       return;
     if (err_msg != "")
       err_msg += "\n";
@@ -226,7 +226,7 @@ public class user_name_t: committable_t {
     if (compare != null && compare.text == text)
       return;
     restart = true;
-    if (text.IsMatch(@"^[0-9A-Za-z!*'()$-_,.]+$"))
+    if (text.IsMatch(@"^[0-9A-Za-z!*'()$\-_,.]+$"))
       return;
     if (err_msg != "")
       err_msg += "\n";
