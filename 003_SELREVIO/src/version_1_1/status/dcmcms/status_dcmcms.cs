@@ -193,7 +193,7 @@ namespace SELREVIO.version_1_1.status.dcmcms { // 1.1 (dcm@[status])
             // Only string, double, int and uint values become properties; bools and nested tables
             // are dropped. The order follows Hashtable enumeration, not insertion order.
             foreach (DictionaryEntry e in property) {
-                var t = e.Value.GetType();
+                var t = e.Value == null ? null : e.Value.GetType();
                 if (t != typeof(string) && t != typeof(double) && t != typeof(int) && t != typeof(uint))
                     continue;
 
