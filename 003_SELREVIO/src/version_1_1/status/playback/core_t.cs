@@ -477,10 +477,10 @@ namespace SELREVIO.version_1_1.status.playback
 		[XmlText(DataType = "duration")]
 		public string text
 		{
-			// Durations under one second give null text, so the element is written empty. The
-			// member itself stays non-null and still keeps the decoder node. Example: 90 seconds
+			// Every duration is written, including those under one second. The member itself
+			// stays non-null and still keeps the decoder node. Example: 90 seconds
 			// is written as "PT1M30S".
-			get { return val < TimeSpan.FromSeconds(1) ? null : XmlConvert.ToString(val); }
+			get { return XmlConvert.ToString(val); }
 			// Null maps to zero, so reading an empty element does not throw.
 			set { val = value == null ? TimeSpan.Zero : XmlConvert.ToTimeSpan(value); }
 		}
