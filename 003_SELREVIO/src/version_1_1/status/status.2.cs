@@ -11,14 +11,14 @@ namespace SELREVIO.version_1_1.status { // 1.1
 
         /// <summary>
         /// Environment.TickCount counts milliseconds since system start as a signed 32-bit value,
-        /// and whole seconds are reported, e.g. 90500 ms gives 90. After about 24.9 days the
-        /// counter wraps and the value becomes negative.
+        /// and whole seconds are reported, e.g. 90500 ms gives 90. The counter is read as unsigned,
+        /// so the value stays positive and wraps to zero after about 49.7 days.
         /// </summary>
         public static uptime_t Create()
         {
             return new uptime_t {
                 unit = "sec",
-                text = System.Environment.TickCount / 1000,
+                text = (int)((uint)System.Environment.TickCount / 1000),
             };
         }
     }
