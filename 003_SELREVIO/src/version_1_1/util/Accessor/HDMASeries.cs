@@ -82,7 +82,7 @@ namespace SELREVIO.version_1_1.util.Accessor
             new MapRule("SAMBA4", "/settings/network/Windows_file_sharing/storage_drives/filler", new Dictionary<string, string> { { "0", "disabled" }, { "1", "read only" }, { "2", "read write" }}),
             new LengthLetterRule("SAMBA_PASS", "/settings/network/Windows_file_sharing/password", 1, 14, "0123456789abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ"),
             new LengthRule("SCHEDULE_CHANNEL", "/settings/channel/initial_channel", 0, 255),
-            new MapRule("SCHEDULE_DRIVE", "/settings/channel/contents/storage_drive", new Dictionary<string, string> { { "0", "internal HDD" }, { "1", "USB" }, { "2", "network drive A" }, { "3", "network drive B" }, { "4", "network drive C" }, { "5", "network derive D" }}),
+            new MapRule("SCHEDULE_DRIVE", "/settings/channel/contents/storage_drive", new Dictionary<string, string> { { "0", "internal HDD" }, { "1", "USB" }, { "2", "network drive A" }, { "3", "network drive B" }, { "4", "network drive C" }, { "5", "network drive D" }}),
             new LengthRule("SCHEDULE_FILE", "/settings/channel/schedule_file", 0, 255),
             new MapRule("SERIAL_DRIVE", "/settings/serial/control/storage_drive", new Dictionary<string, string> { { "0", "internal HDD" }, { "1", "USB" }, { "2", "network drive A" }, { "3", "network drive B" }, { "4", "network drive C" }, { "5", "network drive D" }}),
             new MapRule("SERIAL_NETCTL", "/settings/serial/control/network_control/@enabled", new Dictionary<string, string> { { "0", "false" }, { "1", "true" }}),
