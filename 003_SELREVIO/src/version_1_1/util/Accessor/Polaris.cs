@@ -856,6 +856,7 @@ namespace SELREVIO.version_1_1.util.Accessor {
 			req.post.Terminate();
 			req.timeout = keeper.remain;
 			req.Run();
+			CheckReply(keeper, req, false, false);
 		}
 		protected virtual void GetDatetime(int timeout, ref Hashtable list) {
 			string reply = HttpGet(timeout, systemPath);
@@ -995,7 +996,7 @@ namespace SELREVIO.version_1_1.util.Accessor {
 						ok_list.Add(m.Groups[1].Value);
 					}
 				} else if (content.Contains("Download failure") && false == content.EndsWith(".sha1")) {
-					Match m = content.Match(@"^Download failure : (.+)$");
+					Match m = content.Match(@"^Download failure(?:\(.*?\))? : (.+)$");
 					if (null != m && m.Success && m.Groups.Count == 2) {
 						ng_list.Add(m.Groups[1].Value);
 					}
@@ -1240,7 +1241,7 @@ namespace SELREVIO.version_1_1.util.Accessor {
 					derived[region + "decoder/decoding_time"] = GetSeconds(original["DECODING-TIME"].TryString(null));
 					derived[region + "decoder/decoding_time/@unit"] = "sec";
 					derived[region + "speed"] = original["SCALE"];
-					derived[region + "RTSP/@state"] = RTSP_STATE.ToLower();
+					derived[region + "RTSP/@state"] = RTSP_STATE?.ToLower();
 					derived[region + "RTSP/client_id"] = original["CLIENT-ID"];
 					derived[region + "RTP/multicast_destination_address"] = original["VIDEO-MULTICAST-ADDRESS"];
 					derived[region + "RTP/multicast_destination_port"] = original["VIDEO-MULTICAST-PORT"];
@@ -2251,8 +2252,9 @@ namespace SELREVIO.version_1_1.util.Accessor {
 						list[@"MGTRANSFER-CURRENTFILE-LENGTH"] = value.Substring(last + 1);
 						value = value.Remove(last);
 						last = value.LastIndexOf(' ');
-						list[@"MGTRANSFER-CURRENTFILE-PROGRESS"] = value.Substring(last + 1);
-						value = value.Remove(last);
+						list[@"MGTRANSFER-CURRENTFILE-PROGRESS"] = (last >= 0) ? value.Substring(last + 1) : null;
+						if (last >= 0)
+							value = value.Remove(last);
 						string[] tokens = value.Split(new char[] { ' ' });
 						for (int i = 0; i < 6; i++) {
 							list[subkey[i]] = (i < tokens.Length ? tokens[i] : null);
