@@ -444,11 +444,6 @@ internal class Trident : Starship
 
 			throw new Exception(message, req.exception);
 		}
-
-		// reboot
-		if (data.need_restarting) {
-			Reboot(keeper.remain);
-		}
 	}
 
 	public override string[] GetLog(int timeout, string type, int lines, DateTime? from, DateTime? to)
