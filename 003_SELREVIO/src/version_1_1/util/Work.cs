@@ -208,13 +208,8 @@ namespace SELREVIO.version_1_1.util
         /// <returns>処理待機を渡せた場合はtrue，渡せなかった場合はfalseを返します</returns>
         public bool AddItem(Item item)
         {
-            // Queued before counting, so a refused queue leaves count and signal untouched and
+            // Counted before queueing; a refused queue restores count and signal and
             // returns false.
-            if (!ThreadPool.QueueUserWorkItem(Item.Run, new Param(this, item)))
-            {
-                return false;
-            }
-
             lock (sync)
             {
                 ++count;
@@ -224,6 +219,16 @@ namespace SELREVIO.version_1_1.util
                 {
                     signal.Reset();
                 }
+            }
+
+            if (!ThreadPool.QueueUserWorkItem(Item.Run, new Param(this, item)))
+            {
+                lock (sync)
+                {
+                    --count;
+                    if (count == 0) { signal.Set(); }
+                }
+                return false;
             }
             return true;
         }
