@@ -280,6 +280,11 @@ namespace BralaRa.View
                 page3.Finished = true;
                 page3.Progress = completedProgress;
                 page3.Description = completedMessage;
+                if (e_.Error != null)
+                {
+                    page3.Progress = 0;
+                    page3.Description = e_.Error.Message;
+                }
             };
 
             // The state is reset before starting, so a reloaded page does not show the previous
