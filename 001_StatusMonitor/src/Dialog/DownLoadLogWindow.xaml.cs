@@ -426,6 +426,7 @@ namespace StatusMonitor.Dialog
                 System.Windows.MessageBox.Show(Properties.Resources.ErrMsg_UnauthrizeAccess,
                     "Error", MessageBoxButton.OK, MessageBoxImage.Error);
                 App.logger.instance.InfoFormat("DownLoadLogWindow : Catch UnauthorizedAccessException : {0}", uex.ToString());
+                targetInfo.IsLogDownloadSuccessful = false;
                 return;
             }
             catch (Exception ex)
@@ -433,6 +434,7 @@ namespace StatusMonitor.Dialog
                 System.Windows.MessageBox.Show(Properties.Resources.ErrMsg_FileSaveError,
                     "Error", MessageBoxButton.OK, MessageBoxImage.Error);
                 App.logger.instance.InfoFormat("DownLoadLogWindow : Catch exception : {0}", ex.ToString());
+                targetInfo.IsLogDownloadSuccessful = false;
                 return;
             }
         }
