@@ -56,9 +56,10 @@ namespace SELREVIO.version_1_0
         {
             string value = Query("expanded");
 
+            // At most Int32.MaxValue - 1, so a caller can add one level without overflow.
             if (StringExtensions.CompareNoCase(value, "true") == 0)
             {
-                return Int32.MaxValue;
+                return Int32.MaxValue - 1;
             }
 
             if (StringExtensions.CompareNoCase(value, "false") == 0)
@@ -66,7 +67,7 @@ namespace SELREVIO.version_1_0
                 return 0;
             }
 
-            return ConvertExtensions.TryInt32(value, def);
+            return Math.Min(ConvertExtensions.TryInt32(value, def), Int32.MaxValue - 1);
         }
 
         protected bool Commit
