@@ -1,4 +1,5 @@
 using System.IO;
+using System.Net;
 using SELREVIO.ipc;
 using Xunit;
 
@@ -48,6 +49,16 @@ namespace SELREVIO.Tests.Service
             // A write through the relay reaches the device too.
             Assert.Equal(200, ServiceFixture.Send("POST", relay + "?set", "mode=localset&RELAY_TEST=written", "application/x-www-form-urlencoded").Status);
             Assert.Contains("written", ServiceFixture.Send("GET", relay + "?config.work.js").Body);
+            // A body sent in chunks reaches it too.
+            HttpWebRequest chunked = (HttpWebRequest)WebRequest.Create(relay + "?set");
+            chunked.Method = "POST";
+            chunked.SendChunked = true;
+            chunked.ContentType = "application/x-www-form-urlencoded";
+            using (StreamWriter writer = new StreamWriter(chunked.GetRequestStream()))
+                writer.Write("mode=localset&RELAY_TEST=chunked");
+            using (HttpWebResponse response = (HttpWebResponse)chunked.GetResponse())
+                Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            Assert.Contains("chunked", ServiceFixture.Send("GET", relay + "?config.work.js").Body);
             // A device's error status comes back as the device gave it.
             Assert.Equal(404, ServiceFixture.Send("GET", relay + "?no_such_page").Status);
         }

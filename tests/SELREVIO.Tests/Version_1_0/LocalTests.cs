@@ -97,6 +97,7 @@ namespace SELREVIO.Tests.Version_1_0
 					Assert.DoesNotContain("cgi2024-01-01.log</file>", ServiceFixture.Send("GET", Api + "status/storage_drives/dcm_log_folder/files/").Body);
 				machine.CreateSubKey(AppsKey).Dispose();
 				Assert.Contains("cgi2024-01-01.log</file>", ServiceFixture.Send("GET", Api + "status/storage_drives/dcm_log_folder/files/").Body);
+				Assert.Contains("cgi2024-01-01.log</file>", ServiceFixture.Send("GET", Api + "status/storage_drives/dcm_log_folder/files/?expanded=true").Body);
 				Assert.Equal("dcm log", ServiceFixture.Send("GET", Api + "status/storage_drives/dcm_log_folder/files/dcm.log").Body.Trim());
 			}
 			finally

@@ -154,6 +154,8 @@ namespace SELREVIO.Tests.Version_1_1
 				Assert.Contains("state=\"running\"", transfer);
 				Assert.Matches("<transferred_files>.*a\\.mp4.*</transferred_files>", transfer);
 				Assert.Matches("<transferring_file>.*b\\.mp4.*</transferring_file>", transfer);
+				// The client's log is listed in the DCM log folder, to any depth.
+				Assert.Contains("MMClient20260101.log", ServiceFixture.Send("GET", Api + "status/storage_drives/dcm_log_folder/files/?expanded=true").Body);
 			}
 			finally
 			{
