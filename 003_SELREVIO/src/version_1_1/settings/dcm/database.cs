@@ -146,7 +146,7 @@ public class data_source_t: committable_t {
       return;
     restart = true;
     var format = @"^[0-9A-Za-z!*'()$\-_,.]+$";
-    var strs = text.Split(new char[] {'\\'});
+    var strs = (text == null ? "" : text).Split(new char[] {'\\'});
     // Accepts either one segment matching format, or exactly two split by a backslash where the
     // second is non-empty, e.g. "srv" or "srv\inst". Three or more segments are rejected.
     if (strs.Length == 1 && strs[0].IsMatch(format) ||
