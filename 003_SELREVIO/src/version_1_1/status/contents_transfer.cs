@@ -578,7 +578,7 @@ namespace SELREVIO.version_1_1.status
       if(escape)
       {
         host = Uri.EscapeUriString(host);
-        the_path = Uri.EscapeUriString(the_path);
+        the_path = Uri.EscapeUriString(the_path).Replace("#", "%23").Replace("?", "%3F");
       }
 
       return new file_t()
