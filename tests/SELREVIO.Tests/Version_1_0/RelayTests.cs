@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -58,6 +60,20 @@ namespace SELREVIO.Tests.Version_1_0
 			// The transfer log is the full log's mgtransfer lines only.
 			Assert.DoesNotContain("kernel:", transfer);
 			Assert.Contains("mgtransfer: download.txt is opened", transfer);
+		}
+
+		[Fact]
+		public void Status_DeviceEarlyInATransfer()
+		{
+			// A CGI device that has just started a transfer reports "MGTRANSFER: process METADATA".
+			string data = Path.Combine(Path.GetTempPath(), "device-cgi." + Guid.NewGuid().ToString("N") + ".txt");
+			File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "device-cgi.txt"))
+				.Replace("[config]", "MGTRANSFER: process METADATA\n[config]"));
+			string device = service.StartDevice("cgi", "--data \"" + data + "\"");
+			File.Delete(data);
+			ServiceFixture.Reply transfer = Send("GET", "status/contents_transfer/", device);
+			Assert.Equal(200, transfer.Status);
+			Assert.Contains("state=\"running\"", transfer.Body);
 		}
 
 		[Fact]
