@@ -395,12 +395,12 @@ namespace SELREVIO.version_1_0.settings.dcm
       // A single part must match the pattern, which needs at least one character, so empty text is
       // rejected.
       if (parts.Length == 1
-          && StringExtensions.IsMatch(parts[0], "^[0-9A-Za-z!*'()$-_,.]+$"))
+          && StringExtensions.IsMatch(parts[0], "^[0-9A-Za-z!*'()$\\-_,.]+$"))
         return;
       // The second part only has to be non-empty, so "HOST\" splits to "HOST" and "" and is
       // rejected.
       if (parts.Length == 2
-          && StringExtensions.IsMatch(parts[0], "^[0-9A-Za-z!*'()$-_,.]+$")
+          && StringExtensions.IsMatch(parts[0], "^[0-9A-Za-z!*'()$\\-_,.]+$")
           && StringExtensions.IsMatch(parts[1], "^.+$"))
         return;
 
@@ -440,7 +440,7 @@ namespace SELREVIO.version_1_0.settings.dcm
 
       restart = true;
       // An empty catalog name fails the pattern, so clearing the value is reported as an error.
-      if (StringExtensions.IsMatch(text, "^[0-9A-Za-z!*'()$-_,.]+$"))
+      if (StringExtensions.IsMatch(text, "^[0-9A-Za-z!*'()$\\-_,.]+$"))
         return;
 
       if (err_msg != "")
@@ -480,7 +480,7 @@ namespace SELREVIO.version_1_0.settings.dcm
       restart = true;
       // The same pattern as the catalog name applies, so an empty user name is reported as an
       // error.
-      if (StringExtensions.IsMatch(text, "^[0-9A-Za-z!*'()$-_,.]+$"))
+      if (StringExtensions.IsMatch(text, "^[0-9A-Za-z!*'()$\\-_,.]+$"))
         return;
 
       if (err_msg != "")
