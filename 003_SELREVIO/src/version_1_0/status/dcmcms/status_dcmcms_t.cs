@@ -187,7 +187,7 @@ namespace SELREVIO.version_1_0.status.dcmcms
 
 			foreach (DictionaryEntry item in prop)
 			{
-				var type = item.Value.GetType();
+				var type = item.Value == null ? null : item.Value.GetType();
 
 				if (type != typeof(string) && type != typeof(double) && type != typeof(int) && type != typeof(uint))
 					continue;
