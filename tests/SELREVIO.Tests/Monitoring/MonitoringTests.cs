@@ -162,18 +162,18 @@ namespace SELREVIO.Tests.Monitoring
 		[Fact]
 		public void WatchedDevice_IssueItsStatusMeets_IsStoredAndMailed()
 		{
-			string met = "Met" + id, unmet = "Unmet" + id, recipient = "issue-" + id + "@example.com";
+			string met = "Met" + id, unmet = "Unmet" + id, above = "Above" + id, recipient = "issue-" + id + "@example.com";
 			using (SmtpListener smtp = new SmtpListener())
 			{
 				StartMail(smtp, recipient);
 				try
 				{
-					// The xml stand-in's status is <status health="good">.
-					foreach (string[] issue in new[] { new[] { met, "good" }, new[] { unmet, "bad" } })
+					// The xml stand-in's status is <status health="good"> with a CPU_load of 3, not above 10.
+					foreach (string[] issue in new[] { new[] { met, "==", "/status/@health", "good" }, new[] { unmet, "==", "/status/@health", "bad" }, new[] { above, "gt", "/status/CPU_load", "10" } })
 					{
 						Ok("POST", "issue_definitions/issue_definition/", "<issue_definition xmlns='{0}'><name>{1}</name><caption>{1}</caption><detection_count>1</detection_count></issue_definition>", issue[0]);
 						Ok("POST", "issue_definitions/issue_definition/conditions/condition/?name=" + issue[0],
-							"<condition xmlns='{0}'><type>status.xpath.value</type><operator>==</operator><lhs>/status/@health</lhs><rhs>{1}</rhs></condition>", issue[1]);
+							"<condition xmlns='{0}'><type>status.xpath.value</type><operator>{1}</operator><lhs>{2}</lhs><rhs>{3}</rhs></condition>", issue[1], issue[2], issue[3]);
 					}
 					// No log collected yet, so no folder for them yet: still an empty listing.
 					Ok("GET", "logging/collected_log/files/");
@@ -188,12 +188,14 @@ namespace SELREVIO.Tests.Monitoring
 					string log = Ok("GET", "logging/operation_log/files/monitoring.log");
 					Assert.Contains("An issue of '" + met + "' occurred at 'device " + id + "'.", log);
 					Assert.DoesNotContain("An issue of '" + unmet + "'", log);
+					Assert.DoesNotContain("An issue of '" + above + "'", log);
 				}
 				finally
 				{
 					Call("DELETE", "watches/watch/?address=" + service.XmlDevice);
 					Call("DELETE", "issue_definitions/issue_definition/?name=" + met);
 					Call("DELETE", "issue_definitions/issue_definition/?name=" + unmet);
+					Call("DELETE", "issue_definitions/issue_definition/?name=" + above);
 					StopMail(recipient);
 				}
 			}
