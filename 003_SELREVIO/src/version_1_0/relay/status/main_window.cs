@@ -1708,7 +1708,7 @@ namespace SELREVIO.version_1_0.relay.status
     }
 
     /// <summary>
-    /// Decoding time as an XML duration, converted and rendered exactly like duration_t.
+    /// Decoding time as an XML duration, converted like duration_t.
     /// </summary>
     [Serializable]
     [ThisXmlRoot("decoding_time")]
@@ -1722,12 +1722,8 @@ namespace SELREVIO.version_1_0.relay.status
         {
             get
             {
-                // As in duration_t, anything under one second is written with no text.
-                if (val >= TimeSpan.FromSeconds(1))
-                {
-                    return XmlConvert.ToString(val);
-                }
-                return null;
+                // Unlike duration_t, a time under one second is written too, e.g. "PT0.4S".
+                return XmlConvert.ToString(val);
             }
             set
             {
