@@ -49,6 +49,29 @@ namespace SELREVIO.Tests.Version_1_1
 		}
 
 		[Fact]
+		public void Settings_TryOfASettingThatNeedsARestart_DoesNotRestart()
+		{
+			int Restarts() => Regex.Matches(Send("GET", "status/full_log", service.XmlDevice).Body, "restarted").Count;
+			int before = Restarts();
+			Assert.Equal(200, Send("PUT", "settings/network/host_name?commit=false", service.XmlDevice, Xml("host_name", "settings.network", "tried")).Status);
+			Assert.Equal(before, Restarts());
+		}
+
+		[Fact]
+		public void Settings_BandwidthControl_KeepsItsUnit()
+		{
+			try
+			{
+				Assert.Equal(200, Send("PUT", "settings/distribution/bandwidth_control", service.XmlDevice, Xml("bandwidth_control", "settings.distribution", "10", "unit=\"Mbps\"")).Status);
+				Assert.Contains("unit=\"Mbps\"", Send("GET", "settings/distribution/bandwidth_control", service.XmlDevice).Body);
+			}
+			finally
+			{
+				Send("PUT", "settings/distribution/bandwidth_control", service.XmlDevice, Xml("bandwidth_control", "settings.distribution", "1000", "unit=\"kbps\""));
+			}
+		}
+
+		[Fact]
 		public void Settings_ValueTheDeviceRefuses_GivesItsErrorBack()
 		{
 			ServiceFixture.Reply reply = Send("PUT", "settings/network/DCMCMS/port", service.XmlDevice, Xml("port", "settings.network", "70000"));
@@ -156,6 +179,7 @@ namespace SELREVIO.Tests.Version_1_1
 			string log = Send("GET", "status/system_log", kamuy).Body;
 			Assert.Contains("POST /control/playback_request play ch1", log);
 			Assert.Contains("POST /control/control_request mute on", log);
+			Assert.Contains("<control_request href=", Send("GET", "control/", kamuy).Body);
 		}
 
 		[Fact]
