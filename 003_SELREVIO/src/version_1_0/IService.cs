@@ -14,7 +14,7 @@ namespace SELREVIO.version_1_0
 	[XmlSerializerFormat]
 	public interface IService
 	{
-		// Service.10.cs
+		// Service.RelayStatusStorageDrivesAndSettingsDcm.cs
 		[OperationContract]
 		[WebGet(UriTemplate = "relay/status/transfer_log")]
 		Stream Get_RelayStatusTransferLog();
@@ -222,7 +222,7 @@ namespace SELREVIO.version_1_0
 		[OperationContract]
 		[WebGet(UriTemplate = "settings/dcm/log/syslog_relay")]
 		global::SELREVIO.version_1_0.settings.dcm.syslog_relay_t Get_SettingsDCMLogSyslogRelay();
-		// Service.11.cs
+		// Service.SettingsDcmAndStatusContentsTransfer.cs
 		[OperationContract]
 		[WebInvoke(Method = "PUT", UriTemplate = "settings/dcm/log/syslog_relay")]
 		void Put_SettingsDCMLogSyslogRelay(global::SELREVIO.version_1_0.settings.dcm.syslog_relay_t syslog_relay);
@@ -433,7 +433,7 @@ namespace SELREVIO.version_1_0
 		[OperationContract]
 		[WebGet(UriTemplate = "status/contents_transfer/transferred_files/files/")]
 		global::SELREVIO.version_1_0.status.files_t Get_StatusContentsTransferTransferredFilesFiles();
-		// Service.12.cs
+		// Service.Status.cs
 		[OperationContract]
 		[WebGet(UriTemplate = "status/contents_transfer/failed_files/")]
 		global::SELREVIO.version_1_0.status.failed_files_t Get_StatusContentsTransferFailedFiles();
@@ -536,7 +536,7 @@ namespace SELREVIO.version_1_0
 		[OperationContract]
 		[WebInvoke(Method = "DELETE", UriTemplate = "status/storage_drives/dcm_log_folder/files/{file}")]
 		void Delete_StatusStorageDrivesDcmLogFolderFilesFile(string file);
-		// Service.2.cs
+		// Service.RelaySettingsChannel10To26.cs
 		[OperationContract]
 		[WebGet(UriTemplate = "relay/settings/channel/contents/ch_10/")]
 		global::SELREVIO.version_1_0.relay.settings.channel.ch_10_t Get_RelaySettingsChannelContentsCh_10();
@@ -687,7 +687,7 @@ namespace SELREVIO.version_1_0
 		[OperationContract]
 		[WebGet(UriTemplate = "relay/settings/channel/contents/ch_26/title")]
 		global::SELREVIO.version_1_0.relay.settings.channel.title_t Get_RelaySettingsChannelContentsCh_26Title();
-		// Service.4.cs
+		// Service.RelaySettingsChannel60To76.cs
 		[OperationContract]
 		[WebGet(UriTemplate = "relay/settings/channel/contents/ch_60/")]
 		global::SELREVIO.version_1_0.relay.settings.channel.ch_60_t Get_RelaySettingsChannelContentsCh_60();
@@ -838,7 +838,7 @@ namespace SELREVIO.version_1_0
 		[OperationContract]
 		[WebGet(UriTemplate = "relay/settings/channel/contents/ch_76/title")]
 		global::SELREVIO.version_1_0.relay.settings.channel.title_t Get_RelaySettingsChannelContentsCh_76Title();
-		// Service.5.cs
+		// Service.RelaySettingsChannel93To99AndMenu.cs
 		[OperationContract]
 		[WebGet(UriTemplate = "relay/settings/channel/contents/ch_93/title")]
 		global::SELREVIO.version_1_0.relay.settings.channel.title_t Get_RelaySettingsChannelContentsCh_93Title();
@@ -989,7 +989,7 @@ namespace SELREVIO.version_1_0
 		[OperationContract]
 		[WebGet(UriTemplate = "relay/settings/network/IPv4/subnet_mask")]
 		global::SELREVIO.version_1_0.relay.settings.network.subnet_mask_t Get_RelaySettingsNetworkIPv4SubnetMask();
-		// Service.6.cs
+		// Service.RelaySettingsNetworkWirelessAndSNMP.cs
 		[OperationContract]
 		[WebGet(UriTemplate = "relay/settings/network/IPv4/default_gateway")]
 		global::SELREVIO.version_1_0.relay.settings.network.default_gateway_t Get_RelaySettingsNetworkIPv4DefaultGateway();
@@ -1137,7 +1137,7 @@ namespace SELREVIO.version_1_0
 		[OperationContract]
 		[WebGet(UriTemplate = "relay/settings/network/Windows_file_sharing/storage_drives/SD")]
 		global::SELREVIO.version_1_0.relay.settings.network.SD_t Get_RelaySettingsNetworkWindowsFileSharingStorageDrivesSD();
-		// Service.7.cs
+		// Service.RelaySettingsNetworkDGCPAndProxies.cs
 		[OperationContract]
 		[WebGet(UriTemplate = "relay/settings/network/Windows_file_sharing/storage_drives/playlist")]
 		global::SELREVIO.version_1_0.relay.settings.network.playlist_t Get_RelaySettingsNetworkWindowsFileSharingStorageDrivesPlaylist();
@@ -1288,7 +1288,7 @@ namespace SELREVIO.version_1_0
 		[OperationContract]
 		[WebGet(UriTemplate = "relay/settings/playback/closed_caption/")]
 		global::SELREVIO.version_1_0.relay.settings.playback.closed_caption_t Get_RelaySettingsPlaybackClosedCaption();
-		// Service.8.cs
+		// Service.RelaySettingsSystemAndVideo.cs
 		[OperationContract]
 		[WebGet(UriTemplate = "relay/settings/system/Wake_On_LAN")]
 		global::SELREVIO.version_1_0.relay.settings.system.Wake_On_LAN_t Get_RelaySettingsSystemWakeOnLAN();
@@ -1439,7 +1439,7 @@ namespace SELREVIO.version_1_0
 		[OperationContract]
 		[WebGet(UriTemplate = "relay/settings/video/composite/output")]
 		global::SELREVIO.version_1_0.relay.settings.video.output_t Get_RelaySettingsVideoCompositeOutput();
-		// Service.9.cs
+		// Service.RelayStatus.cs
 		[OperationContract]
 		[WebGet(UriTemplate = "relay/settings/video/component/")]
 		global::SELREVIO.version_1_0.relay.settings.video.component_t Get_RelaySettingsVideoComponent();
@@ -1901,7 +1901,7 @@ namespace SELREVIO.version_1_0
 		[OperationContract]
 		[WebGet(UriTemplate = "relay/settings/system/remote/keys/power")]
 		global::SELREVIO.version_1_0.relay.settings.system.power_t Get_RelaySettingsSystemRemoteKeysPower();
-		// service.3.cs
+		// Service.RelaySettingsChannel26To59.cs
 		[OperationContract]
 		[WebGet(UriTemplate = "relay/settings/channel/contents/ch_26/URL")]
 		global::SELREVIO.version_1_0.relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_26URL();
