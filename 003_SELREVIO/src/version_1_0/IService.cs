@@ -1747,7 +1747,7 @@ namespace SELREVIO.version_1_0
 		[OperationContract]
 		[WebGet(UriTemplate = "relay/settings/channel/contents/ch_9/URL")]
 		global::SELREVIO.version_1_0.relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_9URL();
-		// Service_relay_settings.cs
+		// Service.RelaySettingsPlaybackSerialAndSystem.cs
 		[OperationContract]
 		[WebGet(UriTemplate = "relay/settings/playback/closed_caption/mode")]
 		global::SELREVIO.version_1_0.relay.settings.playback.mode_t Get_RelaySettingsPlaybackClosedCaptionMode();
