@@ -2202,7 +2202,7 @@ namespace SELREVIO.version_1_0
 		[OperationContract]
 		[WebGet(UriTemplate = "relay/settings/channel/contents/ch_59/URL")]
 		global::SELREVIO.version_1_0.relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_59URL();
-		// service.cs
+		// ../Service.version_1_0.RelaySettingsChannel76To93.cs
 		[OperationContract]
 		[WebGet(UriTemplate = "relay/settings/channel/contents/ch_76/URL")]
 		global::SELREVIO.version_1_0.relay.settings.channel.URL_t Get_RelaySettingsChannelContentsCh_76URL();
