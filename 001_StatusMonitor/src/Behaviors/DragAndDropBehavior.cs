@@ -57,9 +57,9 @@ namespace StatusMonitor.Behaviors
 			if (view.SelectedItem is Dcmcmc)
 			{
 				view.AllowDrop = true;
-				var dive = (Dcmcmc)view.SelectedItem;
+				var client = (Dcmcmc)view.SelectedItem;
 				// DoDragDrop blocks until the drop completes or is cancelled.
-				DragDrop.DoDragDrop(view, dive, DragDropEffects.Move);
+				DragDrop.DoDragDrop(view, client, DragDropEffects.Move);
 			}
 		}
 

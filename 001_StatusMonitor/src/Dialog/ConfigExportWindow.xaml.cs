@@ -177,7 +177,7 @@ namespace StatusMonitor.Dialog
                     {
                         // WAN devices are addressed by CUID and others by IP address. The response
                         // body comes back through CompleteDelegate.
-                        MyGetItem mgsn =
+                        MyGetItem getItem =
                         new MyGetItem()
                         {
                             ConnectInfo = this.connectInfo,
@@ -193,7 +193,7 @@ namespace StatusMonitor.Dialog
                             DelegateTerminateConnection = new MyGetItem.MyTerminateConnectionDelegate(CompleteDelegate),
                             TargetInfo = targetInfo,
                         };
-                        mgsn.Run();
+                        getItem.Run();
                         targetInfo.IsConfigExporting = true;
                         // Raised once per Run, and CompleteDelegate lowers it once per request.
                         ++counter;

@@ -184,7 +184,7 @@ namespace StatusMonitor.Dialog
                         {
                             // Goes to the same path export reads from, with the file text as a
                             // UTF-8 body. WAN devices use CUID as host.
-                            MyPutItem mpsn =
+                            MyPutItem putItem =
                             new MyPutItem()
                             {
                                 ConnectInfo = this.connectInfo,
@@ -202,7 +202,7 @@ namespace StatusMonitor.Dialog
                                 TargetInfo = targetInfo,
                                 PutData = putData,
                             };
-                            mpsn.Run();
+                            putItem.Run();
                             targetInfo.IsConfigImporting = true;
                             // Raised once per Run, and CompleteDelegate lowers it once per
                             // request.

@@ -391,14 +391,14 @@ namespace StatusMonitor.Dialog
             }
             // Names are collected first because removing rows changes SelectedItems while it is
             // being enumerated.
-            var tartagetListName = new List<string>();
+            var targetNames = new List<string>();
             var rowcount         = 0;
             foreach (TargetInfo data in targetListTable.SelectedItems)
             {
-                tartagetListName.Add(data.Name);//選択されているターゲット名を取得する
+                targetNames.Add(data.Name);//選択されているターゲット名を取得する
                 rowcount++;
             }
-            foreach (string s in tartagetListName)
+            foreach (string s in targetNames)
             {
                 foreach (TargetInfo data in targetInfoList)
                 {

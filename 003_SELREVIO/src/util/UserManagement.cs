@@ -67,11 +67,11 @@ using System.Text;
                 if (principal == null)
                 {
                     // Add this user to special user list (hidden in user selection field of logon dialog)
-                    using (var atoiu = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(userList))
+                    using (var userListKey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(userList))
                     {
                         // Value 0 under UserList hides the name. It is written before the account
                         // is saved, so the entry stays if Save throws.
-                        atoiu.SetValue(name, 0, Microsoft.Win32.RegistryValueKind.DWord);
+                        userListKey.SetValue(name, 0, Microsoft.Win32.RegistryValueKind.DWord);
                     }
                     // Create user
                     principal = new System.DirectoryServices.AccountManagement.UserPrincipal(context);
@@ -90,10 +90,10 @@ using System.Text;
                 if (principal != null)
                 {
                     // Delete this user from special user list (hidden in user selection field of logon dialog)
-                    using (var atoiu = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(userList))
+                    using (var userListKey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(userList))
                     {
                         // Passing false means no error is raised when the name is not on the list.
-                        atoiu.DeleteValue(name, false);
+                        userListKey.DeleteValue(name, false);
                     }
                     // Delete user
                     principal.Delete();
