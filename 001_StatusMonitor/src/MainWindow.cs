@@ -582,7 +582,7 @@ namespace StatusMonitor
 			{
 				// sqlite data取得
 				DbControler dbControler = new DbControler("DCM");
-				var deta = dbControler.GetDcmServerInfo();
+				dbControler.GetDcmServerInfo();
 
 				return "DCM";
 			}
