@@ -429,7 +429,7 @@ namespace StatusMonitor.Dialog
 
             String protocol = this.connectInfo.isUseHTTPS ? "https" : "http";
             // The port is fixed by the scheme: 443 for https, 80 for http.
-            int port = this.connectInfo.isUseHTTPS ? 443 : 80;
+            int port = this.connectInfo.isUseHTTPS ? HttpBase.HTTPS_PORT_NUMBER : HttpBase.HTTP_PORT_NUMBER;
             // Trailing slashes are trimmed so the join below yields a single slash, e.g. "/api/"
             // gives "/api/storage/files/firmware/fw.system". This trims the shared connectInfo
             // itself, so later requests also see the trimmed path.
