@@ -622,7 +622,7 @@ namespace StatusMonitor.Dialog
         }
 
 
-        #region fieldwear ダイレクトアップデートに関するメソッド
+        #region firmware ダイレクトアップデートに関するメソッド
 
         /// <summary>
         /// ダイレクトファーム更新
@@ -685,7 +685,7 @@ namespace StatusMonitor.Dialog
         }
         #endregion
 
-        #region fieldwear ネットワークドライブアップデートに関するメソッド
+        #region firmware ネットワークドライブアップデートに関するメソッド
 
         /// <summary>
         /// 指定 URL からのファームアップデート処理。

@@ -13,7 +13,7 @@ namespace SELREVIO.ipc
 {
 	public class FileOperation : IpcObjectSingleton<FileOperation>
 	{
-		#region Constructor/Destractor
+		#region Constructor/Destructor
 		const string impersonateUserName = "SolsaVikImpersonate";
 		string impersonateUserPassword = null;
 		Timer impersonateUserDeteteTimer = null;
