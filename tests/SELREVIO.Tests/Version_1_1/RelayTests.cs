@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -118,6 +120,22 @@ namespace SELREVIO.Tests.Version_1_1
 			Assert.Contains("<CPU_load", Send("GET", "status/", service.CgiDevice).Body);
 			Assert.Contains("kernel: system started", Send("GET", "status/full_log", service.CgiDevice).Body);
 			Assert.Contains("system started", Send("GET", "status/system_log", kamuy).Body);
+		}
+
+		[Fact]
+		public void Status_CgiDeviceStartingATransferWhilePlayingAStream()
+		{
+			// Just started a transfer ("process METADATA") and playing a stream with no RTSP-STATE line.
+			string data = Path.Combine(Path.GetTempPath(), "device-cgi." + Guid.NewGuid().ToString("N") + ".txt");
+			File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "device-cgi.txt"))
+				.Replace("VIDEOPLAYER: stop file:///.../contents/sample.mpg sample", "VIDEOPLAYER: play x-cmd:playstream?rtsp://10.0.0.9/live live")
+				.Replace("[config]", "MGTRANSFER: process METADATA\n[config]"));
+			string device = service.StartDevice("cgi", "--data \"" + data + "\"");
+			File.Delete(data);
+			ServiceFixture.Reply status = Send("GET", "status/?expanded=true", device);
+			Assert.Equal(200, status.Status);
+			Assert.Contains("<contents_transfer state=\"running\">", status.Body);
+			Assert.Contains("<content state=\"playing\"><URL>x-cmd:playstream", status.Body);
 		}
 
 		// PUTs a control element to the device, then reads readPath (else path) back and expects text in it.
