@@ -48,7 +48,8 @@ namespace SELREVIO.Tests.Monitoring
 				for (;;)
 				{
 					TcpClient client = listener.AcceptTcpClient();
-					new Thread(() => Serve(client)) { IsBackground = true }.Start();
+					// A connection the service drops must not end the whole test run.
+					new Thread(() => { try { Serve(client); } catch (IOException) { } }) { IsBackground = true }.Start();
 				}
 			}
 			catch (Exception) { }
