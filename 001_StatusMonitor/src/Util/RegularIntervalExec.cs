@@ -51,12 +51,7 @@ namespace StatusMonitor.Util
             this.syncObject = syncObject;
             IsRunning = false;
 
-            bgWorker = new BackgroundWorker();
-            bgWorker.DoWork += OnDoWork;
-            bgWorker.ProgressChanged += OnProgressChanged;
-            bgWorker.RunWorkerCompleted += OnRunWorkerCompleted;
-            bgWorker.WorkerReportsProgress = true;
-            bgWorker.WorkerSupportsCancellation = true;
+            CreateWorker();
         }
 
         #endregion
