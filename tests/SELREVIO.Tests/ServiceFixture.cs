@@ -84,6 +84,16 @@ namespace SELREVIO.Tests
             return host;
         }
 
+        // A CGI stand-in whose first values are device-cgi.txt as edit changes them.
+        public string StartCgiDevice(Func<string, string> edit)
+        {
+            string data = Path.Combine(Path.GetTempPath(), "device-cgi." + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(data, edit(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "device-cgi.txt"))));
+            string host = StartDevice("cgi", "--data " + Quote(data));
+            File.Delete(data);
+            return host;
+        }
+
         // A CGI stand-in on port 80 of its own network namespace, for the stream relay (which uses
         // http on port 80 only, while the service holds port 80 here); null where no namespace
         // can be made.

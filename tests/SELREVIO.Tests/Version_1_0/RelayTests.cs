@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -66,11 +64,7 @@ namespace SELREVIO.Tests.Version_1_0
 		public void Status_DeviceEarlyInATransfer()
 		{
 			// A CGI device that has just started a transfer reports "MGTRANSFER: process METADATA".
-			string data = Path.Combine(Path.GetTempPath(), "device-cgi." + Guid.NewGuid().ToString("N") + ".txt");
-			File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "device-cgi.txt"))
-				.Replace("[config]", "MGTRANSFER: process METADATA\n[config]"));
-			string device = service.StartDevice("cgi", "--data \"" + data + "\"");
-			File.Delete(data);
+			string device = service.StartCgiDevice(text => text.Replace("[config]", "MGTRANSFER: process METADATA\n[config]"));
 			ServiceFixture.Reply transfer = Send("GET", "status/contents_transfer/", device);
 			Assert.Equal(200, transfer.Status);
 			Assert.Contains("state=\"running\"", transfer.Body);

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -126,12 +124,9 @@ namespace SELREVIO.Tests.Version_1_1
 		public void Status_CgiDeviceStartingATransferWhilePlayingAStream()
 		{
 			// Just started a transfer ("process METADATA") and playing a stream with no RTSP-STATE line.
-			string data = Path.Combine(Path.GetTempPath(), "device-cgi." + Guid.NewGuid().ToString("N") + ".txt");
-			File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "device-cgi.txt"))
+			string device = service.StartCgiDevice(text => text
 				.Replace("VIDEOPLAYER: stop file:///.../contents/sample.mpg sample", "VIDEOPLAYER: play x-cmd:playstream?rtsp://10.0.0.9/live live")
 				.Replace("[config]", "MGTRANSFER: process METADATA\n[config]"));
-			string device = service.StartDevice("cgi", "--data \"" + data + "\"");
-			File.Delete(data);
 			ServiceFixture.Reply status = Send("GET", "status/?expanded=true", device);
 			Assert.Equal(200, status.Status);
 			Assert.Contains("<contents_transfer state=\"running\">", status.Body);
