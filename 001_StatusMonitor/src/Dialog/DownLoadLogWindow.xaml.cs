@@ -444,7 +444,7 @@ namespace StatusMonitor.Dialog
         /// </summary>
         /// <param name="name">ファイル名</param>
         /// <returns>置換後のファイル名</returns>
-        private static string ReplaceInvalidFileNameChars(string name)
+        internal static string ReplaceInvalidFileNameChars(string name)
         {
             char[] invalidChars = Path.GetInvalidFileNameChars();
             StringBuilder builder = new StringBuilder(name.Length);

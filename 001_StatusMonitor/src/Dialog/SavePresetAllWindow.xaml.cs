@@ -99,7 +99,7 @@ namespace StatusMonitor.Dialog
 					string path = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 					// Example: name "News" and source C:\media\a.png give ...\Presets\News\a.png
 					// under the user's application data folder.
-					path = System.IO.Path.Combine(path, @"VELROTOR\StatusMonitor\Presets", ToFolderName(name));
+					path = System.IO.Path.Combine(path, @"VELROTOR\StatusMonitor\Presets", DownLoadLogWindow.ReplaceInvalidFileNameChars(name));
 					System.IO.Directory.CreateDirectory(path);
 					path = System.IO.Path.Combine(path, filename);
 					// When the file already sits in the preset folder, copying would put it onto
@@ -124,7 +124,7 @@ namespace StatusMonitor.Dialog
 					// Stillファイルをプリセットパスにコピーして、パスを組み替える
 					string filename = System.IO.Path.GetFileName(info.Still_File);
 					string path = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-					path = System.IO.Path.Combine(path, @"VELROTOR\StatusMonitor\Presets", ToFolderName(name));
+					path = System.IO.Path.Combine(path, @"VELROTOR\StatusMonitor\Presets", DownLoadLogWindow.ReplaceInvalidFileNameChars(name));
 					System.IO.Directory.CreateDirectory(path);
 					path = System.IO.Path.Combine(path, filename);
 					if (info.Still_File != path)
@@ -149,15 +149,6 @@ namespace StatusMonitor.Dialog
 		private void Button_Cancel_Click(object sender, RoutedEventArgs e)
 		{
 			this.DialogResult = false;
-		}
-
-		private static string ToFolderName(string name)
-		{
-			foreach (char c in System.IO.Path.GetInvalidFileNameChars())
-			{
-				name = name.Replace(c, '_');
-			}
-			return name;
 		}
 	}
 }
