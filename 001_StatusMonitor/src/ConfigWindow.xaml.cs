@@ -299,7 +299,7 @@ namespace StatusMonitor
             new StatusMonitor.Dialog.WatchTargetWindow(this.ViewModel, target, ConnectionInfo)
             {
                 Owner = this,
-                DelegateThreadComplete = (ex, statusCode) => { this.connectingCount++; this.UpdateAllInfoDelegate(ex, statusCode); }
+                DelegateThreadComplete = CountAndUpdateAllInfoDelegate
             }.ShowDialog();
         }
 
@@ -384,7 +384,7 @@ namespace StatusMonitor
             new StatusMonitor.Dialog.WatchTargetWindow(this.ViewModel, null, ConnectionInfo)
             {
                 Owner = this,
-                DelegateThreadComplete = (ex, statusCode) => { this.connectingCount++; this.UpdateAllInfoDelegate(ex, statusCode); }
+                DelegateThreadComplete = CountAndUpdateAllInfoDelegate
             }.ShowDialog();
         }
 
@@ -743,8 +743,7 @@ namespace StatusMonitor
                     MessageBox.Show(StatusMonitor.Properties.Resources.ErrMsg_ConnectionFailedServer);
                     return;
                 }
-                this.connectingCount++;
-                this.UpdateAllInfoDelegate(ex, statusCode);
+                this.CountAndUpdateAllInfoDelegate(ex, statusCode);
             } }.ShowDialog();
         }
 
@@ -767,8 +766,7 @@ namespace StatusMonitor
                     MessageBox.Show(StatusMonitor.Properties.Resources.ErrMsg_ConnectionFailedServer);
                     return;
                 }
-                this.connectingCount++;
-                this.UpdateAllInfoDelegate(ex, statusCode);
+                this.CountAndUpdateAllInfoDelegate(ex, statusCode);
             } }.ShowDialog();
         }
 
@@ -800,8 +798,7 @@ namespace StatusMonitor
                         MessageBox.Show(StatusMonitor.Properties.Resources.ErrMsg_ConnectionFailedServer);
                         return;
                     }
-                    this.connectingCount++;
-                    this.UpdateAllInfoDelegate(ex, statusCode);
+                    this.CountAndUpdateAllInfoDelegate(ex, statusCode);
                 },
             }.Run();
         }
@@ -1412,6 +1409,16 @@ namespace StatusMonitor
             }
             isConnectionError = false;
             busyIndicator.IsBusy = false;
+        }
+
+        /// <summary>
+        /// For a request that started without PrepareConnectingDelegate: counts it into the batch
+        /// first, so UpdateAllInfoDelegate's count-down stays matched.
+        /// </summary>
+        private void CountAndUpdateAllInfoDelegate(Exception e, HttpStatusCode statusCode)
+        {
+            connectingCount++;
+            UpdateAllInfoDelegate(e, statusCode);
         }
 
         /// <summary>
