@@ -206,12 +206,7 @@ namespace StatusMonitor.Dialog
                     if (ViewModel.InternalTargetList.Count == 0)
                     {
                         this.busyIndicator.IsBusy = false;
-                        XmlConf manual_xml = new XmlConf("StatusMonitor", "StatusMonitor");
-                        foreach (var manual_target in manual_xml.GetAllManualTargets())
-                        {
-                            ViewModel.InternalTargetList.Add(manual_target);
-                        }
-                        this.WatchesList_Import(ViewModel.InternalTargetList);
+                        this.ImportManualTargets();
                         return;
                     }
 
@@ -249,15 +244,7 @@ namespace StatusMonitor.Dialog
                                 this.busyIndicator.IsBusy = false;
                                 App.logger.instance.Debug("Get_ControlMonitoring : Success.");
 
-                                // import manual target list
-                                XmlConf manual_xml = new XmlConf("StatusMonitor", "StatusMonitor");
-                                ViewModel.InternalTargetList.Clear();
-                                foreach (var manual_target in manual_xml.GetAllManualTargets())
-                                {
-                                    ViewModel.InternalTargetList.Add(manual_target);
-                                }
-                                // WATCH LIST IMPORT
-                                this.WatchesList_Import(ViewModel.InternalTargetList);
+                                this.ImportManualTargets();
                             }
                         };
                         deleteAccessor.Run();
@@ -267,6 +254,19 @@ namespace StatusMonitor.Dialog
             getAccessor.Run();
             App.logger.instance.Debug("Get_ControlMonitoring : exit.");
 
+        }
+
+        private void ImportManualTargets()
+        {
+            // import manual target list
+            XmlConf manual_xml = new XmlConf("StatusMonitor", "StatusMonitor");
+            ViewModel.InternalTargetList.Clear();
+            foreach (var manual_target in manual_xml.GetAllManualTargets())
+            {
+                ViewModel.InternalTargetList.Add(manual_target);
+            }
+            // WATCH LIST IMPORT
+            this.WatchesList_Import(ViewModel.InternalTargetList);
         }
 
         private void WatchesList_Import(ObservableCollection<TargetInfo> targetList)
