@@ -4,7 +4,7 @@
 //   GET  /pwconf.cgi?config.work.js       config.work={...} from the settings
 //   GET  /pwconf.cgi?config.network.js    config.network={...}
 //   GET  /pwconf.cgi?status.system.js     status.system={year,mon,day,hour,min,sec} (device clock)
-//   GET  /pwconf.cgi?log:N:FILTER         the last N log lines that contain FILTER
+//   GET  /pwconf.cgi?log:N:FILTER         the last N log lines that contain FILTER (N 0 or empty: all)
 //   POST /pwconf.cgi?set                  mode=localset (keys kept), date (clock set), reboot
 //   POST /pwconf.cgi?update               firmware file (multipart Firmware_url)
 //   POST /pwconf.cgi?import               settings file (multipart importdata, KEY=value lines)
@@ -77,7 +77,7 @@ namespace DeviceStandIn
 					string[] f = query.Split(new[] { ':' }, 3);
 					int n;
 					List<string> lines = log.Where(l => l.Contains(f.Length > 2 ? f[2] : "")).ToList();
-					if (int.TryParse(f[1], out n) && n < lines.Count) lines = lines.GetRange(lines.Count - n, n);
+					if (int.TryParse(f[1], out n) && n > 0 && n < lines.Count) lines = lines.GetRange(lines.Count - n, n);
 					return Text(string.Join("\n", lines) + "\n");
 				}
 				if (path == "/en/rebootf.html")

@@ -118,6 +118,9 @@ namespace SELREVIO.Tests.Version_1_1
 			Assert.Contains("<CPU_load", Send("GET", "status/", service.CgiDevice).Body);
 			Assert.Contains("kernel: system started", Send("GET", "status/full_log", service.CgiDevice).Body);
 			Assert.Contains("system started", Send("GET", "status/system_log", kamuy).Body);
+			// The default drive is the CGI device's internal HDD; the transfer is read from its mgtransfer log lines.
+			Assert.Contains(">8000000</size>", Send("GET", "status/storage_drives/default/size", service.CgiDevice).Body);
+			Assert.Contains("<updated_files><number_of_files>1</number_of_files></updated_files>", Send("GET", "status/contents_transfer/", service.CgiDevice).Body);
 		}
 
 		[Fact]

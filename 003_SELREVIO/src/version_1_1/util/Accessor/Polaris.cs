@@ -622,7 +622,7 @@ namespace SELREVIO.version_1_1.util.Accessor {
 			if (path == "/" || path == "/date_and_time" || ((path == "/status/" && expand > 0) || path.StartsWith("/status/contents_transfer/"))) {
 				GetDatetime(keeper.remain, ref origin);
 			}
-			if ((path == "/" && expand > 2) || ((path == "/status/" && expand > 1) || (path == "/status/storage_drives/" && expand > 0) || path.StartsWith("/status/storage_drives/internal_HDD/"))) {
+			if ((path == "/" && expand > 2) || ((path == "/status/" && expand > 1) || (path == "/status/storage_drives/" && expand > 0) || path.StartsWith("/status/storage_drives/internal_HDD/") || path.StartsWith("/status/storage_drives/default/"))) {
 				GetHddState(keeper.remain, ref origin);
 			}
 			if ((path == "/" && expand > 1) || ((path == "/status/" && expand > 0) || path.StartsWith("/status/contents_transfer/"))) {
