@@ -37,7 +37,7 @@ namespace StatusMonitor
             App.logger.instance.Debug("MenuItem_WebConsole_Click : started.");
 
             //重複起動制御：true　行わない
-            if (isRunningOpenWebConsole == true) { return; }
+            if (isRunningOpenWebConsole.Value == true) { return; }
 
             // 要素数チェック
             if (viewModel.TargetInfoList.Count == 0) { return; }
@@ -50,9 +50,9 @@ namespace StatusMonitor
 
                 if (viewModel.InternalTargetList != null)
                 {
-                    // The running flag is passed by ref so the window can write the same field
-                    // that the duplicate-start guard above reads.
-                    dlg = new OpenWebConsoleWindow(viewModel.InternalTargetList, ref isRunningOpenWebConsole);
+                    // The running flag is passed as a shared box so the window's thread writes the
+                    // same flag that the duplicate-start guard above reads.
+                    dlg = new OpenWebConsoleWindow(viewModel.InternalTargetList, isRunningOpenWebConsole);
                     dlg.Owner = this;
                 }
                 else
@@ -128,7 +128,7 @@ namespace StatusMonitor
 
                 // The thread receives the whole internal list. Which entries were selected is
                 // carried only by the IsCheck flags that SetCheckStatus set above.
-                OpenWebConsoleThread thread = new OpenWebConsoleThread(viewModel.InternalTargetList, ref isRunningOpenWebConsole);
+                OpenWebConsoleThread thread = new OpenWebConsoleThread(viewModel.InternalTargetList, isRunningOpenWebConsole);
                 thread.Run();
 
             }

@@ -276,7 +276,7 @@ namespace StatusMonitor
         private StatusBarUpdate statusBarUpdate;
 
         private int expCounter;
-        private bool isRunningOpenWebConsole;
+        private System.Runtime.CompilerServices.StrongBox<bool> isRunningOpenWebConsole = new System.Runtime.CompilerServices.StrongBox<bool>();
 
         #region HTTPS接続テスト
         /// <summary>

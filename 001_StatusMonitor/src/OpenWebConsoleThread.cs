@@ -26,7 +26,7 @@ namespace StatusMonitor
 
 		ObservableCollection<TargetInfo> targetList;
 
-		bool isRunning;
+		System.Runtime.CompilerServices.StrongBox<bool> isRunning;
 
 		bool isOsXPor2003, isIE6;
 
@@ -37,7 +37,7 @@ namespace StatusMonitor
 		/// <summary>
 		/// コンストラクタ
 		/// </summary>
-		public OpenWebConsoleThread(ObservableCollection<TargetInfo> targetList, ref bool isRunning)
+		public OpenWebConsoleThread(ObservableCollection<TargetInfo> targetList, System.Runtime.CompilerServices.StrongBox<bool> isRunning)
 		{
 			this.bgWorker = new BackgroundWorker();
 			this.bgWorker.DoWork += new DoWorkEventHandler(OnDoWork);
@@ -88,7 +88,7 @@ namespace StatusMonitor
 
 		public void Run()
 		{
-			this.isRunning = true;
+			this.isRunning.Value = true;
 			this.bgWorker.RunWorkerAsync();
 		}
 
@@ -149,7 +149,7 @@ namespace StatusMonitor
 
 		private void OnRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-            this.isRunning = false;
+            this.isRunning.Value = false;
 		}
 
 		#endregion

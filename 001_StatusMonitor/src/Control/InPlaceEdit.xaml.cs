@@ -94,16 +94,16 @@ namespace StatusMonitor.Control {
         }
 
         /// <summary>
-        /// Escape leaves edit mode before restoring oldText. EditFinished is therefore raised while
-        /// Text still holds the edited value, unless that value was empty.
+        /// Escape restores oldText before leaving edit mode, so EditFinished is raised with the
+        /// text as it was before editing.
         /// </summary>
         private void TextBox_KeyDown(object sender, KeyEventArgs e) {
             if(e.Key == Key.Enter) {
                 this.IsInEditMode = false;
                 e.Handled = true;
             } else if(e.Key == Key.Escape) {
-                this.IsInEditMode = false;
                 this.Text = oldText;
+                this.IsInEditMode = false;
                 e.Handled = true;
             }
         }

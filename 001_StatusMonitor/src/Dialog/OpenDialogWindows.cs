@@ -506,12 +506,12 @@ namespace StatusMonitor.Dialog
 
     public partial class OpenWebConsoleWindow : System.Windows.Window
     {
-        private bool isRunning;
+        private System.Runtime.CompilerServices.StrongBox<bool> isRunning = new System.Runtime.CompilerServices.StrongBox<bool>();
 
         System.Collections.ObjectModel.ObservableCollection<StatusMonitor.TargetInfo> targetList = new System.Collections.ObjectModel.ObservableCollection<TargetInfo>();
         StatusMonitor.CheckStates checkStates = new CheckStates();
 
-        public OpenWebConsoleWindow(System.Collections.ObjectModel.ObservableCollection<StatusMonitor.TargetInfo> targetInfoList, ref bool isRunning)
+        public OpenWebConsoleWindow(System.Collections.ObjectModel.ObservableCollection<StatusMonitor.TargetInfo> targetInfoList, System.Runtime.CompilerServices.StrongBox<bool> isRunning)
         {
             this.InitializeComponent();
 
@@ -575,9 +575,7 @@ namespace StatusMonitor.Dialog
                 targetList[0].IsCheck = !targetList[0].IsCheck;
             }
 
-            // The ref argument is only copied into the field here. Later changes the caller makes
-            // to its own variable are not seen, and OpenWebConsoleThread receives this field by
-            // ref, not the caller's variable.
+            // The caller's box is kept, so OpenWebConsoleThread sets the caller's running flag.
             this.isRunning = isRunning;
         }
 
@@ -707,7 +705,7 @@ namespace StatusMonitor.Dialog
 
                 // The whole targetList is passed, checked and unchecked items alike, and the
                 // dialog closes right after Run returns.
-                OpenWebConsoleThread openWebConsoleThread = new OpenWebConsoleThread(targetList, ref isRunning);
+                OpenWebConsoleThread openWebConsoleThread = new OpenWebConsoleThread(targetList, isRunning);
                 openWebConsoleThread.Run();
             }
 

@@ -406,8 +406,8 @@ namespace StatusMonitor.Util
             targetElem.SetAttribute("description", targetInfo.HostDescription);
             targetElem.SetAttribute("mac_address", targetInfo.CUID);
             // Username and password are joined with ':' and encrypted together into the single
-            // Account attribute. Both are recovered only by splitting on ':', so neither part may
-            // contain that character if the target is to be read back.
+            // Account attribute. Reading splits at the first ':', so only the username may not
+            // contain that character.
             string key = targetInfo.Username + ":" + targetInfo.Password;
             key = Rijndael.EncryptString(key);
             targetElem.SetAttribute("Account", key);
@@ -462,11 +462,10 @@ namespace StatusMonitor.Util
             target.Product = xmlElem.GetAttribute("product_id");
             target.HostDescription = xmlElem.GetAttribute("description");
             target.CUID = xmlElem.GetAttribute("mac_address");
-            // The account is stored as one encrypted "username:password" string, and reading
-            // requires the decrypted text to split into exactly two parts. A username or password
-            // that contains ':' therefore splits into three or more parts, and the whole target is
-            // rejected: this method returns null, and GetAllManualTargets skips it.
-            string[] splitStr = Rijndael.DecryptString(xmlElem.GetAttribute("Account").Trim()).Split(':');
+            // The account is stored as one encrypted "username:password" string and is split at
+            // the first ':'. Text without ':' gives one part, and the whole target is rejected:
+            // this method returns null, and GetAllManualTargets skips it.
+            string[] splitStr = Rijndael.DecryptString(xmlElem.GetAttribute("Account").Trim()).Split(new char[] { ':' }, 2);
             if (splitStr != null && splitStr.Length == 2)
             {
                 target.Username = splitStr[0];
@@ -490,8 +489,8 @@ namespace StatusMonitor.Util
         {
             List<TargetInfo> targetList = new List<TargetInfo>();
 
-            // Targets whose account text does not decrypt to exactly two ':'-separated parts are
-            // skipped rather than returned with empty credentials.
+            // Targets whose account text holds no ':' to split at are skipped rather than returned
+            // with empty credentials.
             XmlNodeList xmlNodelist = xmlDocument.SelectNodes("/root/ManualTargets/target");
             foreach (XmlNode xmlNode in xmlNodelist)
             {
@@ -512,7 +511,7 @@ namespace StatusMonitor.Util
                 target.Product = xmlElem.GetAttribute("product_id");
                 target.HostDescription = xmlElem.GetAttribute("description");
                 target.CUID = xmlElem.GetAttribute("mac_address");
-                string[] splitStr = Rijndael.DecryptString(xmlElem.GetAttribute("Account").Trim()).Split(':') ;
+                string[] splitStr = Rijndael.DecryptString(xmlElem.GetAttribute("Account").Trim()).Split(new char[] { ':' }, 2) ;
                 if (splitStr != null && splitStr.Length == 2)
                 {
                     target.Username = splitStr[0];
@@ -601,7 +600,7 @@ namespace StatusMonitor.Util
             target.Product = xmlElem.GetAttribute("product_id");
             target.HostDescription = xmlElem.GetAttribute("description");
             target.CUID = xmlElem.GetAttribute("mac_address");
-            string[] splitStr = Rijndael.DecryptString(xmlElem.GetAttribute("Account").Trim()).Split(':');
+            string[] splitStr = Rijndael.DecryptString(xmlElem.GetAttribute("Account").Trim()).Split(new char[] { ':' }, 2);
             if (splitStr != null && splitStr.Length == 2)
             {
                 target.Username = splitStr[0];
@@ -644,9 +643,9 @@ namespace StatusMonitor.Util
                 target.Product = xmlElem.GetAttribute("product_id");
                 target.HostDescription = xmlElem.GetAttribute("description");
                 target.CUID = xmlElem.GetAttribute("mac_address");
-                // Credentials, flags and the list entry are set only when the account splits into
-                // exactly two parts; otherwise the target is dropped.
-                string[] splitStr = Rijndael.DecryptString(xmlElem.GetAttribute("Account").Trim()).Split(':');
+                // Credentials, flags and the list entry are set only when the account holds a
+                // ':' to split at; otherwise the target is dropped.
+                string[] splitStr = Rijndael.DecryptString(xmlElem.GetAttribute("Account").Trim()).Split(new char[] { ':' }, 2);
                 if (splitStr != null && splitStr.Length == 2)
                 {
                     target.Username = splitStr[0];

@@ -213,16 +213,16 @@ namespace SELREVIO.version_1_1.relay.settings.network
         public default_gateway_t default_gateway = null;
 
         /// <summary>
-        /// The three child paths are fixed literals under /settings/network/IPv4, so the same
-        /// locations are read whichever endpoint builds this object.
+        /// The three child paths are fixed literals under /settings/network/wireless_network/IPv4,
+        /// the group that wireless_network_t builds this object for.
         /// </summary>
         public static IPv4_t Create(String requestFullPath, IDictionary<string, int> indexTable, TimeKeeper timeKeeper, IAccessor accessor, Metadata metadata, bool commit)
         {
             IPv4_t obj = new IPv4_t();
             accessor.GetValue(timeKeeper.remain, obj);
-            obj.IP_address = network.IP_address_t.Create(timeKeeper, accessor, null, "/settings/network/IPv4/IP_address"); ;
-            obj.subnet_mask = network.subnet_mask_t.Create(timeKeeper, accessor, null, "/settings/network/IPv4/subnet_mask"); ;
-            obj.default_gateway = network.default_gateway_t.Create(timeKeeper, accessor, null, "/settings/network/IPv4/default_gateway"); ;
+            obj.IP_address = network.IP_address_t.Create(timeKeeper, accessor, null, "/settings/network/wireless_network/IPv4/IP_address"); ;
+            obj.subnet_mask = network.subnet_mask_t.Create(timeKeeper, accessor, null, "/settings/network/wireless_network/IPv4/subnet_mask"); ;
+            obj.default_gateway = network.default_gateway_t.Create(timeKeeper, accessor, null, "/settings/network/wireless_network/IPv4/default_gateway"); ;
             obj.m_metadata = metadata;
             return obj;
         }
@@ -232,9 +232,9 @@ namespace SELREVIO.version_1_1.relay.settings.network
         /// </summary>
         public void Config(Hashtable key_value_pairs, bool commit)
         {
-            if (IP_address.selfValue != null) { IP_address.Config(key_value_pairs, "/settings/network/IPv4/IP_address"); }
-            if (subnet_mask.selfValue != null) { subnet_mask.Config(key_value_pairs, "/settings/network/IPv4/subnet_mask"); }
-            if (default_gateway.selfValue != null) { default_gateway.Config(key_value_pairs, "/settings/network/IPv4/default_gateway"); }
+            if (IP_address.selfValue != null) { IP_address.Config(key_value_pairs, "/settings/network/wireless_network/IPv4/IP_address"); }
+            if (subnet_mask.selfValue != null) { subnet_mask.Config(key_value_pairs, "/settings/network/wireless_network/IPv4/subnet_mask"); }
+            if (default_gateway.selfValue != null) { default_gateway.Config(key_value_pairs, "/settings/network/wireless_network/IPv4/default_gateway"); }
         }
     }
 }
@@ -336,16 +336,17 @@ namespace SELREVIO.version_1_1.relay.settings.network
         public domain_name_t domain_name = null;
 
         /// <summary>
-        /// Reads three leaves from fixed paths under /settings/network/DNS_servers. The domain name
-        /// uses domain_name_t, the same type behind the top-level domain name endpoint.
+        /// Reads three leaves from fixed paths under /settings/network/wireless_network/DNS_servers,
+        /// the group that wireless_network_t builds this object for. The domain name uses
+        /// domain_name_t, the same type behind the top-level domain name endpoint.
         /// </summary>
         public static DNS_servers_t Create(String requestFullPath, IDictionary<string, int> indexTable, TimeKeeper timeKeeper, IAccessor accessor, Metadata metadata, bool commit)
         {
             DNS_servers_t obj = new DNS_servers_t();
             accessor.GetValue(timeKeeper.remain, obj);
-            obj.preferred_server = network.preferred_server_t.Create(timeKeeper, accessor, null, "/settings/network/DNS_servers/preferred_server"); ;
-            obj.alternate_server = network.alternate_server_t.Create(timeKeeper, accessor, null, "/settings/network/DNS_servers/alternate_server"); ;
-            obj.domain_name = network.domain_name_t.Create(timeKeeper, accessor, null, "/settings/network/DNS_servers/domain_name"); ;
+            obj.preferred_server = network.preferred_server_t.Create(timeKeeper, accessor, null, "/settings/network/wireless_network/DNS_servers/preferred_server"); ;
+            obj.alternate_server = network.alternate_server_t.Create(timeKeeper, accessor, null, "/settings/network/wireless_network/DNS_servers/alternate_server"); ;
+            obj.domain_name = network.domain_name_t.Create(timeKeeper, accessor, null, "/settings/network/wireless_network/DNS_servers/domain_name"); ;
             obj.m_metadata = metadata;
             return obj;
         }
@@ -354,9 +355,9 @@ namespace SELREVIO.version_1_1.relay.settings.network
         /// </summary>
         public void Config(Hashtable key_value_pairs, bool commit)
         {
-            if (preferred_server.selfValue != null) { preferred_server.Config(key_value_pairs, "/settings/network/DNS_servers/preferred_server"); }
-            if (alternate_server.selfValue != null) { alternate_server.Config(key_value_pairs, "/settings/network/DNS_servers/alternate_server"); }
-            if (domain_name.selfValue != null) { domain_name.Config(key_value_pairs, "/settings/network/DNS_servers/domain_name"); }
+            if (preferred_server.selfValue != null) { preferred_server.Config(key_value_pairs, "/settings/network/wireless_network/DNS_servers/preferred_server"); }
+            if (alternate_server.selfValue != null) { alternate_server.Config(key_value_pairs, "/settings/network/wireless_network/DNS_servers/alternate_server"); }
+            if (domain_name.selfValue != null) { domain_name.Config(key_value_pairs, "/settings/network/wireless_network/DNS_servers/domain_name"); }
         }
     }
 }
